@@ -2,6 +2,8 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using Common = UltraAlraniaMeter;
+using DPSApp = UltraAlraniaMeter;
 
 namespace UltraAlraniaMeter
 {
@@ -173,7 +175,7 @@ namespace UltraAlraniaMeter
                             bInsert = true;
                             break;
                         }
-                        else if (_vue == VueType.Heal && (((Accueil.HealDisplayType == HealDisplayType.Both) && (joueur.GetTotalHealMana() > val.GetTotalHealMana())) || ((Accueil.HealDisplayType == HealDisplayType.Heal) && (joueur.GetTotalSoin() > val.GetTotalSoin())) || ((Accueil.HealDisplayType == HealDisplayType.Mana) && (joueur.GetTotalMana() > val.GetTotalMana()))))
+                        else if (_vue == VueType.Heal && (((Accueil.HealDisplayType == HealDisplayType.HealMana) && (joueur.GetTotalHealMana() > val.GetTotalHealMana())) || ((Accueil.HealDisplayType == HealDisplayType.Heal) && (joueur.GetTotalSoin() > val.GetTotalSoin())) || ((Accueil.HealDisplayType == HealDisplayType.Mana) && (joueur.GetTotalMana() > val.GetTotalMana()))))
                         {
                             arSorted.Insert(k, joueur);
                             bInsert = true;
@@ -734,7 +736,7 @@ namespace UltraAlraniaMeter
                     sTempResult += "Ukm_v1.27 ";
                 }
 
-                if (Accueil.HealDisplayType == HealDisplayType.Both)
+                if (Accueil.HealDisplayType == HealDisplayType.HealMana)
                 {
                     sTempResult += "HealMeter (Total/Heal/Mana)";
                 }
@@ -780,7 +782,7 @@ namespace UltraAlraniaMeter
                     {
                         // Players with nothing in the measure currently shown are skipped, so they
                         // use no position.
-                        if (Accueil.HealDisplayType == HealDisplayType.Both && j.GetTotalHealMana() == 0)
+                        if (Accueil.HealDisplayType == HealDisplayType.HealMana && j.GetTotalHealMana() == 0)
                         {
                             continue;
                         }
@@ -794,7 +796,7 @@ namespace UltraAlraniaMeter
                         }
                         bHasSomething = true;
                         sCommuniqué = "";
-                        if (Accueil.HealDisplayType == HealDisplayType.Both ||
+                        if (Accueil.HealDisplayType == HealDisplayType.HealMana ||
                             (Accueil.HealDisplayType == HealDisplayType.Heal && (j.GetTotalSoin() > 0 || j.GetTotalMana() == 0))
                             ||
                             (Accueil.HealDisplayType == HealDisplayType.Mana && (j.GetTotalMana() > 0 || j.GetTotalSoin() == 0))
@@ -805,7 +807,7 @@ namespace UltraAlraniaMeter
                                 sCommuniqué = iPos++ + ".";
                             }
                             sCommuniqué += j.Pseudo + "(";
-                            if (Accueil.HealDisplayType == HealDisplayType.Both)
+                            if (Accueil.HealDisplayType == HealDisplayType.HealMana)
                             {
                                 sCommuniqué += FormatResultat.GetFormattedNumber(j.GetTotalHealMana().ToString()) +
                                     "/" +

@@ -85,15 +85,15 @@ namespace UltraAlraniaMeter
 
         public void UpdateLanguageGUI()
         {
-            this.Text                                   = Language.GetTrad((short)TextIDs.TEXT_ID_COMPARAISON_TITLE);
-            lst_comparaison.Columns[COL_PSEUDO].HeaderText = Language.GetTrad((short)TextIDs.TEXT_ID_PLAYER);
-            lst_comparaison.Columns[COL_MOYENNE].HeaderText = Language.GetTrad((short)TextIDs.TEXT_ID_MOYENNE);
-            lst_comparaison.Columns[COL_NOMBRE].HeaderText = Language.GetTrad((short)TextIDs.TEXT_ID_NOMBRE);                        
-            lst_comparaison.Columns[COL_CRITIQUE].HeaderText = Language.GetTrad((short)TextIDs.TEXT_ID_CRITICAL);
-            lst_comparaison.Columns[COL_MOYENNE_NONCRIT].HeaderText = Language.GetTrad((short)TextIDs.TEXT_ID_MOYENNE_NONCRIT);
-            lst_comparaison.Columns[COL_MOYENNE_CRIT].HeaderText = Language.GetTrad((short)TextIDs.TEXT_ID_MOYENNE_CRIT);
-            lst_comparaison.Columns[COL_MIN].HeaderText             = Language.GetTrad((short)TextIDs.TEXT_ID_MIN);
-            lst_comparaison.Columns[COL_MAX].HeaderText             = Language.GetTrad((short)TextIDs.TEXT_ID_MAX);
+            this.Text                                   = Language.GetTrad(Language.IDS_ComparaisonJoueurs);
+            lst_comparaison.Columns[COL_PSEUDO].HeaderText = Language.GetTrad(Language.IDS_Joueur);
+            lst_comparaison.Columns[COL_MOYENNE].HeaderText = Language.GetTrad(Language.IDS_Moyenne);
+            lst_comparaison.Columns[COL_NOMBRE].HeaderText = Language.GetTrad(Language.IDS_Nombre);                        
+            lst_comparaison.Columns[COL_CRITIQUE].HeaderText = Language.GetTrad(Language.IDS_PercentCritique);
+            lst_comparaison.Columns[COL_MOYENNE_NONCRIT].HeaderText = Language.GetTrad(Language.IDS_MoyenneNonCrit);
+            lst_comparaison.Columns[COL_MOYENNE_CRIT].HeaderText = Language.GetTrad(Language.IDS_MoyenneCrit);
+            lst_comparaison.Columns[COL_MIN].HeaderText             = Language.GetTrad(Language.IDS_Min);
+            lst_comparaison.Columns[COL_MAX].HeaderText             = Language.GetTrad(Language.IDS_Max);
         }
 
         public void AddCompareSkill(Competence _compJ1, Competence _compJ2)

@@ -128,7 +128,7 @@ namespace UltraAlraniaMeter
 					Joueur joueur = Accueil.mainApp.Cache.GetJoueur(degat.Défenseur);
 					// In PvP mode, only defenders found in the cache and guessed to be a class
 					// other than PNJ or AUCUNE are kept.
-					if (joueur == null || joueur.GetGuessClasse() == Classe.PNJ || joueur.GetGuessClasse() == Classe.AUCUNE)
+					if (joueur == null || joueur.GetGuessClasse() == Classe.PNJ || joueur.GetGuessClasse() == Classe.Inconnue)
 						continue;
 				}
 				
@@ -150,7 +150,7 @@ namespace UltraAlraniaMeter
 				if (_bPvP)
 				{
 					Joueur joueur = Accueil.mainApp.Cache.GetJoueur(degat.Défenseur);
-					if (joueur == null || joueur.GetGuessClasse() == Classe.PNJ || joueur.GetGuessClasse() == Classe.AUCUNE)
+					if (joueur == null || joueur.GetGuessClasse() == Classe.PNJ || joueur.GetGuessClasse() == Classe.Inconnue)
 						continue;
 				}		
 
@@ -169,7 +169,7 @@ namespace UltraAlraniaMeter
 				if (_bPvP)
 				{
 					Joueur joueur = Accueil.mainApp.Cache.GetJoueur(degat.Défenseur);
-					if (joueur == null || joueur.GetGuessClasse() == Classe.PNJ || joueur.GetGuessClasse() == Classe.AUCUNE)
+					if (joueur == null || joueur.GetGuessClasse() == Classe.PNJ || joueur.GetGuessClasse() == Classe.Inconnue)
 						continue;
 				}		
 
@@ -194,7 +194,7 @@ namespace UltraAlraniaMeter
 				if (_bPvP)
 				{
 					Joueur joueur = Accueil.mainApp.Cache.GetJoueur(degat.Défenseur);
-					if (joueur == null || joueur.GetGuessClasse() == Classe.PNJ || joueur.GetGuessClasse() == Classe.AUCUNE)
+					if (joueur == null || joueur.GetGuessClasse() == Classe.PNJ || joueur.GetGuessClasse() == Classe.Inconnue)
 						continue;
 				}		
 
@@ -226,7 +226,7 @@ namespace UltraAlraniaMeter
 				if (_bPvP)
 				{
 					Joueur joueur = Accueil.mainApp.Cache.GetJoueur(degat.Défenseur);
-					if (joueur == null || joueur.GetGuessClasse() == Classe.PNJ || joueur.GetGuessClasse() == Classe.AUCUNE)
+					if (joueur == null || joueur.GetGuessClasse() == Classe.PNJ || joueur.GetGuessClasse() == Classe.Inconnue)
 						continue;
 				}		
 

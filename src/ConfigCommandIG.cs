@@ -591,7 +591,7 @@ namespace UltraAlraniaMeter
                                     // An unknown class label rejects the whole line instead of
                                     // falling back to the plain command. Without the underscore,
                                     // _iParam is left untouched.
-                                    if (_ClassForCalculation != Classe.Unset)
+                                    if (_ClassForCalculation != Classe.Inconnue)
                                         _iParam = (int)_ClassForCalculation;
                                     else
                                         return ChatCommand.Unknown;

@@ -35,12 +35,12 @@ namespace UltraAlraniaMeter
             Add("{1} uses {2}."                                                             , new Element[] { Element.Attaquant, Element.Compétence }                       , new EventLogParsedElement(Element.Défenseur , Constantes.INCONNU));
             // The null entry means {3}, the recovered quantity, must match but is not stored in
             // any element.
-            Add("{1} has caused {2} to recover {3} over time by using {4}."                 , new Element[] { Element.Attaquant, Element.Défenseur, null, Element.Compétence });
-            Add("You are continuously recovering {1} because of {2}."                       , new Element[] { null, Element.Compétence }                                    , new EventLogParsedElement(Element.Attaquant , Joueur.YOU),    new EventLogParsedElement(Element.Défenseur , Joueur.YOU));
+            Add("{1} has caused {2} to recover {3} over time by using {4}."                 , new Element[] { Element.Attaquant, Element.Défenseur, default(Element), Element.Compétence });
+            Add("You are continuously recovering {1} because of {2}."                       , new Element[] { default(Element), Element.Compétence }                                    , new EventLogParsedElement(Element.Attaquant , Joueur.YOU),    new EventLogParsedElement(Element.Défenseur , Joueur.YOU));
             Add("{1} is in the continuous healing state because {2} used {3}."              , new Element[] { Element.Défenseur, Element.Attaquant, Element.Compétence });
-            Add("{1} is recovering {2} because {3} used {4}."                               , new Element[] { Element.Défenseur, null, Element.Attaquant, Element.Compétence });
+            Add("{1} is recovering {2} because {3} used {4}."                               , new Element[] { Element.Défenseur, default(Element), Element.Attaquant, Element.Compétence });
             Add("{1} is in the continuous healing state because he used {2}."               , new Element[] { Element.Défenseur, Element.Compétence }                       , new EventLogParsedElement(Element.Attaquant , "<HimSelf>"));
-            Add("{1} is continuously restoring your {2} by using {3}."                      , new Element[] { Element.Attaquant, null, Element.Compétence }                 , new EventLogParsedElement(Element.Défenseur , Joueur.YOU));
+            Add("{1} is continuously restoring your {2} by using {3}."                      , new Element[] { Element.Attaquant, default(Element), Element.Compétence }                 , new EventLogParsedElement(Element.Défenseur , Joueur.YOU));
             Add("{1} recovered HP by using {2}."                                            , new Element[] { Element.Défenseur, Element.Compétence }                       , new EventLogParsedElement(Element.Attaquant , "<HimSelf>"));
             Add("{1} is in the Mana Treatment state because he used {2}."                   , new Element[] { Element.Défenseur, Element.Compétence }                       , new EventLogParsedElement(Element.Attaquant , "<HimSelf>"));
             Add("{1} has boosted {2}'s MP by using {3}."                                    , new Element[] { Element.Attaquant, Element.Défenseur, Element.Compétence });
@@ -58,12 +58,12 @@ namespace UltraAlraniaMeter
             Add("You converted death to healing by using {1}."                              , new Element[] { Element.Compétence }                                          , new EventLogParsedElement(Element.Attaquant , Joueur.YOU),    new EventLogParsedElement(Element.Défenseur , Joueur.YOU));
             Add("You received the effect by using {1}."                                     , new Element[] { Element.Compétence }                                          , new EventLogParsedElement(Element.Attaquant , Joueur.YOU),    new EventLogParsedElement(Element.Défenseur , Constantes.INCONNU));
             // The quantity in {2} is matched but not kept, and the caster is the player.
-            Add("{1} is recovering {2} as you used {3}."                                    , new Element[] { Element.Défenseur, null, Element.Compétence }                 , new EventLogParsedElement(Element.Attaquant , Joueur.YOU));
-            Add("{1} restored some of {2}'s {3} by using {4}."                              , new Element[] { Element.Attaquant, Element.Défenseur, null, Element.Compétence });
+            Add("{1} is recovering {2} as you used {3}."                                    , new Element[] { Element.Défenseur, default(Element), Element.Compétence }                 , new EventLogParsedElement(Element.Attaquant , Joueur.YOU));
+            Add("{1} restored some of {2}'s {3} by using {4}."                              , new Element[] { Element.Attaquant, Element.Défenseur, default(Element), Element.Compétence });
             // The state name in {2} is matched but not kept. Only the defender, the attacker and
             // the skill are stored.
-            Add("{1} is in the {2} state because {3} used {4}."                             , new Element[] { Element.Défenseur, null, Element.Attaquant, Element.Compétence });
-            Add("{1} was put in the {2} state because {3} used {4}."                        , new Element[] { Element.Défenseur, null, Element.Attaquant, Element.Compétence });
+            Add("{1} is in the {2} state because {3} used {4}."                             , new Element[] { Element.Défenseur, default(Element), Element.Attaquant, Element.Compétence });
+            Add("{1} was put in the {2} state because {3} used {4}."                        , new Element[] { Element.Défenseur, default(Element), Element.Attaquant, Element.Compétence });
             Add("{1} has boosted {2}'s HP by using {3}."                                    , new Element[] { Element.Attaquant, Element.Défenseur, Element.Compétence });
             Add("You received a periodic chain effect from {1} used by {2}."                , new Element[] { Element.Compétence, Element.Attaquant }                       , new EventLogParsedElement(Element.Défenseur , Joueur.YOU));
             Add("You received a periodic chain effect by using {1}."                        , new Element[] { Element.Compétence }                                          , new EventLogParsedElement(Element.Attaquant , Joueur.YOU),    new EventLogParsedElement(Element.Défenseur , "<HimSelf>"));

@@ -35,7 +35,7 @@ namespace UltraAlraniaMeter
 			sLine = "You received the {1} damage inflicted on {2} by {3}'s {4}, because of the protection effect you cast on it.";
 			// The {4} slot is null, so "Claw" in "Enemy's Claw" is dropped. The skill is always
 			// Language.GetTrad(8), as in the entry above.
-			this.Add(sLine, new Element[]{Element.Dégâts,Element.CompétenceComplément,Element.Attaquant,null},new EventLogParsedElement(Element.Compétence, Language.GetTrad(8)),new EventLogParsedElement(Element.Défenseur, Joueur.YOU));
+			this.Add(sLine, new Element[]{Element.Dégâts,Element.CompétenceComplément,Element.Attaquant,default(Element)},new EventLogParsedElement(Element.Compétence, Language.GetTrad(8)),new EventLogParsedElement(Element.Défenseur, Joueur.YOU));
 
 			// You received 20 damage as the Flame Blade you used on Enemy was reflected back at you.
 			sLine = "You received {1} damage as the {2} you used on {3} was reflected back at you.";
@@ -128,12 +128,12 @@ namespace UltraAlraniaMeter
 
 			// Ally received the 20 damage inflicted on Target by Enemy's Flame Fall, because of the protection effect cast on it.
 			sLine = "{1} received the {2} damage inflicted on {3} by {4}'s {5}, because of the protection effect cast on it.";
-			this.Add(sLine, new Element[]{Element.Défenseur,Element.Dégâts,Element.CompétenceComplément,Element.Attaquant,null},new EventLogParsedElement(Element.Compétence, Language.GetTrad(8)));
+			this.Add(sLine, new Element[]{Element.Défenseur,Element.Dégâts,Element.CompétenceComplément,Element.Attaquant,default(Element)},new EventLogParsedElement(Element.Compétence, Language.GetTrad(8)));
 			// Ally received the 20 damage inflicted on Target by a Flame Fall, because of the protection effect cast on it.
 			sLine = "{1} received the {2} damage inflicted on {3} by a {4}, because of the protection effect cast on it.";
 			// "by a {4}" names a skill but no owner, so the skill text is dropped and the attacker
 			// is INCONNU.
-			this.Add(sLine, new Element[]{Element.Défenseur,Element.Dégâts,Element.CompétenceComplément,null},new EventLogParsedElement(Element.Compétence, Language.GetTrad(8)),new EventLogParsedElement(Element.Attaquant, Constantes.INCONNU));
+			this.Add(sLine, new Element[]{Element.Défenseur,Element.Dégâts,Element.CompétenceComplément,default(Element)},new EventLogParsedElement(Element.Compétence, Language.GetTrad(8)),new EventLogParsedElement(Element.Attaquant, Constantes.INCONNU));
 			// Target received 845 damage and was put in the pull state because You used Grasping Vine.
 			sLine = "{1} received {2} damage and was put in the pull state because {3} used {4}.";
 			// {3} is captured as written. In the sample line it is "You", not the YOU constant.
@@ -209,7 +209,7 @@ namespace UltraAlraniaMeter
 			sLine = "{1} inflicted {2} damage on {3} and dispelled {4} by using {5}.";
 			// {4} is the dispelled buff and is dropped, while {5} is the skill that did the
 			// damage.
-			this.Add(sLine, new Element[]{Element.Attaquant,Element.Dégâts,Element.Défenseur,null,Element.Compétence});
+			this.Add(sLine, new Element[]{Element.Attaquant,Element.Dégâts,Element.Défenseur,default(Element),Element.Compétence});
 
 			// Enemy inflicted 154 damage and the rune carve effect on yourself by using Vision of Power.
 			sLine = "{1} inflicted {2} damage and the rune carve effect on yourself by using {3}.";

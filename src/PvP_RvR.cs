@@ -91,9 +91,9 @@ namespace UltraAlraniaMeter
 
             // connaître sa race
             Race myRace = Accueil.mainApp.Cache.StartEvaluateFaction();
-            if (myRace == Race.Null)
+            if (myRace == Race.Inconnue)
             {
-                if (Accueil.RaceDéfaut != Race.Null)
+                if (Accueil.RaceDéfaut != Race.Inconnue)
                 {
                     myRace = Accueil.RaceDéfaut;
                 }
@@ -117,7 +117,7 @@ namespace UltraAlraniaMeter
                 Faction faction = joueur.GetGuessFaction();
                 // Players whose faction cannot be guessed are left out of every count, including
                 // the damage they dealt.
-                if (faction == Faction.Null)
+                if (faction == Faction.Inconnue)
                     continue;
 
                 int mortsCount = 0;
@@ -149,7 +149,7 @@ namespace UltraAlraniaMeter
                     Joueur j_cible = Accueil.mainApp.Cache.GetJoueur(cible.Pseudo);
                     if (j_cible != null)
                     {
-                        if (j_cible.GetGuessFaction() != Faction.Null)
+                        if (j_cible.GetGuessFaction() != Faction.Inconnue)
                         {
                             if (isElyos)
                                 TotalDégâtsElyos += cible.GetTotalDamageSubis(CacheFilter.NoFilter);

@@ -44,12 +44,12 @@ namespace UltraAlraniaMeter
         public void UpdateLanguageGUI()
         {
             //Traduction
-            this.Text = Language.GetTrad (Trad.SelfJoueursAConsiderer);
-            lab_pseudoNom.Text = Language.GetTrad (Trad.PseudoNom);
-            btn_modifier.Text = Language.GetTrad (Trad.Modifier);
-            btn_nouveau.Text = Language.GetTrad (Trad.Nouveau);
-            btn_supprimer.Text = Language.GetTrad (Trad.Supprimer);
-            bn_fermer.Text = Language.GetTrad(Trad.Fermer);
+            this.Text = Language.GetTrad (Language.IDS_ListeConsidérérMoi);
+            lab_pseudoNom.Text = Language.GetTrad (Language.IDS_PeseudoNom);
+            btn_modifier.Text = Language.GetTrad (Language.IDS_Modifier);
+            btn_nouveau.Text = Language.GetTrad (Language.IDS_New);
+            btn_supprimer.Text = Language.GetTrad (Language.IDS_Supprimer);
+            bn_fermer.Text = Language.GetTrad(Language.IDS_Close);
         }
 
 		/// <summary>
@@ -73,7 +73,7 @@ namespace UltraAlraniaMeter
 		{
 			m_currentJoueur = null;
 			txt_pseudo.Text = null;
-			btn_modifier.Text = Language.GetTrad (Trad.Modifier); 
+			btn_modifier.Text = Language.GetTrad (Language.IDS_Modifier); 
 			txt_pseudo.Focus();
 		}
 
@@ -147,7 +147,7 @@ namespace UltraAlraniaMeter
 			txt_pseudo.Text = m_currentJoueur;
 			// The button label changes while an existing name is selected. btn_nouveau_Click
 			// restores the "Modifier" label.
-			btn_modifier.Text = Language.GetTrad (Trad.Participant); 
+			btn_modifier.Text = Language.GetTrad (Language.IDS_Modifier); 
 		}
 
 		private void txt_pseudo_KeyPress(object sender, KeyPressEventArgs e)

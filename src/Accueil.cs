@@ -1,0 +1,770 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+
+namespace UltraAlraniaMeter
+{
+    /// <summary>
+    /// Fenêtre principale : charge un log de tchat dans le Cache et affiche le classement des
+    /// joueurs pour la vue choisie.
+    /// </summary>
+    public partial class Accueil : Form
+    {
+        #region Statiques
+        /// <summary>
+        /// La fenêtre principale en cours ; tout Joueur créé lit ses marques dans ses caches.
+        /// </summary>
+        public static Accueil mainApp = null;
+        public static bool PvPFilter = false;
+        public static HealDisplayType HealDisplayType = HealDisplayType.HealMana;
+        public static bool HealExcludeItem = false;
+        public static Race RaceDéfaut = Race.Inconnue;
+        public static LanguageChatLog g_currentLanguageChatLog = LanguageChatLog.Français;
+        public static bool RapportRvROnlyNumber = false;
+        #endregion
+
+        #region Attributs
+        private Cache m_cache;
+        private TagCache m_tagCache;
+        private TagJoueurCache m_tagJoueurCache;
+        private TagFilter m_tagFilter;
+        private CacheCommandOptions m_commandOptions;
+        private ReliqueTaux m_taux = ReliqueTaux.Best;
+        private VueType m_vue = VueType.DPS;
+        private CacheFilter m_filtre = new CacheFilter();
+        private Wait m_wait = null;
+        private DateTime? m_dtDébut = null;
+        private DateTime? m_dtFin = null;
+        private string m_sFichier = "";
+        /// <summary>
+        /// Protège le Cache entre le thread qui le remplit et l'affichage
+        /// </summary>
+        private readonly object m_verrou = new object();
+        #endregion
+
+        #region Constructeur
+        public Accueil()
+        {
+            mainApp = this;
+            Language.LanguageStatic = FrenchLanguage.Instance();
+            Skill.SkillStatic = new FrenchSkill("", "", "", "", "");
+            EventLogParser.SetParserLanguage(g_currentLanguageChatLog);
+
+            m_cache = new Cache();
+            m_tagCache = new TagCache();
+            m_tagJoueurCache = new TagJoueurCache();
+            m_tagFilter = new TagFilter();
+            m_commandOptions = new CacheCommandOptions();
+            m_cache.LoadSelfJoueurLIst();
+            m_cache.LoadRecentFiles();
+            m_tagCache.Load();
+            m_tagJoueurCache.Load(m_tagCache);
+
+            InitializeComponent();
+            Skill.LoadImages();
+            lst_joueurs.SmallImageList = Skill.GetImageList();
+            UpdateLanguageGUI();
+            RefreshRecentFiles();
+        }
+        #endregion
+
+        #region Accesseurs
+        public Cache Cache
+        {
+            get { return m_cache; }
+        }
+
+        public TagCache TagCache
+        {
+            get { return m_tagCache; }
+        }
+
+        public TagJoueurCache TagJoueurCache
+        {
+            get { return m_tagJoueurCache; }
+        }
+
+        public TagFilter TagFilter
+        {
+            get { return m_tagFilter; }
+        }
+
+        public CacheCommandOptions CommandOptions
+        {
+            get { return m_commandOptions; }
+        }
+
+        /// <summary>
+        /// Taux des reliques choisi dans le menu des options
+        /// </summary>
+        public ReliqueTaux GetCurrentTaux()
+        {
+            return m_taux;
+        }
+
+        /// <summary>
+        /// Filtre sauvé pour la vue ; les vues sans filtre donnent "".
+        /// </summary>
+        public string GetFilter(VueType _vue)
+        {
+            switch (_vue)
+            {
+                case VueType.DPS:
+                    return ViewFilter.FilterDPS;
+                case VueType.DégâtsSubis:
+                    return ViewFilter.FilterSubis;
+                case VueType.Heal:
+                    return ViewFilter.FilterHeal;
+                default:
+                    return "";
+            }
+        }
+
+        /// <summary>
+        /// Les _iNbPart joueurs ayant le plus d'AP au taux donné, du plus riche au moins riche.
+        /// </summary>
+        public Joueur[] GetPartageRelique(int _iNbPart, ReliqueTaux _taux)
+        {
+            List<Joueur> arPartage = new List<Joueur>();
+            foreach (Joueur j in m_cache.Joueurs)
+            {
+                if (j.GetCurrentAP(_taux) > 0)
+                    arPartage.Add(j);
+            }
+            arPartage.Sort((j1, j2) => j2.GetCurrentAP(_taux).CompareTo(j1.GetCurrentAP(_taux)));
+            if (arPartage.Count > _iNbPart)
+                arPartage.RemoveRange(_iNbPart, arPartage.Count - _iNbPart);
+            return arPartage.ToArray();
+        }
+
+        /// <summary>
+        /// Vrai pendant la recherche en direct dans le log
+        /// </summary>
+        public bool IsSearching()
+        {
+            return false;
+        }
+        #endregion
+
+        #region Chargement du log
+        /// <summary>
+        /// Vide le Cache ; les pseudos "Moi" et les fichiers récents sont rechargés.
+        /// </summary>
+        /// <param name="_bRafraîchir">Redessine la vue une fois vidé</param>
+        public void FlushCache(bool _bRafraîchir)
+        {
+            lock (m_verrou)
+            {
+                m_cache = new Cache();
+                m_cache.LoadSelfJoueurLIst();
+                m_cache.LoadRecentFiles();
+            }
+            if (_bRafraîchir)
+                RefreshView();
+        }
+
+        /// <summary>
+        /// Lit un fichier de log et le charge dans le Cache
+        /// </summary>
+        /// <param name="_sFichier">Chemin du log</param>
+        public void OuvrirFichier(string _sFichier)
+        {
+            string[] arLignes;
+            try
+            {
+                arLignes = File.ReadAllLines(_sFichier, Encoding.Default);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(Language.GetTrad(Language.IDS_ErrorLoadingFile) + " (" + ex.Message + ")", Constantes.APPNAME, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            m_sFichier = _sFichier;
+            m_dtDébut = null;
+            m_dtFin = null;
+            m_cache.AddRecentFile(_sFichier);
+            RefreshRecentFiles();
+            ChargerLignes(arLignes);
+        }
+
+        /// <summary>
+        /// Charge des lignes de log dans un Cache neuf : parsing puis tri, chacun sous une fenêtre
+        /// Wait.
+        /// </summary>
+        public void ChargerLignes(IEnumerable<string> _arLignes)
+        {
+            FlushCache(false);
+            m_cache.Lines.AddRange(_arLignes);
+            m_wait = new Wait(m_cache.Lines.Count, WaitType.Parsing);
+            m_wait.ShowDialog(this);
+            m_wait = new Wait(m_cache.EventList.Count, WaitType.Sorting);
+            m_wait.ShowDialog(this);
+            m_wait = null;
+            RefreshView();
+        }
+
+        /// <summary>
+        /// Recharge le log en ne gardant que les événements entre ces deux dates
+        /// </summary>
+        public void ChargerPlage(DateTime _dtDébut, DateTime _dtFin)
+        {
+            m_dtDébut = _dtDébut;
+            m_dtFin = _dtFin;
+            ChargerLignes(new List<string>(m_cache.Lines));
+        }
+
+        /// <summary>
+        /// Corps du thread de parsing : chaque ligne du Cache devient un événement.
+        /// </summary>
+        public void ParseTheCache()
+        {
+            int i = 0;
+            foreach (string sLigne in m_cache.Lines)
+            {
+                ParseLigne(sLigne);
+                AddTick(++i, m_cache.Lines.Count);
+            }
+            m_wait?.Stop();
+        }
+
+        /// <summary>
+        /// Corps du thread de tri : les événements, dans l'ordre du log, remplissent les joueurs.
+        /// </summary>
+        public void FillTheCache()
+        {
+            int i = 0;
+            foreach (EventLog log in m_cache.EventList)
+            {
+                AjouterEvent(log);
+                AddTick(++i, m_cache.EventList.Count);
+            }
+            foreach (Joueur j in m_cache.Joueurs)
+                j.TrierCompétence();
+            m_wait?.Stop();
+        }
+
+        /// <summary>
+        /// Avance la barre de la fenêtre Wait, une fois par centième au plus.
+        /// </summary>
+        private void AddTick(int _i, int _iMax)
+        {
+            if (m_wait != null && (_i % Math.Max(1, _iMax / 100) == 0 || _i == _iMax))
+                m_wait.AddTick(_i);
+        }
+
+        /// <summary>
+        /// Crée et parse l'événement d'une ligne. Il va dans AllAndNotParsedEventList, et dans
+        /// EventList s'il est compris, daté et dans la plage horaire cherchée.
+        /// </summary>
+        /// <returns>L'événement retenu, sinon null</returns>
+        private EventLog ParseLigne(string _sLigne)
+        {
+            EventLog log = EventLogParser.eventParser.GetNewEventLog(_sLigne);
+            if (log == null)
+                return null;
+            bool bParsé = log.Parse();
+            if (!bParsé && log is UnknownEventLog)
+            {
+                InstanceEventLog instance = EventLogParser.eventParser.GetNewInstanceEventLog(_sLigne);
+                if (instance != null)
+                {
+                    log = instance;
+                    bParsé = instance.Parse();
+                }
+            }
+            m_cache.AllAndNotParsedEventList.Add(log);
+            if (!bParsé || log.DateEvent == null)
+                return null;
+            if (m_dtDébut != null && (log.DateEvent < m_dtDébut || log.DateEvent > m_dtFin))
+                return null;
+            m_cache.EventList.Add(log);
+            return log;
+        }
+
+        /// <summary>
+        /// Le joueur de ce pseudo, créé et inséré à sa place (Joueurs reste trié) s'il manque.
+        /// </summary>
+        private Joueur GetOuCréerJoueur(string _sPseudo)
+        {
+            Joueur joueur = m_cache.GetJoueur(_sPseudo);
+            if (joueur == null)
+            {
+                joueur = new Joueur(_sPseudo);
+                int iPos = m_cache.Joueurs.BinarySearch(joueur);
+                m_cache.Joueurs.Insert(iPos < 0 ? ~iPos : iPos, joueur);
+            }
+            return joueur;
+        }
+
+        /// <summary>
+        /// Range un événement dans le Cache, contre ce que les lignes précédentes ont construit.
+        /// </summary>
+        private void AjouterEvent(EventLog _log)
+        {
+            if (_log is DegatEventLog)
+            {
+                DegatEventLog dégât = (DegatEventLog)_log;
+                if (dégât.Attaquant == Constantes.INCONNU)
+                    dégât.Attaquant = m_cache.GetLastAttaquant(dégât.Défenseur, dégât.Compétence, dégât.DateEvent.Value, false);
+                else if (Cache.IsInvocation(dégât.Attaquant) || Cache.IsInvocation(dégât.Compétence))
+                    dégât.Attaquant = m_cache.GetLastInvocateur(dégât);
+                if (Skill.SkillStatic.IsGoldStone(dégât.Compétence))
+                    m_cache.ProcGS.Add(dégât);
+                if (dégât.Attaquant != Constantes.INCONNU)
+                    GetOuCréerJoueur(dégât.Attaquant).AddEvent(dégât);
+                GetOuCréerJoueur(dégât.Défenseur).AddEvent(dégât, true);
+            }
+            else if (_log is HealEventLog)
+            {
+                HealEventLog soin = (HealEventLog)_log;
+                string sDonateur = soin.Donateur;
+                if (sDonateur == Constantes.INCONNU)
+                    sDonateur = m_cache.GetLastAttaquant(soin.Bénéficiaire, soin.Compétence, soin.DateEvent.Value, true);
+                else if (Cache.IsInvocation(sDonateur))
+                    sDonateur = m_cache.GetLastInvocateur(soin);
+                if (sDonateur != Constantes.INCONNU)
+                    GetOuCréerJoueur(sDonateur).AddEvent(soin);
+            }
+            else if (_log is DOTEventLog)
+            {
+                DOTEventLog dot = (DOTEventLog)_log;
+                if (dot.Attaquant == Constantes.INCONNU || dot.Attaquant.Length == 0)
+                    return;
+                Joueur attaquant = GetOuCréerJoueur(dot.Attaquant);
+                JoueurEvent joueurEvent = new JoueurEvent(attaquant, dot.Compétence, dot.DateEvent.Value, null);
+                if (dot.Défenseur == Constantes.INCONNU || dot.Défenseur.Length == 0)
+                {
+                    m_cache.EffetsZone.Add(joueurEvent);
+                }
+                else
+                {
+                    GetOuCréerJoueur(dot.Défenseur).ListeEventsVictime.Add(joueurEvent);
+                    attaquant.ListeEventsAttaquant.Add(joueurEvent);
+                }
+            }
+            else if (_log is InvocationEventLog)
+            {
+                m_cache.Invocations.Add((InvocationEventLog)_log);
+            }
+            else if (_log is GainsEventLog)
+            {
+                GainsEventLog gain = (GainsEventLog)_log;
+                m_cache.Gains.Add(gain);
+                if (gain.Gain == TypeGain.Item && gain.Bénéficiaire.Length > 0)
+                    GetOuCréerJoueur(gain.Bénéficiaire).AddEvent(gain);
+            }
+            else if (_log is MortEventLog)
+            {
+                MortEventLog mort = (MortEventLog)_log;
+                m_cache.Morts.Add(mort);
+                if (mort.Meurtrier != Constantes.INCONNU && mort.Meurtrier.Length > 0)
+                    GetOuCréerJoueur(mort.Meurtrier).AddEvent(mort);
+                if (mort.Victime != Constantes.INCONNU && mort.Victime.Length > 0)
+                    GetOuCréerJoueur(mort.Victime).AddEvent(mort);
+            }
+            else if (_log is PvPEventLog)
+            {
+                m_cache.PvPEvents.Add((PvPEventLog)_log);
+            }
+            else if (_log is LanceDeDéEventLog)
+            {
+                LanceDeDéEventLog lancé = (LanceDeDéEventLog)_log;
+                if (lancé.TypeLancé == TypeLancéDésLog.Résultat)
+                {
+                    // Le résultat clôt les lancés en attente : seul le gagnant a gagné
+                    for (int i = m_cache.LancéDé.Count - 1; i >= 0 && m_cache.LancéDé[i].TypeLancé != TypeLancéDésLog.Résultat; --i)
+                    {
+                        m_cache.LancéDé[i].Win = string.Compare(m_cache.LancéDé[i].LanceurDé, lancé.LanceurDé) == 0;
+                        m_cache.LancéDé[i].ResultLog = lancé;
+                    }
+                }
+                else if (lancé.LanceurDé.Length > 0)
+                {
+                    GetOuCréerJoueur(lancé.LanceurDé).AddEvent(lancé);
+                }
+                m_cache.LancéDé.Add(lancé);
+            }
+            else if (_log is ResistEventLog)
+            {
+                ResistEventLog résiste = (ResistEventLog)_log;
+                GetOuCréerJoueur(résiste.Défenseur).AddEvent(résiste, true);
+                GetOuCréerJoueur(résiste.Attaquant).AddEvent(résiste);
+            }
+            else if (_log is InstanceEventLog)
+            {
+                InstanceEventLog instance = (InstanceEventLog)_log;
+                if (instance.LogType == InstanceLogType.Ouverture)
+                    m_cache.ListeInstances.Add(new Instance(instance.InstanceName, instance.DateEvent.Value, instance.DateEvent.Value));
+            }
+        }
+        #endregion
+
+        #region Affichage
+        public void UpdateLanguageGUI()
+        {
+            menu_fichier.Text = Language.GetTrad(Language.IDS_File);
+            menu_ouvrir.Text = Language.GetTrad(Language.IDS_OpenLogFile);
+            menu_récents.Text = Language.GetTrad(Language.IDS_RecentFiles);
+            menu_raz_récents.Text = Language.GetTrad(Language.IDS_RAZRecentFiles);
+            menu_quitter.Text = Language.GetTrad(Language.IDS_Quit);
+            menu_recherche.Text = Language.GetTrad(Language.IDS_Search);
+            menu_copier.Text = Language.GetTrad(Language.IDS_CopyInClipboard);
+            menu_recherche_date.Text = Language.GetTrad(Language.IDS_DateSearch);
+            menu_options.Text = Language.GetTrad(Language.IDS_Options);
+            menu_taux.Text = Language.GetTrad(Language.IDS_ChoisirTaux);
+            menu_taux_best.Text = Language.GetTrad(Language.IDS_BestForAll);
+            menu_taux_normal.Text = Language.GetTrad(Language.IDS_Normal);
+            menu_taux_tigraki.Text = Language.GetTrad(Language.IDS_Tigraki);
+            menu_taux_pandarung.Text = Language.GetTrad(Language.IDS_Pandarung);
+            btn_copier.Text = Language.GetTrad(Language.IDS_CopyInClipboard);
+            tab_dps.Text = Language.GetTrad(Language.IDS_DamageInflicted);
+            tab_subis.Text = Language.GetTrad(Language.IDS_DamageTaken);
+            tab_heal.Text = Language.GetTrad(Language.IDS_HealGiven);
+            tab_morts.Text = Language.GetTrad(Language.IDS_DeathAnalyze);
+            tab_reliques.Text = Language.GetTrad(Language.IDS_Reliques);
+            tab_gains.Text = Language.GetTrad(Language.IDS_GainsKinahXP);
+            RefreshMenuOptions();
+            RefreshView();
+        }
+
+        /// <summary>
+        /// Coche dans le menu des options l'état courant
+        /// </summary>
+        private void RefreshMenuOptions()
+        {
+            menu_taux_best.Checked = m_taux == ReliqueTaux.Best;
+            menu_taux_normal.Checked = m_taux == ReliqueTaux.Normal;
+            menu_taux_tigraki.Checked = m_taux == ReliqueTaux.Tigraki;
+            menu_taux_pandarung.Checked = m_taux == ReliqueTaux.Pandarung;
+        }
+
+        /// <summary>
+        /// Remplit le menu des fichiers récents
+        /// </summary>
+        private void RefreshRecentFiles()
+        {
+            menu_récents.DropDownItems.Clear();
+            foreach (string sFichier in m_cache.RecentFiles)
+            {
+                menu_récents.DropDownItems.Add(sFichier, null, (s, e) => OuvrirFichier(((ToolStripItem)s).Text));
+            }
+            menu_récents.Enabled = m_cache.RecentFiles.Count > 0;
+        }
+
+        /// <summary>
+        /// Filtre des vues : exclusion des classes inconnues et marques choisies
+        /// </summary>
+        private CacheFilter GetFiltreVue()
+        {
+            m_filtre.PvPFilter = PvPFilter;
+            m_filtre.GetTagFilter(m_tagFilter);
+            return new CacheFilter(m_filtre);
+        }
+
+        /// <summary>
+        /// Ligne de résultat de la vue courante
+        /// </summary>
+        public string GetCurrentResult()
+        {
+            lock (m_verrou)
+            {
+                return m_cache.GetCurrentResult(m_vue, GetFiltreVue());
+            }
+        }
+
+        /// <summary>
+        /// Ajoute une colonne par texte
+        /// </summary>
+        private static void SetColonnes(ListView _liste, params short[] _arIDs)
+        {
+            _liste.Columns.Clear();
+            foreach (short sID in _arIDs)
+                _liste.Columns.Add(Language.GetTrad(sID), sID == Language.IDS_Joueur || sID == Language.IDS_Compétence ? 140 : 90);
+        }
+
+        /// <summary>
+        /// Redessine la liste des joueurs de la vue courante, puis les compétences du joueur choisi
+        /// </summary>
+        public void RefreshView()
+        {
+            string sSélection = lst_joueurs.SelectedItems.Count > 0 ? lst_joueurs.SelectedItems[0].Text : null;
+            bool bDPSMoyen = Tools.GetPrivateProfileInt("CONFIG", "DPS_MODE", 0) == 0;
+            lst_joueurs.BeginUpdate();
+            lst_joueurs.Items.Clear();
+            switch (m_vue)
+            {
+                case VueType.DPS:
+                    SetColonnes(lst_joueurs, Language.IDS_Joueur, Language.IDS_TotalDamage, bDPSMoyen ? Language.IDS_DPSMean : Language.IDS_DPSReal, Language.IDS_PercentTotal);
+                    break;
+                case VueType.DégâtsSubis:
+                    SetColonnes(lst_joueurs, Language.IDS_Joueur, Language.IDS_TotalDamage, bDPSMoyen ? Language.IDS_DPSMean : Language.IDS_DPSReal, Language.IDS_PercentTotal);
+                    break;
+                case VueType.Heal:
+                    SetColonnes(lst_joueurs, Language.IDS_Joueur, Language.IDS_Soins, Language.IDS_Mana, Language.IDS_Total);
+                    break;
+                case VueType.Morts:
+                    SetColonnes(lst_joueurs, Language.IDS_Joueur, Language.IDS_NbMorts, Language.IDS_NbMeurtres);
+                    break;
+                case VueType.Reliques:
+                    SetColonnes(lst_joueurs, Language.IDS_Joueur, Language.IDS_AP);
+                    break;
+                case VueType.GainsEtDés:
+                    SetColonnes(lst_joueurs, Language.IDS_Joueur, Language.IDS_Tirages, Language.IDS_Renoncé, Language.IDS_Gagné, Language.IDS_Perdu, Language.IDS_MoyenneScore);
+                    break;
+            }
+            lock (m_verrou)
+            {
+                CacheFilter filtre = GetFiltreVue();
+                int iTotalInfligés = m_cache.GetTotalDamageInfligés(filtre);
+                int iTotalSubis = m_cache.GetTotalDamageSubis(filtre);
+                foreach (Joueur j in m_cache.GetJoueursSorted(m_vue, filtre))
+                {
+                    string[] arValeurs = null;
+                    switch (m_vue)
+                    {
+                        case VueType.DPS:
+                            int iInfligés = j.GetTotalDamageInfligés(filtre);
+                            if (iInfligés > 0)
+                                arValeurs = new string[] { j.Pseudo, iInfligés.ToString(), (bDPSMoyen ? j.GetDPSMoyen(filtre) : j.GetDPSPur(filtre)).ToString(), Math.Round(iInfligés * 100.0 / iTotalInfligés, 2).ToString() };
+                            break;
+                        case VueType.DégâtsSubis:
+                            int iSubis = j.GetTotalDamageSubis(filtre);
+                            if (iSubis > 0)
+                                arValeurs = new string[] { j.Pseudo, iSubis.ToString(), (bDPSMoyen ? j.GetDPSMoyenSubis() : j.GetDPSPurSubis()).ToString(), Math.Round(iSubis * 100.0 / iTotalSubis, 2).ToString() };
+                            break;
+                        case VueType.Heal:
+                            if (j.GetTotalHealMana() > 0)
+                                arValeurs = new string[] { j.Pseudo, j.GetTotalSoin().ToString(), j.GetTotalMana().ToString(), j.GetTotalHealMana().ToString() };
+                            break;
+                        case VueType.Morts:
+                            if (j.MortsVictime.Count + j.MortsMeurtrier.Count > 0)
+                                arValeurs = new string[] { j.Pseudo, j.MortsVictime.Count.ToString(), j.MortsMeurtrier.Count.ToString() };
+                            break;
+                        case VueType.Reliques:
+                            int iAP = j.GetCurrentAP(GetCurrentTaux());
+                            if (iAP > 0)
+                                arValeurs = new string[] { j.Pseudo, iAP.ToString() };
+                            break;
+                        case VueType.GainsEtDés:
+                            StatistiquesLancés stats = j.GetLancésStatistiques();
+                            if (stats.GetNombreLancé() + stats.GetNombreRenoncé() > 0)
+                                arValeurs = new string[] { j.Pseudo, stats.GetNombreLancé().ToString(), stats.GetNombreRenoncé().ToString(), stats.GetNombreGagné().ToString(), stats.GetNombrePerdu().ToString(), stats.GetMoyenneLancé() };
+                            break;
+                    }
+                    if (arValeurs == null)
+                        continue;
+                    ListViewItem item = new ListViewItem(arValeurs, Skill.GetImageIndexByClasse(j.GetGuessClasse()));
+                    item.Tag = j;
+                    item.BackColor = j.GetCouleurFond() ?? lst_joueurs.BackColor;
+                    item.ForeColor = j.GetCouleurTexte() ?? lst_joueurs.ForeColor;
+                    lst_joueurs.Items.Add(item);
+                    item.Selected = item.Text == sSélection;
+                }
+            }
+            lst_joueurs.ListViewItemSorter = new ComparateurColonne(GetColonneTri(), GetTriAscendant());
+            lst_joueurs.EndUpdate();
+            RefreshCompétences();
+        }
+
+        /// <summary>
+        /// Compétences du joueur choisi pour les vues de dégâts et de soins
+        /// </summary>
+        private void RefreshCompétences()
+        {
+            lst_competences.BeginUpdate();
+            lst_competences.Items.Clear();
+            Joueur j = lst_joueurs.SelectedItems.Count > 0 ? (Joueur)lst_joueurs.SelectedItems[0].Tag : null;
+            if (m_vue == VueType.Heal)
+            {
+                SetColonnes(lst_competences, Language.IDS_Compétence, Language.IDS_Soins, Language.IDS_Mana, Language.IDS_Total, Language.IDS_PercentTotal, Language.IDS_Nombre);
+                if (j != null)
+                {
+                    foreach (Competence comp in j.CompétencesHeal)
+                    {
+                        string sPourcent = HealDisplayType == HealDisplayType.Heal ? j.GetPourcentHeal(comp) : HealDisplayType == HealDisplayType.Mana ? j.GetPourcentMana(comp) : j.GetPourcentHealMana(comp);
+                        lst_competences.Items.Add(new ListViewItem(new string[] { comp.Name, comp.TotalHeal.ToString(), comp.TotalMana.ToString(), comp.TotalHealMana.ToString(), sPourcent, comp.NombreOccurence.ToString() }));
+                    }
+                }
+            }
+            else
+            {
+                SetColonnes(lst_competences, Language.IDS_Compétence, Language.IDS_TotalDamage, Language.IDS_MoyenneNonCrit, Language.IDS_PercentCritique, Language.IDS_PrcentDamage, Language.IDS_Nombre, Language.IDS_MoyenneCrit, Language.IDS_Min, Language.IDS_Max);
+                if (j != null && (m_vue == VueType.DPS || m_vue == VueType.DégâtsSubis))
+                {
+                    bool bPvP = PvPFilter;
+                    int iTotal = m_vue == VueType.DPS ? j.GetTotalDamageInfligés(CacheFilter.NoFilter) : j.GetTotalDamageSubis(CacheFilter.NoFilter);
+                    foreach (Competence comp in m_vue == VueType.DPS ? j.CompétencesDPS : j.CompétencesSubis)
+                    {
+                        string sPourcent = iTotal == 0 ? "0.00" : Math.Round(comp.GetTotalDégâts(bPvP) * 100.0 / iTotal, 2).ToString();
+                        lst_competences.Items.Add(new ListViewItem(new string[] { comp.Name, comp.GetTotalDégâts(bPvP).ToString(), comp.GetMoyenneNonCritique(bPvP).ToString(), comp.PourcentCritique(bPvP), sPourcent, comp.NombreOccurence.ToString(), comp.GetMoyenneCritique(bPvP).ToString(), comp.GetMinDégâts(bPvP).ToString(), comp.GetMaxDégâts(bPvP).ToString() }));
+                    }
+                }
+            }
+            lst_competences.ListViewItemSorter = new ComparateurColonne(GetColonneTriCompétence(), GetTriCompétenceAscendant());
+            lst_competences.EndUpdate();
+        }
+        #endregion
+
+        #region Tri
+        /// <summary>
+        /// Compare deux lignes sur une colonne : en nombre si les deux textes en sont, sinon en
+        /// texte.
+        /// </summary>
+        private class ComparateurColonne : IComparer
+        {
+            private int m_iColonne;
+            private bool m_bAscendant;
+
+            public ComparateurColonne(int _iColonne, bool _bAscendant)
+            {
+                m_iColonne = _iColonne;
+                m_bAscendant = _bAscendant;
+            }
+
+            public int Compare(object x, object y)
+            {
+                ListViewItem.ListViewSubItemCollection arX = ((ListViewItem)x).SubItems;
+                ListViewItem.ListViewSubItemCollection arY = ((ListViewItem)y).SubItems;
+                if (m_iColonne >= arX.Count || m_iColonne >= arY.Count)
+                    return 0;
+                double dX, dY;
+                int iCompare = double.TryParse(arX[m_iColonne].Text, out dX) && double.TryParse(arY[m_iColonne].Text, out dY)
+                    ? dX.CompareTo(dY) : string.Compare(arX[m_iColonne].Text, arY[m_iColonne].Text);
+                return m_bAscendant ? iCompare : -iCompare;
+            }
+        }
+
+        private int GetColonneTri()
+        {
+            switch (m_vue)
+            {
+                case VueType.DPS: return TriOptions.JoueurDPSSort;
+                case VueType.DégâtsSubis: return TriOptions.JoueurSubisSort;
+                case VueType.Heal: return (int)TriOptions.JoueurHealSort;
+                case VueType.Morts: return (int)TriOptions.MortSort;
+                case VueType.Reliques: return (int)TriOptions.ReliqueSort;
+                default: return 0;
+            }
+        }
+
+        private bool GetTriAscendant()
+        {
+            switch (m_vue)
+            {
+                case VueType.DPS: return TriOptions.JoueurDPSAscending;
+                case VueType.DégâtsSubis: return TriOptions.JoueurSubisAscending;
+                case VueType.Heal: return TriOptions.JoueurHealSortAscending;
+                case VueType.Morts: return TriOptions.MortSortAscending;
+                case VueType.Reliques: return TriOptions.ReliqueSortAscending;
+                default: return true;
+            }
+        }
+
+        private int GetColonneTriCompétence()
+        {
+            switch (m_vue)
+            {
+                case VueType.DPS: return TriOptions.CompetenceDPSSort;
+                case VueType.DégâtsSubis: return TriOptions.DétailsDégâtsSubisSort;
+                default: return (int)TriOptions.DétailsJoueurHealSort;
+            }
+        }
+
+        private bool GetTriCompétenceAscendant()
+        {
+            switch (m_vue)
+            {
+                case VueType.DPS: return TriOptions.CompetenceDPSAscending;
+                case VueType.DégâtsSubis: return TriOptions.DétailsDégâtsSubisAscending;
+                default: return TriOptions.DétailsJoueurHealSortAscending;
+            }
+        }
+
+        /// <summary>
+        /// Un clic sur une colonne trie sur elle ; un second clic inverse l'ordre.
+        /// </summary>
+        private void lst_joueurs_ColumnClick(object sender, ColumnClickEventArgs e)
+        {
+            bool bAscendant = e.Column == GetColonneTri() ? !GetTriAscendant() : false;
+            switch (m_vue)
+            {
+                case VueType.DPS: TriOptions.JoueurDPSSort = e.Column; TriOptions.JoueurDPSAscending = bAscendant; break;
+                case VueType.DégâtsSubis: TriOptions.JoueurSubisSort = e.Column; TriOptions.JoueurSubisAscending = bAscendant; break;
+                case VueType.Heal: TriOptions.JoueurHealSort = (SortTypeJoueursHeal)e.Column; TriOptions.JoueurHealSortAscending = bAscendant; break;
+                case VueType.Morts: TriOptions.MortSort = (SortTypeMort)e.Column; TriOptions.MortSortAscending = bAscendant; break;
+                case VueType.Reliques: TriOptions.ReliqueSort = (SortTypeRelique)e.Column; TriOptions.ReliqueSortAscending = bAscendant; break;
+            }
+            lst_joueurs.ListViewItemSorter = new ComparateurColonne(e.Column, bAscendant);
+        }
+
+        private void lst_competences_ColumnClick(object sender, ColumnClickEventArgs e)
+        {
+            bool bAscendant = e.Column == GetColonneTriCompétence() ? !GetTriCompétenceAscendant() : false;
+            switch (m_vue)
+            {
+                case VueType.DPS: TriOptions.CompetenceDPSSort = e.Column; TriOptions.CompetenceDPSAscending = bAscendant; break;
+                case VueType.DégâtsSubis: TriOptions.DétailsDégâtsSubisSort = e.Column; TriOptions.DétailsDégâtsSubisAscending = bAscendant; break;
+                default: TriOptions.DétailsJoueurHealSort = (SortTypeJoueursHeal)e.Column; TriOptions.DétailsJoueurHealSortAscending = bAscendant; break;
+            }
+            lst_competences.ListViewItemSorter = new ComparateurColonne(e.Column, bAscendant);
+        }
+        #endregion
+
+        #region Evénements
+        private void menu_ouvrir_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog fd = new OpenFileDialog();
+            fd.Filter = "Aion log file|*.log|All files (*.*)|*.*";
+            if (fd.ShowDialog() == DialogResult.OK)
+                OuvrirFichier(fd.FileName);
+        }
+
+        private void menu_raz_récents_Click(object sender, EventArgs e)
+        {
+            if (MessageBox.Show(Language.GetTrad(Language.IDS_SureToClean), Constantes.APPNAME, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                return;
+            m_cache.RecentFiles.Clear();
+            m_cache.SaveRecentFiles();
+            RefreshRecentFiles();
+        }
+
+        private void menu_quitter_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void menu_copier_Click(object sender, EventArgs e)
+        {
+            Clipboard.SetText(GetCurrentResult());
+        }
+
+        private void menu_recherche_date_Click(object sender, EventArgs e)
+        {
+            RecherchePlageHoraire frm = new RecherchePlageHoraire();
+            if (frm.ShowDialog(this) == DialogResult.OK)
+                ChargerPlage(frm.GetStart(), frm.GetEnd());
+        }
+
+        private void menu_taux_Click(object sender, EventArgs e)
+        {
+            m_taux = (ReliqueTaux)((ToolStripMenuItem)sender).Tag;
+            RefreshMenuOptions();
+            RefreshView();
+        }
+
+        private void tab_vues_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            m_vue = (VueType)tab_vues.SelectedTab.Tag;
+            RefreshView();
+        }
+
+        private void lst_joueurs_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            RefreshCompétences();
+        }
+        #endregion
+    }
+}
