@@ -50,8 +50,7 @@ namespace UltraAlraniaMeter
         {
             mainApp = this;
             Language.LanguageStatic = FrenchLanguage.Instance();
-            Skill.SkillStatic = new FrenchSkill("", "", "", "", "");
-            EventLogParser.SetParserLanguage(g_currentLanguageChatLog);
+            SetLanguageChatLog(g_currentLanguageChatLog);
 
             m_cache = new Cache();
             m_tagCache = new TagCache();
@@ -147,6 +146,27 @@ namespace UltraAlraniaMeter
         {
             return false;
         }
+
+        /// <summary>
+        /// Change la langue du log lu : parseurs et table des compétences suivent.
+        /// </summary>
+        public void SetLanguageChatLog(LanguageChatLog _langue)
+        {
+            g_currentLanguageChatLog = _langue;
+            EventLogParser.SetParserLanguage(_langue);
+            switch (_langue)
+            {
+                case LanguageChatLog.NA:
+                    Skill.SkillStatic = new EnglishSkill("", "", "", "", "");
+                    break;
+                case LanguageChatLog.UK:
+                    Skill.SkillStatic = new UKSkill("", "", "", "", "");
+                    break;
+                default:
+                    Skill.SkillStatic = new FrenchSkill("", "", "", "", "");
+                    break;
+            }
+        }
         #endregion
 
         #region Chargement du log
@@ -183,8 +203,6 @@ namespace UltraAlraniaMeter
                 return;
             }
             m_sFichier = _sFichier;
-            m_dtDébut = null;
-            m_dtFin = null;
             m_cache.AddRecentFile(_sFichier);
             RefreshRecentFiles();
             ChargerLignes(arLignes);
@@ -192,10 +210,12 @@ namespace UltraAlraniaMeter
 
         /// <summary>
         /// Charge des lignes de log dans un Cache neuf : parsing puis tri, chacun sous une fenêtre
-        /// Wait.
+        /// Wait. Avec une plage de dates, seuls ses événements sont gardés.
         /// </summary>
-        public void ChargerLignes(IEnumerable<string> _arLignes)
+        public void ChargerLignes(IEnumerable<string> _arLignes, DateTime? _dtDébut = null, DateTime? _dtFin = null)
         {
+            m_dtDébut = _dtDébut;
+            m_dtFin = _dtFin;
             FlushCache(false);
             m_cache.Lines.AddRange(_arLignes);
             m_wait = new Wait(m_cache.Lines.Count, WaitType.Parsing);
@@ -211,9 +231,7 @@ namespace UltraAlraniaMeter
         /// </summary>
         public void ChargerPlage(DateTime _dtDébut, DateTime _dtFin)
         {
-            m_dtDébut = _dtDébut;
-            m_dtFin = _dtFin;
-            ChargerLignes(new List<string>(m_cache.Lines));
+            ChargerLignes(new List<string>(m_cache.Lines), _dtDébut, _dtFin);
         }
 
         /// <summary>
@@ -490,29 +508,29 @@ namespace UltraAlraniaMeter
         /// </summary>
         public void RefreshView()
         {
-            string sSélection = lst_joueurs.SelectedItems.Count > 0 ? lst_joueurs.SelectedItems[0].Text : null;
+            string sSélection = lst_joueurs.SelectedItems.Count > 0 ? ((Joueur)lst_joueurs.SelectedItems[0].Tag).Pseudo : null;
             bool bDPSMoyen = Tools.GetPrivateProfileInt("CONFIG", "DPS_MODE", 0) == 0;
             lst_joueurs.BeginUpdate();
             lst_joueurs.Items.Clear();
             switch (m_vue)
             {
                 case VueType.DPS:
-                    SetColonnes(lst_joueurs, Language.IDS_Joueur, Language.IDS_TotalDamage, bDPSMoyen ? Language.IDS_DPSMean : Language.IDS_DPSReal, Language.IDS_PercentTotal);
+                    SetColonnes(lst_joueurs, Language.IDS_PositionAbbr, Language.IDS_Joueur, Language.IDS_TotalDamage, bDPSMoyen ? Language.IDS_DPSMean : Language.IDS_DPSReal, Language.IDS_PercentTotal);
                     break;
                 case VueType.DégâtsSubis:
-                    SetColonnes(lst_joueurs, Language.IDS_Joueur, Language.IDS_TotalDamage, bDPSMoyen ? Language.IDS_DPSMean : Language.IDS_DPSReal, Language.IDS_PercentTotal);
+                    SetColonnes(lst_joueurs, Language.IDS_PositionAbbr, Language.IDS_Joueur, Language.IDS_TotalDamage, bDPSMoyen ? Language.IDS_DPSMean : Language.IDS_DPSReal, Language.IDS_PercentTotal);
                     break;
                 case VueType.Heal:
-                    SetColonnes(lst_joueurs, Language.IDS_Joueur, Language.IDS_Soins, Language.IDS_Mana, Language.IDS_Total);
+                    SetColonnes(lst_joueurs, Language.IDS_PositionAbbr, Language.IDS_Joueur, Language.IDS_Soins, Language.IDS_Mana, Language.IDS_Total);
                     break;
                 case VueType.Morts:
-                    SetColonnes(lst_joueurs, Language.IDS_Joueur, Language.IDS_NbMorts, Language.IDS_NbMeurtres);
+                    SetColonnes(lst_joueurs, Language.IDS_PositionAbbr, Language.IDS_Joueur, Language.IDS_NbMorts, Language.IDS_NbMeurtres);
                     break;
                 case VueType.Reliques:
-                    SetColonnes(lst_joueurs, Language.IDS_Joueur, Language.IDS_AP);
+                    SetColonnes(lst_joueurs, Language.IDS_PositionAbbr, Language.IDS_Joueur, Language.IDS_AP);
                     break;
                 case VueType.GainsEtDés:
-                    SetColonnes(lst_joueurs, Language.IDS_Joueur, Language.IDS_Tirages, Language.IDS_Renoncé, Language.IDS_Gagné, Language.IDS_Perdu, Language.IDS_MoyenneScore);
+                    SetColonnes(lst_joueurs, Language.IDS_PositionAbbr, Language.IDS_Joueur, Language.IDS_Tirages, Language.IDS_Renoncé, Language.IDS_Gagné, Language.IDS_Perdu, Language.IDS_MoyenneScore);
                     break;
             }
             lock (m_verrou)
@@ -528,40 +546,41 @@ namespace UltraAlraniaMeter
                         case VueType.DPS:
                             int iInfligés = j.GetTotalDamageInfligés(filtre);
                             if (iInfligés > 0)
-                                arValeurs = new string[] { j.Pseudo, iInfligés.ToString(), (bDPSMoyen ? j.GetDPSMoyen(filtre) : j.GetDPSPur(filtre)).ToString(), Math.Round(iInfligés * 100.0 / iTotalInfligés, 2).ToString() };
+                                arValeurs = new string[] { (lst_joueurs.Items.Count + 1).ToString(), j.Pseudo, iInfligés.ToString(), (bDPSMoyen ? j.GetDPSMoyen(filtre) : j.GetDPSPur(filtre)).ToString(), Math.Round(iInfligés * 100.0 / iTotalInfligés, 2).ToString() };
                             break;
                         case VueType.DégâtsSubis:
                             int iSubis = j.GetTotalDamageSubis(filtre);
                             if (iSubis > 0)
-                                arValeurs = new string[] { j.Pseudo, iSubis.ToString(), (bDPSMoyen ? j.GetDPSMoyenSubis() : j.GetDPSPurSubis()).ToString(), Math.Round(iSubis * 100.0 / iTotalSubis, 2).ToString() };
+                                arValeurs = new string[] { (lst_joueurs.Items.Count + 1).ToString(), j.Pseudo, iSubis.ToString(), (bDPSMoyen ? j.GetDPSMoyenSubis() : j.GetDPSPurSubis()).ToString(), Math.Round(iSubis * 100.0 / iTotalSubis, 2).ToString() };
                             break;
                         case VueType.Heal:
                             if (j.GetTotalHealMana() > 0)
-                                arValeurs = new string[] { j.Pseudo, j.GetTotalSoin().ToString(), j.GetTotalMana().ToString(), j.GetTotalHealMana().ToString() };
+                                arValeurs = new string[] { (lst_joueurs.Items.Count + 1).ToString(), j.Pseudo, j.GetTotalSoin().ToString(), j.GetTotalMana().ToString(), j.GetTotalHealMana().ToString() };
                             break;
                         case VueType.Morts:
                             if (j.MortsVictime.Count + j.MortsMeurtrier.Count > 0)
-                                arValeurs = new string[] { j.Pseudo, j.MortsVictime.Count.ToString(), j.MortsMeurtrier.Count.ToString() };
+                                arValeurs = new string[] { (lst_joueurs.Items.Count + 1).ToString(), j.Pseudo, j.MortsVictime.Count.ToString(), j.MortsMeurtrier.Count.ToString() };
                             break;
                         case VueType.Reliques:
                             int iAP = j.GetCurrentAP(GetCurrentTaux());
                             if (iAP > 0)
-                                arValeurs = new string[] { j.Pseudo, iAP.ToString() };
+                                arValeurs = new string[] { (lst_joueurs.Items.Count + 1).ToString(), j.Pseudo, iAP.ToString() };
                             break;
                         case VueType.GainsEtDés:
                             StatistiquesLancés stats = j.GetLancésStatistiques();
                             if (stats.GetNombreLancé() + stats.GetNombreRenoncé() > 0)
-                                arValeurs = new string[] { j.Pseudo, stats.GetNombreLancé().ToString(), stats.GetNombreRenoncé().ToString(), stats.GetNombreGagné().ToString(), stats.GetNombrePerdu().ToString(), stats.GetMoyenneLancé() };
+                                arValeurs = new string[] { (lst_joueurs.Items.Count + 1).ToString(), j.Pseudo, stats.GetNombreLancé().ToString(), stats.GetNombreRenoncé().ToString(), stats.GetNombreGagné().ToString(), stats.GetNombrePerdu().ToString(), stats.GetMoyenneLancé() };
                             break;
                     }
                     if (arValeurs == null)
                         continue;
-                    ListViewItem item = new ListViewItem(arValeurs, Skill.GetImageIndexByClasse(j.GetGuessClasse()));
+                    ListViewItem item = new ListViewItem(arValeurs);
                     item.Tag = j;
                     item.BackColor = j.GetCouleurFond() ?? lst_joueurs.BackColor;
                     item.ForeColor = j.GetCouleurTexte() ?? lst_joueurs.ForeColor;
+                    item.ImageIndex = Skill.GetImageIndexByClasse(j.GetGuessClasse());
                     lst_joueurs.Items.Add(item);
-                    item.Selected = item.Text == sSélection;
+                    item.Selected = j.Pseudo == sSélection;
                 }
             }
             lst_joueurs.ListViewItemSorter = new ComparateurColonne(GetColonneTri(), GetTriAscendant());
@@ -637,15 +656,19 @@ namespace UltraAlraniaMeter
             }
         }
 
+        /// <summary>
+        /// Colonne de tri de la vue : la position est la colonne 0, les types de tri commencent au
+        /// pseudo en colonne 1.
+        /// </summary>
         private int GetColonneTri()
         {
             switch (m_vue)
             {
                 case VueType.DPS: return TriOptions.JoueurDPSSort;
                 case VueType.DégâtsSubis: return TriOptions.JoueurSubisSort;
-                case VueType.Heal: return (int)TriOptions.JoueurHealSort;
-                case VueType.Morts: return (int)TriOptions.MortSort;
-                case VueType.Reliques: return (int)TriOptions.ReliqueSort;
+                case VueType.Heal: return (int)TriOptions.JoueurHealSort + 1;
+                case VueType.Morts: return (int)TriOptions.MortSort + 1;
+                case VueType.Reliques: return (int)TriOptions.ReliqueSort + 1;
                 default: return 0;
             }
         }
@@ -693,9 +716,9 @@ namespace UltraAlraniaMeter
             {
                 case VueType.DPS: TriOptions.JoueurDPSSort = e.Column; TriOptions.JoueurDPSAscending = bAscendant; break;
                 case VueType.DégâtsSubis: TriOptions.JoueurSubisSort = e.Column; TriOptions.JoueurSubisAscending = bAscendant; break;
-                case VueType.Heal: TriOptions.JoueurHealSort = (SortTypeJoueursHeal)e.Column; TriOptions.JoueurHealSortAscending = bAscendant; break;
-                case VueType.Morts: TriOptions.MortSort = (SortTypeMort)e.Column; TriOptions.MortSortAscending = bAscendant; break;
-                case VueType.Reliques: TriOptions.ReliqueSort = (SortTypeRelique)e.Column; TriOptions.ReliqueSortAscending = bAscendant; break;
+                case VueType.Heal: TriOptions.JoueurHealSort = (SortTypeJoueursHeal)(e.Column - 1); TriOptions.JoueurHealSortAscending = bAscendant; break;
+                case VueType.Morts: TriOptions.MortSort = (SortTypeMort)(e.Column - 1); TriOptions.MortSortAscending = bAscendant; break;
+                case VueType.Reliques: TriOptions.ReliqueSort = (SortTypeRelique)(e.Column - 1); TriOptions.ReliqueSortAscending = bAscendant; break;
             }
             lst_joueurs.ListViewItemSorter = new ComparateurColonne(e.Column, bAscendant);
         }
