@@ -34,6 +34,12 @@ namespace UltraAlraniaMeter
             this.menu_recherche = new System.Windows.Forms.ToolStripMenuItem();
             this.menu_copier = new System.Windows.Forms.ToolStripMenuItem();
             this.menu_recherche_date = new System.Windows.Forms.ToolStripMenuItem();
+            this.menu_démarrer = new System.Windows.Forms.ToolStripMenuItem();
+            this.menu_stopper = new System.Windows.Forms.ToolStripMenuItem();
+            this.menu_reset = new System.Windows.Forms.ToolStripMenuItem();
+            this.menu_compte_rebours_start = new System.Windows.Forms.ToolStripMenuItem();
+            this.menu_compte_rebours_stop = new System.Windows.Forms.ToolStripMenuItem();
+            this.menu_config_commandes = new System.Windows.Forms.ToolStripMenuItem();
             this.menu_options = new System.Windows.Forms.ToolStripMenuItem();
             this.menu_taux = new System.Windows.Forms.ToolStripMenuItem();
             this.menu_taux_best = new System.Windows.Forms.ToolStripMenuItem();
@@ -105,8 +111,13 @@ namespace UltraAlraniaMeter
             // menu_recherche
             // 
             this.menu_recherche.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.menu_démarrer,
+            this.menu_stopper,
+            this.menu_reset,
             this.menu_copier,
-            this.menu_recherche_date});
+            this.menu_recherche_date,
+            this.menu_compte_rebours_start,
+            this.menu_compte_rebours_stop});
             this.menu_recherche.Name = "menu_recherche";
             this.menu_recherche.Text = "Recherche";
             // 
@@ -122,9 +133,46 @@ namespace UltraAlraniaMeter
             this.menu_recherche_date.Text = "Recherche par date";
             this.menu_recherche_date.Click += new System.EventHandler(this.menu_recherche_date_Click);
             // 
+            // menu_démarrer
+            // 
+            this.menu_démarrer.Name = "menu_démarrer";
+            this.menu_démarrer.Text = "Démarrer";
+            this.menu_démarrer.Click += new System.EventHandler(this.menu_démarrer_Click);
+            // 
+            // menu_stopper
+            // 
+            this.menu_stopper.Name = "menu_stopper";
+            this.menu_stopper.Text = "Stopper";
+            this.menu_stopper.Click += new System.EventHandler(this.menu_stopper_Click);
+            // 
+            // menu_reset
+            // 
+            this.menu_reset.Name = "menu_reset";
+            this.menu_reset.Text = "Reset";
+            this.menu_reset.Click += new System.EventHandler(this.menu_reset_Click);
+            // 
+            // menu_compte_rebours_start
+            // 
+            this.menu_compte_rebours_start.Name = "menu_compte_rebours_start";
+            this.menu_compte_rebours_start.Text = "Démarrer compte à rebours";
+            this.menu_compte_rebours_start.Click += new System.EventHandler(this.menu_compte_rebours_start_Click);
+            // 
+            // menu_compte_rebours_stop
+            // 
+            this.menu_compte_rebours_stop.Name = "menu_compte_rebours_stop";
+            this.menu_compte_rebours_stop.Text = "Stopper le compte à rebours";
+            this.menu_compte_rebours_stop.Click += new System.EventHandler(this.menu_compte_rebours_stop_Click);
+            // 
+            // menu_config_commandes
+            // 
+            this.menu_config_commandes.Name = "menu_config_commandes";
+            this.menu_config_commandes.Text = "Configuration des commandes IG";
+            this.menu_config_commandes.Click += new System.EventHandler(this.menu_config_commandes_Click);
+            // 
             // menu_options
             // 
             this.menu_options.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.menu_config_commandes,
             this.menu_taux});
             this.menu_options.Name = "menu_options";
             this.menu_options.Text = "Options";
@@ -305,6 +353,12 @@ namespace UltraAlraniaMeter
         private System.Windows.Forms.ToolStripMenuItem menu_recherche;
         private System.Windows.Forms.ToolStripMenuItem menu_copier;
         private System.Windows.Forms.ToolStripMenuItem menu_recherche_date;
+        private System.Windows.Forms.ToolStripMenuItem menu_démarrer;
+        private System.Windows.Forms.ToolStripMenuItem menu_stopper;
+        private System.Windows.Forms.ToolStripMenuItem menu_reset;
+        private System.Windows.Forms.ToolStripMenuItem menu_compte_rebours_start;
+        private System.Windows.Forms.ToolStripMenuItem menu_compte_rebours_stop;
+        private System.Windows.Forms.ToolStripMenuItem menu_config_commandes;
         private System.Windows.Forms.ToolStripMenuItem menu_options;
         private System.Windows.Forms.ToolStripMenuItem menu_taux;
         private System.Windows.Forms.ToolStripMenuItem menu_taux_best;

@@ -43,6 +43,38 @@ namespace UltraAlraniaMeter
         /// Protège le Cache entre le thread qui le remplit et l'affichage
         /// </summary>
         private readonly object m_verrou = new object();
+        private IntPtr m_hFenêtre;
+        private System.Threading.Thread m_threadScan = null;
+        private volatile bool m_bScan = false;
+        private DateTime? m_dtDémarrageScan = null;
+        private System.Threading.Timer m_compteARebours = null;
+        private DateTime m_dtDébutCompteARebours;
+        private int m_iRestantPrécédent;
+        /// <summary>
+        /// Commande IG de chaque message que la recherche ou le compte à rebours poste à la fenêtre
+        /// </summary>
+        private readonly Dictionary<uint, ChatCommand> m_arCommandes = new Dictionary<uint, ChatCommand>
+        {
+            { Message.WM_CmdStart, ChatCommand.Start },
+            { Message.WM_CmdStop, ChatCommand.Stop },
+            { Message.WM_CmdReset, ChatCommand.Reset },
+            { Message.WM_CmdDPS, ChatCommand.GetDPSResult },
+            { Message.WM_CmdTank, ChatCommand.GetTankResult },
+            { Message.WM_CmdHeal, ChatCommand.GetHealResult },
+            { Message.WM_CmdExcludePNJ, ChatCommand.ExcludeUnknownClass },
+            { Message.WM_CmdTopMost, ChatCommand.SetTopMost },
+            { Message.WM_CmdRelique, ChatCommand.GetRelique },
+            { Message.WM_CmdPvP, ChatCommand.GetPvPResults },
+            { Message.WM_CmdGetDuréeLog, ChatCommand.GetDureeLog },
+            { Message.WM_CmdStartTimer, ChatCommand.TimeStart },
+            { Message.WM_CmdStopTimer, ChatCommand.TimeStop },
+            { Message.WM_CmdGetTempsRestant, ChatCommand.TempsRestant },
+            { Message.WM_CmdFilterPvP, ChatCommand.FiltrePvP },
+            { Message.WM_CmdRvR, ChatCommand.GeRvRStats },
+            { Message.WM_CountDownAlertFin, ChatCommand.SignalStop },
+            { Message.WM_CountDownAlertFirst, ChatCommand.SignalFirstWarning },
+            { Message.WM_CountDownAlertCritical, ChatCommand.SignalCriticalWarning },
+        };
         #endregion
 
         #region Constructeur
@@ -144,7 +176,7 @@ namespace UltraAlraniaMeter
         /// </summary>
         public bool IsSearching()
         {
-            return false;
+            return m_bScan;
         }
 
         /// <summary>
@@ -192,6 +224,11 @@ namespace UltraAlraniaMeter
         /// <param name="_sFichier">Chemin du log</param>
         public void OuvrirFichier(string _sFichier)
         {
+            if (IsSearching())
+            {
+                MessageBox.Show(Language.GetTrad(Language.IDS_SearchAlready), Constantes.APPNAME, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
             string[] arLignes;
             try
             {
@@ -420,6 +457,267 @@ namespace UltraAlraniaMeter
         }
         #endregion
 
+        #region Recherche en direct
+        /// <summary>
+        /// Suit le log choisi depuis sa fin actuelle : chaque ligne écrite ensuite va dans le Cache
+        /// et aux commandes IG.
+        /// </summary>
+        public void Démarrer()
+        {
+            if (IsSearching())
+                return;
+            if (m_sFichier.Length == 0)
+            {
+                OpenFileDialog fd = new OpenFileDialog();
+                fd.Filter = "Aion log file|*.log|All files (*.*)|*.*";
+                if (fd.ShowDialog() != DialogResult.OK)
+                {
+                    MessageBox.Show(Language.GetTrad(Language.IDS_UnableToStartNotLocated), Constantes.APPNAME, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                m_sFichier = fd.FileName;
+            }
+            FileStream fs;
+            try
+            {
+                fs = new FileStream(m_sFichier, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
+                fs.Seek(0, SeekOrigin.End);
+            }
+            catch
+            {
+                MessageBox.Show(Language.GetTrad(Language.IDS_UnableToStartNotReadable), Constantes.APPNAME, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            m_hFenêtre = Handle;
+            m_bScan = true;
+            m_dtDémarrageScan = DateTime.Now;
+            m_threadScan = new System.Threading.Thread(() => Scanner(new StreamReader(fs, Encoding.Default)));
+            m_threadScan.IsBackground = true;
+            m_threadScan.Start();
+            RefreshMenuOptions();
+        }
+
+        public void Stopper()
+        {
+            m_bScan = false;
+            m_dtDémarrageScan = null;
+            RefreshMenuOptions();
+        }
+
+        /// <summary>
+        /// Corps du thread de recherche : lit les lignes complètes au fur et à mesure qu'elles sont
+        /// écrites.
+        /// </summary>
+        private void Scanner(StreamReader _lecteur)
+        {
+            using (_lecteur)
+            {
+                char[] arBuffer = new char[4096];
+                string sReste = "";
+                while (m_bScan)
+                {
+                    int iLus = _lecteur.Read(arBuffer, 0, arBuffer.Length);
+                    if (iLus == 0)
+                    {
+                        System.Threading.Thread.Sleep(200);
+                        continue;
+                    }
+                    sReste += new string(arBuffer, 0, iLus);
+                    int iFin;
+                    while ((iFin = sReste.IndexOf('\n')) >= 0)
+                    {
+                        TraiterLigne(sReste.Substring(0, iFin).TrimEnd('\r'));
+                        sReste = sReste.Substring(iFin + 1);
+                    }
+                    Tools.PostMessage(m_hFenêtre, Message.WM_RefreshView, 0, 0);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Une ligne lue en direct : elle remplit le Cache, et une commande IG est postée à la
+        /// fenêtre avec son paramètre et ses options.
+        /// </summary>
+        private void TraiterLigne(string _sLigne)
+        {
+            lock (m_verrou)
+            {
+                m_cache.Lines.Add(_sLigne);
+                EventLog log = ParseLigne(_sLigne);
+                if (log != null)
+                    AjouterEvent(log);
+            }
+            int iParam = 0;
+            int iOptions = 0;
+            ChatCommand commande = ConfigCommandIG.GetChatCommand(_sLigne, ref iParam, ref iOptions);
+            foreach (KeyValuePair<uint, ChatCommand> paire in m_arCommandes)
+            {
+                if (paire.Value == commande)
+                    Tools.PostMessage(m_hFenêtre, paire.Key, iParam, iOptions);
+            }
+        }
+        #endregion
+
+        #region Commandes IG
+        /// <summary>
+        /// Exécute une commande IG et donne le texte à coller dans le tchat, ou null sans réponse.
+        /// </summary>
+        /// <param name="_commande">Commande reçue</param>
+        /// <param name="_iParam">Classe, nombre de parts ou paramètres du compte à rebours</param>
+        /// <param name="_iOptions">Id des options dans CommandOptions</param>
+        public string RépondreCommande(ChatCommand _commande, int _iParam, int _iOptions)
+        {
+            CacheFilter filtre = new CacheFilter();
+            filtre.FiltreClasse = (Classe)_iParam;
+            filtre.PvPFilter = PvPFilter;
+            filtre.IgnorePNJ = m_filtre.IgnorePNJ;
+            switch (_commande)
+            {
+                case ChatCommand.Start:
+                    Démarrer();
+                    return null;
+                case ChatCommand.Stop:
+                    Stopper();
+                    return null;
+                case ChatCommand.Reset:
+                    FlushCache(true);
+                    return null;
+                case ChatCommand.GetDPSResult:
+                case ChatCommand.GetTankResult:
+                case ChatCommand.GetHealResult:
+                    VueType vue = _commande == ChatCommand.GetDPSResult ? VueType.DPS : _commande == ChatCommand.GetTankResult ? VueType.DégâtsSubis : VueType.Heal;
+                    string sRésultat;
+                    lock (m_verrou)
+                    {
+                        sRésultat = m_cache.GetCurrentResult(vue, filtre, m_commandOptions.GetOptions(_iOptions));
+                    }
+                    m_commandOptions.RemoveOptions(_iOptions);
+                    return sRésultat;
+                case ChatCommand.GetRelique:
+                    lock (m_verrou)
+                    {
+                        return _iParam > 0 ? m_cache.GetCurrentResultPartageRelique(_iParam) : m_cache.GetCurrentResult(VueType.Reliques, new CacheFilter());
+                    }
+                case ChatCommand.GetPvPResults:
+                    lock (m_verrou)
+                    {
+                        return m_cache.GetCurrentResultPvP();
+                    }
+                case ChatCommand.GeRvRStats:
+                    lock (m_verrou)
+                    {
+                        return m_cache.GetCurrentResultRvR();
+                    }
+                case ChatCommand.FiltrePvP:
+                    PvPFilter = !PvPFilter;
+                    RefreshMenuOptions();
+                    RefreshView();
+                    return Language.GetTrad(Language.IDS_FiltrePvP) + " " + Language.GetTrad(PvPFilter ? Language.IDS_Activé : Language.IDS_Désactivé);
+                case ChatCommand.ExcludeUnknownClass:
+                    m_filtre.IgnorePNJ = !m_filtre.IgnorePNJ;
+                    RefreshMenuOptions();
+                    RefreshView();
+                    return Language.GetTrad(Language.IDS_ExcludePNJFromResult) + " " + Language.GetTrad(m_filtre.IgnorePNJ ? Language.IDS_Activé : Language.IDS_Désactivé);
+                case ChatCommand.SetTopMost:
+                    TopMost = true;
+                    WindowState = FormWindowState.Normal;
+                    Activate();
+                    return null;
+                case ChatCommand.GetDureeLog:
+                    if (m_dtDémarrageScan == null)
+                        return Language.GetTrad(Language.IDS_TimerNonDémarré);
+                    return Language.GetTrad(Language.IDS_ScanDémarréDepuis) + AnalyseRvR.ConvertSecondeToLabel((int)(DateTime.Now - m_dtDémarrageScan.Value).TotalSeconds);
+                case ChatCommand.TimeStart:
+                    DémarrerCompteARebours(_iParam);
+                    return null;
+                case ChatCommand.TimeStop:
+                case ChatCommand.SignalStop:
+                    StopperCompteARebours();
+                    return null;
+                case ChatCommand.TempsRestant:
+                    if (m_compteARebours == null)
+                        return Language.GetTrad(Language.IDS_CompteAReboursNonDémarré);
+                    return Language.GetTrad(Language.IDS_CompteAReboursIlReste) + AnalyseRvR.ConvertSecondeToLabel(GetSecondesRestantes())
+                        + Language.GetTrad(Language.IDS_ParRapportAuDémart) + CompteAReboursParam.Current.TempsTotal + " " + Language.GetTrad(Language.IDS_Minutes);
+                default:
+                    return null;
+            }
+        }
+
+        /// <summary>
+        /// Les messages postés par la recherche et le compte à rebours, traités sur le thread de la
+        /// fenêtre.
+        /// </summary>
+        protected override void WndProc(ref System.Windows.Forms.Message m)
+        {
+            ChatCommand commande;
+            if ((uint)m.Msg == Message.WM_RefreshView)
+            {
+                RefreshView();
+            }
+            else if ((uint)m.Msg == Message.WM_UpdateTimer)
+            {
+                lab_timer.Text = m_compteARebours == null ? "" : Language.GetTrad(Language.IDS_TempsRestant) + " " + AnalyseRvR.ConvertSecondeToLabel(GetSecondesRestantes());
+            }
+            else if (m_arCommandes.TryGetValue((uint)m.Msg, out commande))
+            {
+                string sRéponse = RépondreCommande(commande, (int)m.WParam, (int)m.LParam);
+                if (sRéponse != null)
+                    Clipboard.SetText(sRéponse);
+                ConfigCommandIG.PlaySound(commande);
+            }
+            base.WndProc(ref m);
+        }
+        #endregion
+
+        #region Compte à rebours
+        /// <summary>
+        /// Démarre le compte à rebours : le paramètre porte la durée, puis le premier et le dernier
+        /// avertissement, en minutes, par tranches de mille (dernier * 1000000 + premier * 1000 +
+        /// durée).
+        /// </summary>
+        public void DémarrerCompteARebours(int _iParam)
+        {
+            StopperCompteARebours();
+            CompteAReboursParam.Current.TempsTotal = _iParam % 1000;
+            CompteAReboursParam.Current.AlertFirst = _iParam / 1000 % 1000;
+            CompteAReboursParam.Current.AlertLast = _iParam / 1000000;
+            m_hFenêtre = Handle;
+            m_dtDébutCompteARebours = DateTime.Now;
+            m_iRestantPrécédent = GetSecondesRestantes();
+            m_compteARebours = new System.Threading.Timer(TopCompteARebours, null, 1000, 1000);
+        }
+
+        public void StopperCompteARebours()
+        {
+            if (m_compteARebours != null)
+                m_compteARebours.Dispose();
+            m_compteARebours = null;
+            lab_timer.Text = "";
+        }
+
+        private int GetSecondesRestantes()
+        {
+            return Math.Max(0, CompteAReboursParam.Current.TempsTotal * 60 - (int)(DateTime.Now - m_dtDébutCompteARebours).TotalSeconds);
+        }
+
+        /// <summary>
+        /// Chaque seconde : le temps affiché, puis un signal au passage de chaque seuil et à la fin.
+        /// </summary>
+        private void TopCompteARebours(object _état)
+        {
+            int iRestant = GetSecondesRestantes();
+            Tools.PostMessage(m_hFenêtre, Message.WM_UpdateTimer, 0, 0);
+            if (iRestant == 0)
+                Tools.PostMessage(m_hFenêtre, Message.WM_CountDownAlertFin, 0, 0);
+            else if (m_iRestantPrécédent > CompteAReboursParam.Current.AlertLast * 60 && iRestant <= CompteAReboursParam.Current.AlertLast * 60)
+                Tools.PostMessage(m_hFenêtre, Message.WM_CountDownAlertCritical, 0, 0);
+            else if (m_iRestantPrécédent > CompteAReboursParam.Current.AlertFirst * 60 && iRestant <= CompteAReboursParam.Current.AlertFirst * 60)
+                Tools.PostMessage(m_hFenêtre, Message.WM_CountDownAlertFirst, 0, 0);
+            m_iRestantPrécédent = iRestant;
+        }
+        #endregion
+
         #region Affichage
         public void UpdateLanguageGUI()
         {
@@ -429,6 +727,12 @@ namespace UltraAlraniaMeter
             menu_raz_récents.Text = Language.GetTrad(Language.IDS_RAZRecentFiles);
             menu_quitter.Text = Language.GetTrad(Language.IDS_Quit);
             menu_recherche.Text = Language.GetTrad(Language.IDS_Search);
+            menu_démarrer.Text = Language.GetTrad(Language.IDS_StartAlrania);
+            menu_stopper.Text = Language.GetTrad(Language.IDS_StopAlrania);
+            menu_reset.Text = Language.GetTrad(Language.IDS_Reset);
+            menu_compte_rebours_start.Text = Language.GetTrad(Language.IDS_DémarrerCompteARebours);
+            menu_compte_rebours_stop.Text = Language.GetTrad(Language.IDS_StopperCompteARebours);
+            menu_config_commandes.Text = Language.GetTrad(Language.IDS_CommandSetup);
             menu_copier.Text = Language.GetTrad(Language.IDS_CopyInClipboard);
             menu_recherche_date.Text = Language.GetTrad(Language.IDS_DateSearch);
             menu_options.Text = Language.GetTrad(Language.IDS_Options);
@@ -453,6 +757,8 @@ namespace UltraAlraniaMeter
         /// </summary>
         private void RefreshMenuOptions()
         {
+            menu_démarrer.Enabled = !IsSearching();
+            menu_stopper.Enabled = IsSearching();
             menu_taux_best.Checked = m_taux == ReliqueTaux.Best;
             menu_taux_normal.Checked = m_taux == ReliqueTaux.Normal;
             menu_taux_tigraki.Checked = m_taux == ReliqueTaux.Tigraki;
@@ -776,6 +1082,57 @@ namespace UltraAlraniaMeter
             m_taux = (ReliqueTaux)((ToolStripMenuItem)sender).Tag;
             RefreshMenuOptions();
             RefreshView();
+        }
+
+        private void menu_démarrer_Click(object sender, EventArgs e)
+        {
+            Démarrer();
+        }
+
+        private void menu_stopper_Click(object sender, EventArgs e)
+        {
+            Stopper();
+        }
+
+        private void menu_reset_Click(object sender, EventArgs e)
+        {
+            FlushCache(true);
+        }
+
+        /// <summary>
+        /// Demande "durée;premier avertissement;dernier avertissement" en minutes
+        /// </summary>
+        private void menu_compte_rebours_start_Click(object sender, EventArgs e)
+        {
+            Question frm = new Question();
+            frm.Title = Language.GetTrad(Language.IDS_DémarrerCompteARebours);
+            frm.QuestionTxt = Language.GetTrad(Language.IDS_SaisirCompteARebours);
+            frm.DefaultRéponse = "20;10;5";
+            if (frm.ShowDialog(this) != DialogResult.OK)
+                return;
+            string[] arMinutes = frm.Réponse.Split(Constantes.cOptionSeparator);
+            int iParam = 0;
+            try
+            {
+                for (int i = 0; i < arMinutes.Length && i < 3; ++i)
+                    iParam += Convert.ToInt32(arMinutes[i].Trim()) % 1000 * (int)Math.Pow(1000, i);
+            }
+            catch
+            {
+                MessageBox.Show(Language.GetTrad(Language.IDS_NombreInvalide), Constantes.APPNAME, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            DémarrerCompteARebours(iParam);
+        }
+
+        private void menu_compte_rebours_stop_Click(object sender, EventArgs e)
+        {
+            StopperCompteARebours();
+        }
+
+        private void menu_config_commandes_Click(object sender, EventArgs e)
+        {
+            new ConfigCommandIG().ShowDialog(this);
         }
 
         private void tab_vues_SelectedIndexChanged(object sender, EventArgs e)
