@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
@@ -355,6 +356,15 @@ namespace UltraAlraniaMeter
         }
 
         /// <summary>
+        /// Le pseudo tel que les joueurs le portent : un de ses propres personnages devient "Moi",
+        /// comme Parse le fait pour les noms lus dans la ligne.
+        /// </summary>
+        private string GetPseudo(string _sPseudo)
+        {
+            return m_cache.IsSelfJoueur(_sPseudo) ? Joueur.YOU : _sPseudo;
+        }
+
+        /// <summary>
         /// Range un événement dans le Cache, contre ce que les lignes précédentes ont construit.
         /// </summary>
         private void AjouterEvent(EventLog _log)
@@ -365,7 +375,7 @@ namespace UltraAlraniaMeter
                 if (dégât.Attaquant == Constantes.INCONNU)
                     dégât.Attaquant = m_cache.GetLastAttaquant(dégât.Défenseur, dégât.Compétence, dégât.DateEvent.Value, false);
                 else if (Cache.IsInvocation(dégât.Attaquant) || Cache.IsInvocation(dégât.Compétence))
-                    dégât.Attaquant = m_cache.GetLastInvocateur(dégât);
+                    dégât.Attaquant = GetPseudo(m_cache.GetLastInvocateur(dégât));
                 if (Skill.SkillStatic.IsGoldStone(dégât.Compétence))
                     m_cache.ProcGS.Add(dégât);
                 if (dégât.Attaquant != Constantes.INCONNU)
@@ -379,7 +389,7 @@ namespace UltraAlraniaMeter
                 if (sDonateur == Constantes.INCONNU)
                     sDonateur = m_cache.GetLastAttaquant(soin.Bénéficiaire, soin.Compétence, soin.DateEvent.Value, true);
                 else if (Cache.IsInvocation(sDonateur))
-                    sDonateur = m_cache.GetLastInvocateur(soin);
+                    sDonateur = GetPseudo(m_cache.GetLastInvocateur(soin));
                 if (sDonateur != Constantes.INCONNU)
                     GetOuCréerJoueur(sDonateur).AddEvent(soin);
             }
@@ -736,6 +746,37 @@ namespace UltraAlraniaMeter
             menu_copier.Text = Language.GetTrad(Language.IDS_CopyInClipboard);
             menu_recherche_date.Text = Language.GetTrad(Language.IDS_DateSearch);
             menu_options.Text = Language.GetTrad(Language.IDS_Options);
+            menu_self_joueurs.Text = Language.GetTrad(Language.IDS_ListNickForMe);
+            menu_format.Text = Language.GetTrad(Language.IDS_ResultFormat);
+            menu_heal_affichage.Text = Language.GetTrad(Language.IDS_HealDisplay);
+            menu_heal_mana.Text = Language.GetTrad(Language.IDS_HealMana);
+            menu_heal_heal.Text = Language.GetTrad(Language.IDS_Heal);
+            menu_heal_manaseul.Text = Language.GetTrad(Language.IDS_Mana);
+            menu_dps_mode.Text = Language.GetTrad(Language.IDS_DPSMode);
+            menu_dps_moyen.Text = Language.GetTrad(Language.IDS_DPSMean);
+            menu_dps_reel.Text = Language.GetTrad(Language.IDS_DPSReal);
+            menu_heal_item.Text = Language.GetTrad(Language.IDS_DoNotUseHealItem);
+            menu_filtre_pvp.Text = Language.GetTrad(Language.IDS_FiltrePvP);
+            menu_rapport_nombre.Text = Language.GetTrad(Language.IDS_RapportPvPOnlyPeople);
+            menu_exclure_pnj.Text = Language.GetTrad(Language.IDS_ExcludePNJFromResult);
+            menu_faction.Text = Language.GetTrad(Language.IDS_SelectFaction);
+            menu_faction_inconnue.Text = Language.GetTrad(Language.IDS_Inconnue);
+            menu_faction_elyos.Text = Language.GetTrad(Language.IDS_Elyos);
+            menu_faction_asmo.Text = Language.GetTrad(Language.IDS_Asmodian);
+            menu_langue_log.Text = Language.GetTrad(Language.IDS_LanguageChatLog);
+            menu_langue_gui.Text = Language.GetTrad(Language.IDS_LanguageGUI);
+            menu_marques.Text = Language.GetTrad(Language.IDS_GestiondesMarques);
+            menu_marquage.Text = Language.GetTrad(Language.IDS_MarquageJoueurs);
+            menu_filtre_marque.Text = Language.GetTrad(Language.IDS_FiltreParMarque);
+            menu_pvp.Text = Language.GetTrad(Language.IDS_MenuPvP);
+            ctx_comparer.Text = Language.GetTrad(Language.IDS_ComparePlayer);
+            ctx_logs.Text = Language.GetTrad(Language.IDS_LogList);
+            ctx_marquer.Text = Language.GetTrad(Language.IDS_MarquerCeJoueur);
+            ctx_copier_dps.Text = Language.GetTrad(Language.IDS_CopierDPSPJPNJ);
+            ctx_moi.Text = Language.GetTrad(Language.IDS_SaveNickForMe);
+            ctx_gs.Text = Language.GetTrad(Language.IDS_GSProc);
+            ctx_partage.Text = Language.GetTrad(Language.IDS_DisplayShare);
+            ctx_exporter.Text = Language.GetTrad(Language.IDS_ExporterLaListe);
             menu_taux.Text = Language.GetTrad(Language.IDS_ChoisirTaux);
             menu_taux_best.Text = Language.GetTrad(Language.IDS_BestForAll);
             menu_taux_normal.Text = Language.GetTrad(Language.IDS_Normal);
@@ -759,10 +800,43 @@ namespace UltraAlraniaMeter
         {
             menu_démarrer.Enabled = !IsSearching();
             menu_stopper.Enabled = IsSearching();
-            menu_taux_best.Checked = m_taux == ReliqueTaux.Best;
-            menu_taux_normal.Checked = m_taux == ReliqueTaux.Normal;
-            menu_taux_tigraki.Checked = m_taux == ReliqueTaux.Tigraki;
-            menu_taux_pandarung.Checked = m_taux == ReliqueTaux.Pandarung;
+            CocherSelon(menu_taux, m_taux);
+            CocherSelon(menu_heal_affichage, HealDisplayType);
+            CocherSelon(menu_dps_mode, Tools.GetPrivateProfileInt("CONFIG", "DPS_MODE", 0).ToString());
+            CocherSelon(menu_faction, RaceDéfaut);
+            CocherSelon(menu_langue_log, g_currentLanguageChatLog);
+            CocherSelon(menu_langue_gui, Language.LanguageStatic is EnglishLanguage ? LanguageInterface.Anglais : LanguageInterface.Français);
+            menu_heal_item.Checked = HealExcludeItem;
+            menu_filtre_pvp.Checked = PvPFilter;
+            menu_rapport_nombre.Checked = RapportRvROnlyNumber;
+            menu_exclure_pnj.Checked = m_filtre.IgnorePNJ;
+        }
+
+        /// <summary>
+        /// Coche le choix du sous-menu dont le Tag est la valeur courante
+        /// </summary>
+        private static void CocherSelon(ToolStripMenuItem _menu, object _valeur)
+        {
+            foreach (ToolStripMenuItem item in _menu.DropDownItems)
+                item.Checked = item.Tag.Equals(_valeur);
+        }
+
+        /// <summary>
+        /// Relit les marques de chaque joueur après leur modification
+        /// </summary>
+        public void RelireMarques()
+        {
+            foreach (Joueur j in m_cache.Joueurs)
+                j.SetTag(m_tagJoueurCache.GetTagJoueur(j.Pseudo));
+            RefreshView();
+        }
+
+        /// <summary>
+        /// Le joueur sélectionné dans la liste, sinon null
+        /// </summary>
+        private Joueur GetJoueurSélectionné()
+        {
+            return lst_joueurs.SelectedItems.Count > 0 ? (Joueur)lst_joueurs.SelectedItems[0].Tag : null;
         }
 
         /// <summary>
@@ -814,7 +888,7 @@ namespace UltraAlraniaMeter
         /// </summary>
         public void RefreshView()
         {
-            string sSélection = lst_joueurs.SelectedItems.Count > 0 ? ((Joueur)lst_joueurs.SelectedItems[0].Tag).Pseudo : null;
+            Joueur joueurSélectionné = GetJoueurSélectionné();
             bool bDPSMoyen = Tools.GetPrivateProfileInt("CONFIG", "DPS_MODE", 0) == 0;
             lst_joueurs.BeginUpdate();
             lst_joueurs.Items.Clear();
@@ -886,7 +960,7 @@ namespace UltraAlraniaMeter
                     item.ForeColor = j.GetCouleurTexte() ?? lst_joueurs.ForeColor;
                     item.ImageIndex = Skill.GetImageIndexByClasse(j.GetGuessClasse());
                     lst_joueurs.Items.Add(item);
-                    item.Selected = j.Pseudo == sSélection;
+                    item.Selected = joueurSélectionné != null && j.Pseudo == joueurSélectionné.Pseudo;
                 }
             }
             lst_joueurs.ListViewItemSorter = new ComparateurColonne(GetColonneTri(), GetTriAscendant());
@@ -901,7 +975,7 @@ namespace UltraAlraniaMeter
         {
             lst_competences.BeginUpdate();
             lst_competences.Items.Clear();
-            Joueur j = lst_joueurs.SelectedItems.Count > 0 ? (Joueur)lst_joueurs.SelectedItems[0].Tag : null;
+            Joueur j = GetJoueurSélectionné();
             if (m_vue == VueType.Heal)
             {
                 SetColonnes(lst_competences, Language.IDS_Compétence, Language.IDS_Soins, Language.IDS_Mana, Language.IDS_Total, Language.IDS_PercentTotal, Language.IDS_Nombre);
@@ -930,6 +1004,196 @@ namespace UltraAlraniaMeter
             }
             lst_competences.ListViewItemSorter = new ComparateurColonne(GetColonneTriCompétence(), GetTriCompétenceAscendant());
             lst_competences.EndUpdate();
+        }
+        #endregion
+
+        #region Options et dialogues
+        /// <summary>
+        /// Relit le log chargé, par exemple après un changement des pseudos "Moi"
+        /// </summary>
+        private void Recharger()
+        {
+            ChargerLignes(new List<string>(m_cache.Lines), m_dtDébut, m_dtFin);
+        }
+
+        private void menu_self_joueurs_Click(object sender, EventArgs e)
+        {
+            SelfJoueur frm = new SelfJoueur();
+            frm.ShowDialog(this);
+            if (frm.Modif)
+                Recharger();
+        }
+
+        private void menu_format_Click(object sender, EventArgs e)
+        {
+            new FormatResultat().ShowDialog(this);
+        }
+
+        private void menu_heal_affichage_Click(object sender, EventArgs e)
+        {
+            HealDisplayType = (HealDisplayType)((ToolStripMenuItem)sender).Tag;
+            RefreshMenuOptions();
+            RefreshView();
+        }
+
+        private void menu_dps_mode_Click(object sender, EventArgs e)
+        {
+            Tools.WritePrivateProfileString("CONFIG", "DPS_MODE", (string)((ToolStripMenuItem)sender).Tag);
+            RefreshMenuOptions();
+            RefreshView();
+        }
+
+        private void menu_heal_item_Click(object sender, EventArgs e)
+        {
+            HealExcludeItem = !HealExcludeItem;
+            RefreshMenuOptions();
+            RefreshView();
+        }
+
+        private void menu_filtre_pvp_Click(object sender, EventArgs e)
+        {
+            PvPFilter = !PvPFilter;
+            RefreshMenuOptions();
+            RefreshView();
+        }
+
+        private void menu_rapport_nombre_Click(object sender, EventArgs e)
+        {
+            RapportRvROnlyNumber = !RapportRvROnlyNumber;
+            RefreshMenuOptions();
+        }
+
+        private void menu_exclure_pnj_Click(object sender, EventArgs e)
+        {
+            m_filtre.IgnorePNJ = !m_filtre.IgnorePNJ;
+            RefreshMenuOptions();
+            RefreshView();
+        }
+
+        private void menu_faction_Click(object sender, EventArgs e)
+        {
+            RaceDéfaut = (Race)((ToolStripMenuItem)sender).Tag;
+            RefreshMenuOptions();
+        }
+
+        private void menu_langue_log_Click(object sender, EventArgs e)
+        {
+            SetLanguageChatLog((LanguageChatLog)((ToolStripMenuItem)sender).Tag);
+            RefreshMenuOptions();
+        }
+
+        private void menu_langue_gui_Click(object sender, EventArgs e)
+        {
+            if ((LanguageInterface)((ToolStripMenuItem)sender).Tag == LanguageInterface.Anglais)
+                Language.LanguageStatic = EnglishLanguage.Instance();
+            else
+                Language.LanguageStatic = FrenchLanguage.Instance();
+            UpdateLanguageGUI();
+        }
+
+        private void menu_marques_Click(object sender, EventArgs e)
+        {
+            new Tag(true).ShowDialog(this);
+            RelireMarques();
+        }
+
+        private void menu_marquage_Click(object sender, EventArgs e)
+        {
+            new Tag(false).ShowDialog(this);
+            RelireMarques();
+        }
+
+        /// <summary>
+        /// Les marques cochées filtrent les vues
+        /// </summary>
+        private void menu_filtre_marque_Click(object sender, EventArgs e)
+        {
+            List<object> arMarques = m_tagCache;
+            List<object> arFiltre = m_tagFilter.ListToDisplay;
+            if (new CheckList(Language.GetTrad(Language.IDS_SélectionnerFiltre), ref arMarques, ref arFiltre).ShowDialog(this) == DialogResult.OK)
+                RefreshView();
+        }
+
+        private void menu_pvp_Click(object sender, EventArgs e)
+        {
+            new PvP_RvR().ShowDialog(this);
+        }
+
+        private void ctx_joueur_Opening(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            e.Cancel = GetJoueurSélectionné() == null;
+            ctx_comparer.Enabled = lst_joueurs.SelectedItems.Count == 2;
+        }
+
+        private void ctx_comparer_Click(object sender, EventArgs e)
+        {
+            new Comparaison((Joueur)lst_joueurs.SelectedItems[0].Tag, (Joueur)lst_joueurs.SelectedItems[1].Tag).ShowDialog(this);
+        }
+
+        /// <summary>
+        /// Les lignes du log des dégâts, soins et morts du joueur, dans l'ordre du log
+        /// </summary>
+        private void ctx_logs_Click(object sender, EventArgs e)
+        {
+            Joueur j = GetJoueurSélectionné();
+            List<EventLog> arEvents = new List<EventLog>();
+            foreach (ArrayList arListe in new ArrayList[] { j.AllDégâtsInfligésEvents, j.AllDégâtsSubisEvents, j.AllHealEvents, j.AllMortsEvents })
+                arEvents.AddRange(arListe.Cast<EventLog>());
+            DetailLog frm = new DetailLog();
+            foreach (EventLog log in arEvents.OrderBy(log => log.DateEvent))
+                frm.EventList.Add(log.GetLine());
+            frm.ShowDialog(this);
+        }
+
+        private void ctx_marquer_Click(object sender, EventArgs e)
+        {
+            string sPseudo = GetJoueurSélectionné().Pseudo;
+            Tag frm = new Tag(false);
+            frm.RefreshList(m_tagJoueurCache.GetTagJoueur(sPseudo) ?? m_tagJoueurCache.AddTagJoueur(sPseudo));
+            frm.ShowDialog(this);
+            RelireMarques();
+        }
+
+        private void ctx_copier_dps_Click(object sender, EventArgs e)
+        {
+            Dictionary<string, string> arOptions = new Dictionary<string, string> { { "target", GetJoueurSélectionné().Pseudo } };
+            lock (m_verrou)
+            {
+                Clipboard.SetText(m_cache.GetCurrentResult(VueType.DPS, GetFiltreVue(), arOptions));
+            }
+        }
+
+        private void ctx_moi_Click(object sender, EventArgs e)
+        {
+            if (m_cache.UpdateSelfJoueur(GetJoueurSélectionné().Pseudo))
+                Recharger();
+        }
+
+        private void ctx_gs_Click(object sender, EventArgs e)
+        {
+            string sGS = m_cache.GetGSResult();
+            MessageBox.Show(sGS.Length > 0 ? sGS : Language.GetTrad(Language.IDS_NoProc), Language.GetTrad(Language.IDS_GSProc), MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        private void ctx_partage_Click(object sender, EventArgs e)
+        {
+            Question frm = new Question();
+            frm.Title = Language.GetTrad(Language.IDS_ShareReliques);
+            frm.QuestionTxt = Language.GetTrad(Language.IDS_PleaseEnterNbShareRelic);
+            if (frm.ShowDialog(this) != DialogResult.OK)
+                return;
+            int iNbPart;
+            if (!int.TryParse(frm.Réponse.Trim(), out iNbPart) || iNbPart <= 0)
+            {
+                MessageBox.Show(Language.GetTrad(Language.IDS_NombreInvalide), Constantes.APPNAME, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            Clipboard.SetText(m_cache.GetCurrentResultPartageRelique(iNbPart));
+        }
+
+        private void ctx_exporter_Click(object sender, EventArgs e)
+        {
+            Tools.ExportList(lst_joueurs);
         }
         #endregion
 
