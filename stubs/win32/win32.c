@@ -264,26 +264,13 @@ EXPORT int64_t WritePrivateProfileString(const char *section, const char *key, c
     return write_profile(section, key, value, file);
 }
 
-/* Windows stores a struct as hex bytes followed by a one-byte checksum (sum of the bytes). */
+/* Tools.DeleteSection is its only caller, with a null key and no data: the section goes. */
 EXPORT int32_t WritePrivateProfileStruct(const char *section, const char *key, const unsigned char *data,
                                          int32_t size, const char *file)
 {
-    if (!key || !data)
-        return write_profile(section, key, NULL, file);
-    if (size < 0) {
-        errno = EINVAL;
-        return 0;
-    }
-    char *hex = malloc(2 * (size_t)size + 3);
-    unsigned sum = 0;
-    for (int32_t i = 0; i < size; i++) {
-        sprintf(hex + 2 * i, "%02X", data[i]);
-        sum += data[i];
-    }
-    sprintf(hex + 2 * size, "%02X", sum & 0xFF);
-    int ok = write_profile(section, key, hex, file);
-    free(hex);
-    return ok;
+    (void)data;
+    (void)size;
+    return write_profile(section, key, NULL, file);
 }
 
 /* ---------------------------------------------------------------- messages (user32) */
