@@ -478,14 +478,12 @@ namespace UltraAlraniaMeter
                 return;
             if (m_sFichier.Length == 0)
             {
-                OpenFileDialog fd = new OpenFileDialog();
-                fd.Filter = "Aion log file|*.log|All files (*.*)|*.*";
-                if (fd.ShowDialog() != DialogResult.OK)
+                m_sFichier = ChoisirFichier() ?? "";
+                if (m_sFichier.Length == 0)
                 {
                     MessageBox.Show(Language.GetTrad(Language.IDS_UnableToStartNotLocated), Constantes.APPNAME, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
-                m_sFichier = fd.FileName;
             }
             FileStream fs;
             try
@@ -1307,12 +1305,21 @@ namespace UltraAlraniaMeter
         #endregion
 
         #region Evénements
-        private void menu_ouvrir_Click(object sender, EventArgs e)
+        /// <summary>
+        /// Demande un fichier de log ; null si l'utilisateur annule
+        /// </summary>
+        private static string ChoisirFichier()
         {
             OpenFileDialog fd = new OpenFileDialog();
             fd.Filter = "Aion log file|*.log|All files (*.*)|*.*";
-            if (fd.ShowDialog() == DialogResult.OK)
-                OuvrirFichier(fd.FileName);
+            return fd.ShowDialog() == DialogResult.OK ? fd.FileName : null;
+        }
+
+        private void menu_ouvrir_Click(object sender, EventArgs e)
+        {
+            string sFichier = ChoisirFichier();
+            if (sFichier != null)
+                OuvrirFichier(sFichier);
         }
 
         private void menu_raz_récents_Click(object sender, EventArgs e)
