@@ -45,7 +45,6 @@ namespace UltraAlraniaMeter
         /// </summary>
         private readonly object m_verrou = new object();
         private IntPtr m_hFenêtre;
-        private System.Threading.Thread m_threadScan = null;
         private volatile bool m_bScan = false;
         private DateTime? m_dtDémarrageScan = null;
         private System.Threading.Timer m_compteARebours = null;
@@ -499,9 +498,9 @@ namespace UltraAlraniaMeter
             m_hFenêtre = Handle;
             m_bScan = true;
             m_dtDémarrageScan = DateTime.Now;
-            m_threadScan = new System.Threading.Thread(() => Scanner(new StreamReader(fs, Encoding.Default)));
-            m_threadScan.IsBackground = true;
-            m_threadScan.Start();
+            System.Threading.Thread thread = new System.Threading.Thread(() => Scanner(new StreamReader(fs, Encoding.Default)));
+            thread.IsBackground = true;
+            thread.Start();
             RefreshMenuOptions();
         }
 
