@@ -350,6 +350,7 @@ namespace UltraAlraniaMeter
                 joueur = new Joueur(_sPseudo);
                 int iPos = m_cache.Joueurs.BinarySearch(joueur);
                 m_cache.Joueurs.Insert(iPos < 0 ? ~iPos : iPos, joueur);
+                joueur.TriggerEvent(TagTrigger.FirstSee);
             }
             return joueur;
         }
@@ -1337,7 +1338,9 @@ namespace UltraAlraniaMeter
 
         private void menu_copier_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(GetCurrentResult());
+            string sRésultat = GetCurrentResult();
+            if (sRésultat.Length > 0)
+                Clipboard.SetText(sRésultat);
         }
 
         private void menu_recherche_date_Click(object sender, EventArgs e)

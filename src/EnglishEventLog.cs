@@ -124,15 +124,15 @@ namespace UltraAlraniaMeter
         /// <returns>vrai si l'invocation est une invocation</returns>
         public override bool IsInvocation(string _sInvocation)
         {
-            // Healing Servant, Holy Servant, Noble Energy and Spirit must start the name, while
-            // Trap and Cyclone Servant may appear anywhere in it. Case is ignored using the
-            // current culture.
+            // Healing Servant, Holy Servant and Noble Energy must start the name, while Trap,
+            // Cyclone Servant and " Spirit" (a spirit is named "<Kind> Spirit") may appear anywhere
+            // in it. Case is ignored using the current culture.
             return (_sInvocation.IndexOf("Healing Servant", StringComparison.CurrentCultureIgnoreCase) == 0
             || _sInvocation.IndexOf("Holy Servant", StringComparison.CurrentCultureIgnoreCase) == 0
             || _sInvocation.IndexOf("Noble Energy", StringComparison.CurrentCultureIgnoreCase) == 0
             || _sInvocation.IndexOf("Trap", StringComparison.CurrentCultureIgnoreCase) >= 0
             || _sInvocation.IndexOf("Cyclone Servant", StringComparison.CurrentCultureIgnoreCase) >= 0
-            || _sInvocation.IndexOf("Spirit", StringComparison.CurrentCultureIgnoreCase) == 0);
+            || _sInvocation.IndexOf(" Spirit", StringComparison.CurrentCultureIgnoreCase) >= 0);
         }
         #endregion
 

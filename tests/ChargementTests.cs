@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 namespace UltraAlraniaMeter.Tests
@@ -47,6 +48,26 @@ namespace UltraAlraniaMeter.Tests
             return string.Join(" ", _cache.GetJoueursSorted(_vue, new CacheFilter()).Cast<Joueur>().Select(j => j.Pseudo));
         }
 
+        /// <summary>
+        /// Charge ces lignes comme un log anglais, puis remet le français
+        /// </summary>
+        private static Cache ChargerEnAnglais(params string[] _arLignes)
+        {
+            return Programme.Exécuter(app =>
+            {
+                app.SetLanguageChatLog(LanguageChatLog.UK);
+                try
+                {
+                    app.ChargerLignes(_arLignes);
+                }
+                finally
+                {
+                    app.SetLanguageChatLog(LanguageChatLog.Français);
+                }
+                return app.Cache;
+            });
+        }
+
         [Fact]
         public void UnLogFrançaisDonneLesJoueursEtLeursTotaux()
         {
@@ -63,21 +84,20 @@ namespace UltraAlraniaMeter.Tests
         [Fact]
         public void UnLogAnglaisDonneLesMêmesJoueurs()
         {
-            Cache cache = Programme.Exécuter(app =>
-            {
-                app.SetLanguageChatLog(LanguageChatLog.UK);
-                try
-                {
-                    app.ChargerLignes(LogAnglais);
-                }
-                finally
-                {
-                    app.SetLanguageChatLog(LanguageChatLog.Français);
-                }
-                return app.Cache;
-            });
+            Cache cache = ChargerEnAnglais(LogAnglais);
             Assert.Equal("Aldor:2500/0/0/0/1 Guard:500/3950/0/1/0 Mirelle:800/500/0/0/0 Moi:650/0/0/0/0 Tarsis:0/0/400/0/0", Résumé(cache));
             Assert.Equal("Aldor Mirelle Moi Guard Tarsis", Classement(cache, VueType.DPS));
+        }
+
+        [Fact]
+        public void UnEspritAnglaisEstCréditéASonInvocateur()
+        {
+            Cache cache = ChargerEnAnglais(
+                "2015.10.21 20:15:30 : Aldric summoned Flaming Spirit by using Summon Spirit.",
+                "2015.10.21 20:15:33 : Flaming Spirit inflicted 700 damage on Stone Golem by using Flame Strike.",
+                "2015.10.21 20:15:34 : Aldric inflicted 1,000 damage on Stone Golem by using Ferocious Strike I.");
+            Assert.Equal(1700, cache.GetJoueur("Aldric").GetTotalDamageInfligés(CacheFilter.NoFilter));
+            Assert.Null(cache.GetJoueur("Flaming Spirit"));
         }
 
         [Fact]
@@ -109,6 +129,30 @@ namespace UltraAlraniaMeter.Tests
             Cache cache = Programme.Charger(LogFrançais);
             string sRésultat = Programme.Exécuter(app => app.GetCurrentResult());
             Assert.Equal("Ukm_v1.27 Dégâts/DPS Moyen: 1.Aldor(2,500/357) 2.Mirelle(800/400) 3.Moi(650/325) 4.Garde(500/250) ", sRésultat);
+        }
+
+        /// <summary>
+        /// Choisit l'onglet de cette vue dans la fenêtre, comme un clic de l'utilisateur
+        /// </summary>
+        private static void ChoisirVue(Accueil _app, VueType _vue)
+        {
+            TabControl onglets = (TabControl)_app.Controls.Find("tab_vues", true)[0];
+            onglets.SelectedTab = onglets.TabPages.Cast<TabPage>().First(onglet => (VueType)onglet.Tag == _vue);
+        }
+
+        [Fact]
+        public void CopierSurUneVueSansLigneNeCopieRien()
+        {
+            Programme.Charger(LogFrançais);
+            Programme.Exécuter(app =>
+            {
+                Clipboard.SetText("avant");
+                ChoisirVue(app, VueType.Morts);
+                ((Button)app.Controls.Find("btn_copier", true)[0]).PerformClick();
+                ChoisirVue(app, VueType.DPS);
+                return 0;
+            });
+            Assert.Equal("avant", Programme.Exécuter(app => Clipboard.GetText()));
         }
     }
 }
