@@ -986,6 +986,14 @@ namespace UltraAlraniaMeter
                     }
                 }
             }
+            else if (m_vue == VueType.GainsEtDés)
+            {
+                SetColonnes(lst_competences, Language.IDS_Détails, Language.IDS_Gain, Language.IDS_Dépense);
+                lst_competences.Items.Add(new ListViewItem(new string[] { "Kinah", GetTotalGains(TypeGain.Kinah), GetTotalGains(TypeGain.KinahDépense) }));
+                lst_competences.Items.Add(new ListViewItem(new string[] { Language.GetTrad(Language.IDS_AP), GetTotalGains(TypeGain.AP), GetTotalGains(TypeGain.APDépense) }));
+                lst_competences.Items.Add(new ListViewItem(new string[] { Language.GetTrad(Language.IDS_GP), GetTotalGains(TypeGain.GP), "0" }));
+                lst_competences.Items.Add(new ListViewItem(new string[] { Language.GetTrad(Language.IDS_EXP), GetTotalGains(TypeGain.EXP), "0" }));
+            }
             else
             {
                 SetColonnes(lst_competences, Language.IDS_Compétence, Language.IDS_TotalDamage, Language.IDS_MoyenneNonCrit, Language.IDS_PercentCritique, Language.IDS_PrcentDamage, Language.IDS_Nombre, Language.IDS_MoyenneCrit, Language.IDS_Min, Language.IDS_Max);
@@ -1002,6 +1010,17 @@ namespace UltraAlraniaMeter
             }
             lst_competences.ListViewItemSorter = new ComparateurColonne(GetColonneTriCompétence(), GetTriCompétenceAscendant());
             lst_competences.EndUpdate();
+        }
+
+        /// <summary>
+        /// Somme des quantités des gains de ce type lus dans le log
+        /// </summary>
+        private string GetTotalGains(TypeGain _type)
+        {
+            lock (m_verrou)
+            {
+                return m_cache.Gains.Where(gain => gain.Gain == _type).Sum(gain => gain.Quantité).ToString();
+            }
         }
         #endregion
 

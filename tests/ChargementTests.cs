@@ -154,5 +154,24 @@ namespace UltraAlraniaMeter.Tests
             });
             Assert.Equal("avant", Programme.Exécuter(app => Clipboard.GetText()));
         }
+
+        [Fact]
+        public void LaVueGainsDonneLesTotauxDuLog()
+        {
+            Programme.Charger(
+                "2015.10.21 20:15:30 : Vous avez gagné 5 000 Kinah.",
+                "2015.10.21 20:15:31 : Vous avez dépensé 1 200 Kinah.",
+                "2015.10.21 20:15:32 : Vous avez reçu 12 000 EP de Golem.",
+                "2015.10.21 20:15:33 : Vous avez gagné 300 Points abyssaux.");
+            string sGains = Programme.Exécuter(app =>
+            {
+                ChoisirVue(app, VueType.GainsEtDés);
+                ListView liste = (ListView)app.Controls.Find("lst_competences", true)[0];
+                string sLignes = string.Join(" ", liste.Items.Cast<ListViewItem>().Select(item => item.Text + ":" + item.SubItems[1].Text + "/" + item.SubItems[2].Text).OrderBy(sLigne => sLigne));
+                ChoisirVue(app, VueType.DPS);
+                return sLignes;
+            });
+            Assert.Equal("Expérience (EP):12000/0 Kinah:5000/1200 Points Abyssaux (AP):300/0 Points d'honneur (GP):0/0", sGains);
+        }
     }
 }
