@@ -430,6 +430,7 @@ namespace UltraAlraniaMeter
                 {
                     Tools.WritePrivateProfileString("COMMAND_IG", "SOUND_" + _key, filenameDiag.FileName);
                 }
+                filenameDiag.Dispose();
             }
         }
 
@@ -548,9 +549,8 @@ namespace UltraAlraniaMeter
                             if (_argsOptParts.Length == 2)
                             {
                                 if (opts == null) opts = new Dictionary<string, string> ();
-                                // Dictionary.Add throws on a repeated option name, so each name
-                                // may appear only once inside the brackets.
-                                opts.Add(_argsOptParts[0], _argsOptParts[1]);
+                                // A repeated option name keeps its last value.
+                                opts[_argsOptParts[0]] = _argsOptParts[1];
                            }
                         }
                     }
@@ -665,11 +665,11 @@ namespace UltraAlraniaMeter
                                             {
                                                 int i1 = Convert.ToInt32(p1);
                                                 int i2 = Convert.ToInt32(p2);
-                                                if (i1 < 1000 && i2 < 1000)
+                                                if (i1 < 1000 && i2 < 1000 && i1 >= i2)
                                                 {
                                                     // Two values pack as firstWarning*1000 + duration,
-                                                    // so "20 15" gives 15020. No ordering check applies
-                                                    // here.
+                                                    // so "20 15" gives 15020. As with three values, the
+                                                    // duration must not be below the warning.
                                                     _iParam = i2 * 1000;
                                                     _iParam += i1;
                                                 }

@@ -34,7 +34,8 @@ namespace UltraAlraniaMeter
                 }
                 
                 //Dessine un texte à côté(soit à la droite de l'image), avec police de taille voulue
-                e.Graphics.DrawString(item.Value, e.Font, new System.Drawing.SolidBrush(e.ForeColor), e.Bounds.Left + l, e.Bounds.Top + 2); 
+                using (System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(e.ForeColor))
+                    e.Graphics.DrawString(item.Value, e.Font, brush, e.Bounds.Left + l, e.Bounds.Top + 2);
             
             }
 

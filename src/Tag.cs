@@ -183,6 +183,7 @@ namespace UltraAlraniaMeter
             {
                 m_sSoundFirstSee = dialog.FileName;
             }
+            dialog.Dispose();
         }
 
         private void btn_browsesound_die_Click(object sender, EventArgs e)
@@ -202,6 +203,7 @@ namespace UltraAlraniaMeter
             {
                 m_sSoundDie = dialog.FileName;
             }
+            dialog.Dispose();
         }
 
         private void btn_browsesound_kill_Click(object sender, EventArgs e)
@@ -221,6 +223,7 @@ namespace UltraAlraniaMeter
             {
                 m_sSoundKill = dialog.FileName;
             }
+            dialog.Dispose();
         }
 
         private void btn_nouveau_Click(object sender, EventArgs e)
@@ -367,7 +370,7 @@ namespace UltraAlraniaMeter
                 // way no saved profile still points at the removed tag. The filter is notified
                 // last.
                 Accueil.mainApp.TagJoueurCache.DetachTag((TagObj)m_currentTag);
-                Accueil.mainApp.TagCache.Remove(m_currentTag);
+                Accueil.mainApp.TagCache.RemoveTag((TagObj)m_currentTag);
                 Accueil.mainApp.TagJoueurCache.Save();
                 Accueil.mainApp.TagCache.Save();
                 Accueil.mainApp.TagFilter.NotifierSuppressionTag((TagObj)m_currentTag);
@@ -463,6 +466,7 @@ namespace UltraAlraniaMeter
                 // pending edit on the form is validated and stored along with the links.
                 btn_modifier_Click(null, null);
             }
+            frm.Dispose();
         }
 
         #endregion

@@ -163,13 +163,18 @@ namespace UltraAlraniaMeter
         public TagObj AddTag(string _sName)
         {
             // Returns null when the name is already taken, so callers must check for it.
+            m_protect.WaitOne();
             if (GetTag(_sName) != null)
+            {
+                m_protect.ReleaseMutex();
                 return null;
+            }
 
             TagObj tag = new TagObj(false);
             tag.Name = _sName;
             
             Add( tag );
+            m_protect.ReleaseMutex();
             return tag;
         }
 
@@ -183,7 +188,9 @@ namespace UltraAlraniaMeter
             // called.
             if (_tag == null)
                 return;
+            m_protect.WaitOne();
             Remove(_tag);
+            m_protect.ReleaseMutex();
         }
                 
     }

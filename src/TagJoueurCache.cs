@@ -150,11 +150,15 @@ namespace UltraAlraniaMeter
         /// <returns></returns>
         public TagConfigJoueur AddTagJoueur(string _sName)
         {
-            // Returns null if a player with this name already exists.
-            if (GetTagJoueur(_sName) != null)
-                return null;
-
+            // Returns null if a player with this name already exists. The search and the
+            // insertion are one critical section (the mutex may be entered again).
             m_protect.WaitOne();
+            if (GetTagJoueur(_sName) != null)
+            {
+                m_protect.ReleaseMutex();
+                return null;
+            }
+
             TagConfigJoueur tag = new TagConfigJoueur(m_tagCache);
             tag.Name = _sName;
 

@@ -77,9 +77,9 @@ namespace UltraAlraniaMeter
         public static extern bool SendMessage(IntPtr hWnd, uint Msg, int wParam, int lParam);
 
         /// <summary>
-        /// Nom du fichier de "persistence"
+        /// Nom du fichier de "persistence", à côté du programme
         /// </summary>
-        public static String IniFilePath = "UltraAlraniaMeter.ini";
+        public static String IniFilePath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "UltraAlraniaMeter.ini");
 
         /// <summary>
         /// Lit une valeur entiere dans l'INI
@@ -135,18 +135,19 @@ namespace UltraAlraniaMeter
         /// <returns></returns>
         public static string GetPrivateProfileString(string _sSection, string _sEntry, string _sDefaultValue, string _sIniFile)
         {
-            // The API copies at most 255 characters plus a terminator into this buffer, so longer
-            // values come back truncated. Player lines with many tags can reach this length. When
-            // the key is missing, the default is returned.
+            // The API answers size - 1 when the value did not fit in the buffer: the buffer then
+            // doubles until the whole value is read. When the key is missing, the default is
+            // returned.
             StringBuilder _sValue = new StringBuilder(256);
 
-            GetPrivateProfileString(
+            while (GetPrivateProfileString(
                 _sSection,
                 _sEntry,
                 _sDefaultValue,
                 _sValue,
                 (uint)_sValue.Capacity,
-                _sIniFile);
+                _sIniFile) >= _sValue.Capacity - 1)
+                _sValue.Capacity *= 2;
 
             return _sValue.ToString();
         }
@@ -160,8 +161,6 @@ namespace UltraAlraniaMeter
         /// <returns></returns>
         public static string GetPrivateProfileString(string _sSection, string _sEntry, string _sDefaultValue)
         {
-            // The profile API resolves a bare file name such as IniFilePath in the Windows
-            // directory, not the working directory.
             return GetPrivateProfileString(_sSection, _sEntry, _sDefaultValue, IniFilePath);
         }
 

@@ -130,7 +130,7 @@ namespace UltraAlraniaMeter
                 // Percent of fights done, rounded to two decimals: tick 1 of 3 fights gives 33.33,
                 // shown as "33.33 %".
                 double dPercent = Math.Round((iTick * 100d / m_iMax), 2);
-                this.mainProgressBar.Value = (int)dPercent * 100;
+                this.mainProgressBar.Value = (int)(dPercent * 100);
                 this.lab_num.Text = dPercent.ToString() + " %";
             }
             base.WndProc(ref m);

@@ -31,6 +31,24 @@ namespace UltraAlraniaMeter.Tests
         }
 
         [Fact]
+        public void UnProfilDeJoueurLongEstReluEntier()
+        {
+            string sSon = "C:/Users/Joueur/Documents/Sons/Alertes de mêlée/" + new string('s', 100) + ".wav";
+            TagConfigJoueur relu = Programme.Exécuter(app =>
+            {
+                TagConfigJoueur vorn = app.TagJoueurCache.AddTagJoueur("Vorn");
+                vorn.SoundFirstSee = vorn.SoundDie = vorn.SoundKill = sSon;
+                app.TagJoueurCache.Save();
+                TagJoueurCache cache = new TagJoueurCache();
+                cache.Load(app.TagCache);
+                app.TagJoueurCache.RemoveTagJoueur(vorn);
+                app.TagJoueurCache.Save();
+                return cache.GetTagJoueur("Vorn");
+            });
+            Assert.Equal(sSon, relu.SoundKill);
+        }
+
+        [Fact]
         public void LesFichiersRécentsGardentNeufEntréesSansDoublon()
         {
             List<string> arRécents = Programme.Exécuter(app =>

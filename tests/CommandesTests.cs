@@ -27,6 +27,9 @@ namespace UltraAlraniaMeter.Tests
             Programme.Charger(ChargementTests.LogFrançais);
             Assert.Equal("Ukm_v1.27 Dégâts/DPS Moyen [Garde]: 1.Aldor(2,500/357) 2.Mirelle(800/400) 3.Moi(650/325) ",
                 Répondre("2015.10.21 20:16:01 : Tarsis: .dmg [target=Garde] ", ChatCommand.GetDPSResult));
+            // Une option répétée garde sa dernière valeur
+            Assert.Equal("Ukm_v1.27 Dégâts/DPS Moyen [Garde]: 1.Aldor(2,500/357) 2.Mirelle(800/400) 3.Moi(650/325) ",
+                Répondre("2015.10.21 20:16:01 : Tarsis: .dmg [target=Mirelle;target=Garde] ", ChatCommand.GetDPSResult));
             Assert.Equal("Ukm_v1.27 Dégâts Subis / %Total: 1.Garde(3,950/88.76%) 2.Mirelle(500/11.24%) ",
                 Répondre("2015.10.21 20:16:02 : Tarsis: .tank ", ChatCommand.GetTankResult));
         }

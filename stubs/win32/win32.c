@@ -150,18 +150,20 @@ static long find_key(ini_t *f, size_t first, size_t end, const char *key)
     return -1;
 }
 
-/* Copies at most size-1 bytes (whole UTF-8 sequences only) plus a terminator. */
+/* Copies at most size-1 bytes (whole UTF-8 sequences only) plus a terminator; a value that
+ * did not fit answers size-1, as Windows does. */
 static uint32_t copy_out(char *buf, uint32_t size, const char *s, size_t len)
 {
     if (!buf || size == 0)
         return 0;
+    uint32_t n = (uint32_t)len;
     if (len > size - 1) {
-        len = size - 1;
+        len = n = size - 1;
         while (len > 0 && ((unsigned char)s[len] & 0xC0) == 0x80) len--;
     }
     memcpy(buf, s, len);
     buf[len] = 0;
-    return (uint32_t)len;
+    return n;
 }
 
 EXPORT uint32_t GetPrivateProfileString(const char *section, const char *key, const char *def,
