@@ -1326,8 +1326,8 @@ namespace UltraAlraniaMeter
                 //meurtriers et victimes
                 bool bFoundLoop = true;
                 // Deaths: the killer of a victim with a known side gets the opposite side, and an
-                // unknown victim gets the side opposite a known killer. Deaths with INCONNU on
-                // either end are ignored.
+                // unknown victim gets the side opposite a known killer. Deaths with INCONNU or a
+                // PNJ on either end are ignored.
                 while (bFoundLoop)
                 {
                     bFoundLoop = false;
@@ -1337,7 +1337,7 @@ namespace UltraAlraniaMeter
                         {
                             Joueur jVictime = this.GetJoueur(log.Victime);
                             Joueur jMeurtrier = this.GetJoueur(log.Meurtrier);
-                            if (jVictime != null && jMeurtrier != null)
+                            if (jVictime != null && jMeurtrier != null && jVictime.GetGuessClasse() != Common.Classe.PNJ && jMeurtrier.GetGuessClasse() != Common.Classe.PNJ)
                             {
                                 Common.Faction factionVictime = jVictime.GetGuessFaction();
                                 Common.Faction factionMeurtrier = jMeurtrier.GetGuessFaction();

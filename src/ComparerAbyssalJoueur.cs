@@ -7,13 +7,13 @@ namespace UltraAlraniaMeter
     {
         /// <summary>
         /// The earlier transformation sorts first, but only when both players have a date.
-        /// Otherwise, or when j1 has no EtatAbyssal, Joueur.CompareTo decides.
+        /// Otherwise, or when either player has no EtatAbyssal, Joueur.CompareTo decides.
         /// </summary>
         public int Compare(Joueur j1, Joueur j2)
         {
             DateTime? dt1 = null;
             DateTime? dt2 = null;
-            if (j1.EtatAbyssal != null)
+            if (j1.EtatAbyssal != null && j2.EtatAbyssal != null)
             {
                 if (j1.EtatAbyssal.Transfo != null)
                     dt1 = j1.EtatAbyssal.Transfo.DateEvent;

@@ -173,7 +173,7 @@ namespace UltraAlraniaMeter
 						continue;
 				}		
 
-				if (degat.Critique)
+				if (degat.Critique && !degat.ImpactSecondaire)
 				{
 					iNbOccurence ++;
 					iSommeCritique += degat.Degats;

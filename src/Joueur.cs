@@ -498,7 +498,7 @@ namespace UltraAlraniaMeter
             {
                 if (iBestClasse1OccurrenceCount > 2)
                 {
-                    if (Skill.IsBaseClass(bestClasse1))
+                    if (!Skill.IsBaseClass(bestClasse1))
                     {
                         classeFinal = bestClasse1;
                     }

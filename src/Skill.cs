@@ -39,7 +39,7 @@ namespace UltraAlraniaMeter
                     case 'A':
                         if (_c2 == 'E') m_classe = Classe.Aède;
                         else if (_c2 == 'S') m_classe = Classe.Assassin;
-                        else if (_c2 == 'A') m_classe = Classe.Artiste;
+                        else if (_c2 == 'R') m_classe = Classe.Artiste;
                         break;
                     case 'B':
                         // The second letter is not checked here, so any label of three or more
@@ -219,8 +219,7 @@ namespace UltraAlraniaMeter
         }
 
         /// <summary>
-        /// These are the classes other classes are grouped under. Eclaireur has no entry in
-        /// IsCompatible, so only Eclaireur itself matches it.
+        /// These are the classes other classes are grouped under.
         /// </summary>
         public static bool IsBaseClass(Classe _classe)
         {
@@ -295,6 +294,8 @@ namespace UltraAlraniaMeter
                     return class1 == Classe.Pistolero || class1 == Classe.Ethertech;
                 case Classe.Artiste:
                     return class1 == Classe.Barde;
+                case Classe.Eclaireur:
+                    return class1 == Classe.Assassin || class1 == Classe.Rôdeur;
             }
 
             return false;

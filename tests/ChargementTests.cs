@@ -111,6 +111,31 @@ namespace UltraAlraniaMeter.Tests
         }
 
         [Fact]
+        public void LaClasseRéelleLEmporteSurLaClasseDeBaseVueAvant()
+        {
+            Cache cache = Programme.Charger(
+                "2015.10.21 20:15:30 : Brannor a infligé 900 points de dégâts à Garde en utilisant Charge.",
+                "2015.10.21 20:15:31 : Brannor a infligé 700 points de dégâts à Garde en utilisant Coup robuste.",
+                "2015.10.21 20:15:32 : Brannor a infligé 800 points de dégâts à Garde en utilisant Siège endigué.",
+                "2015.10.21 20:15:33 : Garde a subi 200 points de dégâts à cause de Aggravation.",
+                "2015.10.21 20:15:34 : Brannor a infligé 1 200 points de dégâts à Garde en utilisant Clivage parfait.",
+                "2015.10.21 20:15:35 : Brannor a infligé 300 points de dégâts à Garde en utilisant Complainte.",
+                "2015.10.21 20:15:36 : Brannor a infligé 500 points de dégâts à Garde en utilisant Coup amoindrissant.");
+            Assert.Equal(Classe.Gladiateur, cache.GetJoueur("Brannor").GetGuessClasse());
+        }
+
+        [Fact]
+        public void UneCompétenceDEclaireurEstCréditéeAuRôdeur()
+        {
+            Cache cache = Programme.Charger(
+                "2015.10.21 20:15:30 : Sylas a infligé 900 points de dégâts à Garde en utilisant Flèche de furie.",
+                "2015.10.21 20:15:31 : Sylas a infligé 700 points de dégâts à Garde en utilisant Flèche sacrée.",
+                "2015.10.21 20:15:32 : Sylas a infligé 800 points de dégâts à Garde en utilisant Flèche rafale.",
+                "2015.10.21 20:15:33 : Garde a subi 400 points de dégâts à cause de Attaque surprise.");
+            Assert.Equal(2800, cache.GetJoueur("Sylas").GetTotalDamageInfligés(CacheFilter.NoFilter));
+        }
+
+        [Fact]
         public void UnLogHorsDeLaPlageDeDatesNeDonneAucunJoueur()
         {
             Cache cache = Programme.Exécuter(app =>
