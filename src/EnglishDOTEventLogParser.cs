@@ -53,7 +53,7 @@ namespace UltraAlraniaMeter
             // The reflection target is not in the text, so it stays Constantes.INCONNU and is not
             // set to the player.
             Add("You gave yourself the reflection effect by using {1}."                     , new Element[] { Element.Compétence }                                          , new EventLogParsedElement(Element.Attaquant , Joueur.YOU),    new EventLogParsedElement(Element.Défenseur , Constantes.INCONNU));
-            Add("{1} converted {2}'s damage to healing by using {3}."                       , new Element[] { Element.Défenseur, Element.Attaquant, Element.Compétence });
+            Add("{1} converted {2}'s damage to healing by using {3}."                       , new Element[] { Element.Attaquant, Element.Défenseur, Element.Compétence });
             Add("You converted damage to healing by using {1}."                             , new Element[] { Element.Compétence }                                          , new EventLogParsedElement(Element.Attaquant , Joueur.YOU),    new EventLogParsedElement(Element.Défenseur , Joueur.YOU));
             Add("You converted death to healing by using {1}."                              , new Element[] { Element.Compétence }                                          , new EventLogParsedElement(Element.Attaquant , Joueur.YOU),    new EventLogParsedElement(Element.Défenseur , Joueur.YOU));
             Add("You received the effect by using {1}."                                     , new Element[] { Element.Compétence }                                          , new EventLogParsedElement(Element.Attaquant , Joueur.YOU),    new EventLogParsedElement(Element.Défenseur , Constantes.INCONNU));

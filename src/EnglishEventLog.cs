@@ -139,7 +139,7 @@ namespace UltraAlraniaMeter
         #region IsInvocationPet()
         public override bool IsInvocationPet(string _sInvocation)
         {
-            return _sInvocation.IndexOf(" Spirit", StringComparison.CurrentCultureIgnoreCase) == 0;
+            return _sInvocation.IndexOf(" Spirit", StringComparison.CurrentCultureIgnoreCase) >= 0;
         }
         #endregion
     }

@@ -24,7 +24,7 @@ namespace UltraAlraniaMeter
 
             // Spending lines use D and B so they are counted as the Dépense kinds and not as
             // earnings.
-            Add("Vous avez dépensé {1} Kinah."       , new Element[] { Element.Quantité }                                          , new EventLogParsedElement(Element.Compétence, "D"));
+            Add("You spent {1} Kinah."               , new Element[] { Element.Quantité }                                          , new EventLogParsedElement(Element.Compétence, "D"));
             Add("You used {1} Abyss Points."         , new Element[] { Element.Quantité }                                          , new EventLogParsedElement(Element.Compétence, "B"));
             Add("Vous avez reçu {1} EP."             , new Element[] { Element.Quantité }                                          , new EventLogParsedElement(Element.Compétence, "X"));
             Add("Vous avez reçu {1} EP de {2}."      , new Element[] { Element.Quantité, Element.Donateur }                        , new EventLogParsedElement(Element.Compétence, "X"));

@@ -84,7 +84,7 @@ namespace UltraAlraniaMeter
                     else if (m_sCompétence.IndexOf("Apply ") >= 0)
                     {
                         m_sCompétence = m_sCompétence.Replace("Apply ", "");
-                        m_sCompétence = m_sCompétence.Replace(" Effect ", "");
+                        m_sCompétence = m_sCompétence.Replace(" Effect", "");
                     }
                     else if (m_sCompétence.IndexOf("Effect ") >= 0)
                         m_sCompétence = m_sCompétence.Substring("Effect ".Length);
@@ -129,7 +129,7 @@ namespace UltraAlraniaMeter
                         if (Accueil.HealExcludeItem)
                         {
                             if (m_sCompétence.IndexOf("Traitement de mana") >= 0 || m_sCompétence.IndexOf("Strong Instant Recovery") >= 0 || m_sCompétence.IndexOf("Special Recovery") >= 0
-                                || m_sCompétence.IndexOf("Recovery ") == 0 || m_sCompétence.IndexOf("Healing") == 0 || m_sCompétence.IndexOf(" Potion") == 0
+                                || m_sCompétence.IndexOf("Recovery ") == 0 || m_sCompétence.IndexOf("Healing") == 0 || m_sCompétence.IndexOf(" Potion") >= 0
                                  || m_sCompétence.IndexOf("Restauration de ") == 0)
                                 return false;
                         }

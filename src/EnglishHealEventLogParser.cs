@@ -26,7 +26,7 @@ namespace UltraAlraniaMeter
 
 			// "You restored 2,329 of X's HP by using Restore Life."
 			Add("You restored {1} of {2}'s HP by using {3}.", new Element[] { Element.Soins, Element.Bénéficiaire, Element.Compétence },
-				new EventLogParsedElement(Element.Donateur, Constantes.INCONNU));
+				new EventLogParsedElement(Element.Donateur, Joueur.YOU));
 
 			// "You recovered 276 MP due to the effect of Blood Buddy."
 			Add("You recovered {1} MP due to the effect of {2}.", new Element[] { Element.Mana, Element.Compétence },

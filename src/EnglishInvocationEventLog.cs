@@ -160,7 +160,7 @@ namespace UltraAlraniaMeter
 								// after the summon gives 1. Ties go to the later candidate in the
 								// list.
 								int iMod5 = iDiff % 5 - 2;	// le -2, c'est psk 2s de délai MAX
-								if (iBestMoyenneDiff == -1
+								if (bestInvocation == null
 									|| iMod5 <= iBestMoyenneDiff)
 								{
 									iBestMoyenneDiff = iMod5;

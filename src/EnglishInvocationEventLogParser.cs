@@ -9,16 +9,16 @@ namespace UltraAlraniaMeter
 		{
 			// Serv DPS
 			// "X has requested Fiery Servant to be summoned by using Summon Servant."
-			Add("{1} requested {2} to be summoned by using Summon {3}.", new Element[] { Element.Attaquant, Element.Invocation, Element.Compétence });
+			Add("{1} has requested {2} to be summoned by using Summon {3}.", new Element[] { Element.Attaquant, Element.Invocation, Element.Compétence });
 
 			// Trap Air
 			// "X has requested Sandstorm Trap to be summoned by using Trap of Air."
-			Add("{1} requested {2} to be summoned by using Trap of {3}.", new Element[] { Element.Attaquant, Element.Invocation, Element.Compétence });
+			Add("{1} has requested {2} to be summoned by using Trap of {3}.", new Element[] { Element.Attaquant, Element.Invocation, Element.Compétence });
 
 			// Piege DPS/Healer
 			// "nom has requested DPS Catcher to be summoned by using Catch DPS."    
 			// "nom has requested Healer Catcher to be summoned by using Catch Healer."
-			Add("{1} requested {2} to be summoned by using {3}.", new Element[] { Element.Attaquant, Element.Invocation, Element.Compétence });
+			Add("{1} has requested {2} to be summoned by using {3}.", new Element[] { Element.Attaquant, Element.Invocation, Element.Compétence });
 
 			// Serv DPS
 			// "X has summoned Healing Servant II to attack Y by using Summon Servant."

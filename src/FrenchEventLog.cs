@@ -109,8 +109,8 @@ namespace UltraAlraniaMeter
             {
                 // "Vous" is required here. Item gains by other players are caught by the "gagné
                 // [item:" test below.
-                if( _sLine.IndexOf( " EP " ) >= 0 || _sLine.IndexOf( "Points abyssaux." ) >= 0 || _sLine.IndexOf( "Kinah." ) >= 0
-                    || _sLine.IndexOf( "points d'honneur." ) >= 0 || _sLine.IndexOf( " XP " ) >= 0 )
+                if( _sLine.IndexOf( " EP " ) >= 0 || _sLine.IndexOf( "Points abyssaux." ) >= 0 || _sLine.IndexOf( "Kinah" ) >= 0
+                    || _sLine.IndexOf( "points d'honneur" ) >= 0 || _sLine.IndexOf( " XP " ) >= 0 )
                     return new FrenchGainsEventLog( _sLine );
             }
 

@@ -13,6 +13,8 @@ namespace UltraAlraniaMeter
             Add( "Vous avez gagné {1} Points abyssaux.", new Element[] { Element.Quantité }, new EventLogParsedElement( Element.Compétence, "A" ) );
             Add( "Vous avez utilisé {1} Points abyssaux.", new Element[] { Element.Quantité }, new EventLogParsedElement( Element.Compétence, "B" ) );
             Add( "Vous avez obtenu {1} points d'honneur.", new Element[] { Element.Quantité }, new EventLogParsedElement( Element.Compétence, "G" ) );
+            Add( "Vous avez gagné {1} Kinah grâce à {2}.", new Element[] { Element.Quantité, default(Element) }, new EventLogParsedElement( Element.Compétence, "K" ) );
+            Add( "Vous avez gagné {1} points d'honneur grâce à {2}.", new Element[] { Element.Quantité, default(Element) }, new EventLogParsedElement( Element.Compétence, "G" ) );
             // Every experience form maps to "X". When the line gives a resting energy figure, it
             // goes to QuantitéComplément.
             Add( "Vous avez reçu {1} EP.", new Element[] { Element.Quantité }, new EventLogParsedElement( Element.Compétence, "X" ) );

@@ -82,13 +82,14 @@ namespace UltraAlraniaMeter
                 #region Cas 'Effet'
                 // Strips a leading "Effet de", "Effet d'", "Effet bonus de" or "Effet bonus d'" so
                 // that the skill lookup uses the bare name, e.g. "Effet de Soin" becomes "Soin".
+                // "Effet d'invocation de " is left whole for the invocation strip below.
                 if ( m_sCompétence.IndexOf( "Effet" ) >= 0 )
                 {
                     if ( m_sCompétence.IndexOf( "Effet de " ) >= 0 )
                     {
                         m_sCompétence = m_sCompétence.Substring( "Effet de ".Length );
                     }
-                    if ( m_sCompétence.IndexOf( "Effet d'" ) >= 0 )
+                    if ( m_sCompétence.IndexOf( "Effet d'" ) >= 0 && m_sCompétence.IndexOf( "Effet d'invocation de " ) < 0 )
                     {
                         m_sCompétence = m_sCompétence.Substring( "Effet d'".Length );
                     }
@@ -181,7 +182,7 @@ namespace UltraAlraniaMeter
                             if ( m_sCompétence.IndexOf( "Traitement de mana" ) >= 0
                                 || m_sCompétence.IndexOf( "Récupération" ) == 0
                                 || m_sCompétence.IndexOf( "Guérison" ) == 0
-                                || m_sCompétence.IndexOf( "Potion " ) == 0
+                                || m_sCompétence.IndexOf( "Potion " ) >= 0
                                 || m_sCompétence.IndexOf( "Restauration de " ) == 0
                                 )
                             {

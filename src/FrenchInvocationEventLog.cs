@@ -154,7 +154,7 @@ namespace UltraAlraniaMeter
                                 // later summon in the list.
                                 int iGap = ((int)(degatLog.DateEvent.Value - invoc.DateEvent.Value).TotalSeconds) % 5 - 2; // Il peut y avoir 2 secondes d'intervalle sur un cycle de 5 secondes, soit -2 a +2
 
-                                if (iMinGap == -1 || iGap <= iMinGap)
+                                if (bestInvocation == null || iGap <= iMinGap)
                                 {
                                     iMinGap = iGap;
                                     bestInvocation = invoc;

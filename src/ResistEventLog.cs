@@ -80,9 +80,9 @@ namespace UltraAlraniaMeter
 						else
 							break;
 					}
-					// A single candidate overrides whatever split the loop stopped on. Without a
-					// candidate, the line is rejected only if no skill was found.
-					if ( sMaybeCompetence.Length > 0 && bOneCompetence != false )
+					// A found skill keeps its split. Otherwise a single candidate overrides the split
+					// the loop stopped on, and without one the line is rejected.
+					if ( m_skill == null && sMaybeCompetence.Length > 0 && bOneCompetence != false )
 					{
 						m_sCompétence = sMaybeCompetence;
 						m_sAttaquant = sMaybeAttaquant;

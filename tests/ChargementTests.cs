@@ -23,7 +23,7 @@ namespace UltraAlraniaMeter.Tests
 
         public static readonly string[] LogAnglais =
         {
-            "2015.10.21 20:15:30 : Aldor requested Holy Servant to be summoned by using Summon Holy Servant I.",
+            "2015.10.21 20:15:30 : Aldor has requested Holy Servant to be summoned by using Summon Holy Servant I.",
             "2015.10.21 20:15:33 : Aldor inflicted 1,200 damage on Guard by using Ferocious Strike I.",
             "2015.10.21 20:15:34 : Mirelle inflicted 800 damage on Guard by using Shield Bash I.",
             "2015.10.21 20:15:35 : Holy Servant inflicted 300 damage on Guard by using Holy Servant I.",
@@ -133,6 +133,59 @@ namespace UltraAlraniaMeter.Tests
                 "2015.10.21 20:15:32 : Sylas a infligé 800 points de dégâts à Garde en utilisant Flèche rafale.",
                 "2015.10.21 20:15:33 : Garde a subi 400 points de dégâts à cause de Attaque surprise.");
             Assert.Equal(2800, cache.GetJoueur("Sylas").GetTotalDamageInfligés(CacheFilter.NoFilter));
+        }
+
+        [Fact]
+        public void UnLogAnglaisDonneSonRôleAuLanceurDuSort()
+        {
+            Cache cache = ChargerEnAnglais(
+                "2015.10.21 20:15:30 : Tarsis converted Mirelle's damage to healing by using Blessing of Life I.",
+                "2015.10.21 20:15:31 : You restored 900 of Aldor's HP by using Restore Life I.");
+            Assert.Equal("Tarsis", string.Join(" ", cache.GetJoueur("Mirelle").ListeEventsVictime.Cast<JoueurEvent>().Select(effet => effet.Attaquant.Pseudo)));
+            Assert.Equal("Mirelle:0/0/0/0/0 Moi:0/0/900/0/0 Tarsis:0/0/0/0/0", Résumé(cache));
+        }
+
+        [Fact]
+        public void UnServiteurEstCréditéAuBonInvocateur()
+        {
+            Cache cache = ChargerEnAnglais(
+                "2015.10.21 20:15:30 : Aldor has requested Holy Servant to be summoned by using Summon Holy Servant I.",
+                "2015.10.21 20:15:33 : Holy Servant inflicted 300 damage on Guard by using Holy Servant I.");
+            Assert.Equal("Aldor:300/0/0/0/0 Guard:0/300/0/0/0", Résumé(cache));
+            // Le coup 6 s après l'invocation d'Aldor tombe mieux dans le cycle de 5 s que 9 s après celle de Tarsis
+            cache = Programme.Charger(
+                "2015.10.21 20:15:32 : Tarsis a invoqué Serviteur sacré en utilisant Invocation : Serviteur sacré I.",
+                "2015.10.21 20:15:35 : Aldor a invoqué Serviteur sacré en utilisant Invocation : Serviteur sacré I.",
+                "2015.10.21 20:15:41 : Serviteur sacré a infligé 250 points de dégâts à Garde en utilisant Serviteur sacré I.");
+            Assert.Equal("Aldor:250/0/0/0/0 Garde:0/250/0/0/0", Résumé(cache));
+        }
+
+        [Fact]
+        public void LesKinahEtLesPointsDHonneurSontTousComptés()
+        {
+            Cache cache = Programme.Charger(
+                "2015.10.21 20:15:30 : Vous avez gagné 1 635 395 Kinah grâce à vos prouesses en instance.",
+                "2015.10.21 20:15:31 : Vous avez gagné 4 354 points d'honneur grâce à vos prouesses en instance.");
+            Assert.Equal("Kinah:1635395 GP:4354", string.Join(" ", cache.Gains.Select(gain => gain.Gain + ":" + gain.Quantité)));
+            cache = ChargerEnAnglais("2015.10.21 20:15:32 : You spent 1,200 Kinah.");
+            Assert.Equal("KinahDépense:1200", string.Join(" ", cache.Gains.Select(gain => gain.Gain + ":" + gain.Quantité)));
+        }
+
+        [Fact]
+        public void UnSoinGardeSonNomDeCompétenceEtUnePotionExclueNeComptePas()
+        {
+            Cache cache = Programme.Charger("2015.10.21 20:15:30 : Mirelle a récupéré 300 PV car Tarsis a utilisé Effet d'invocation de Serviteur soigneur I.");
+            Assert.NotNull(cache.GetJoueur("Tarsis").GetCompétenceHeal("Serviteur soigneur I"));
+            Accueil.HealExcludeItem = true;
+            try
+            {
+                cache = ChargerEnAnglais("2015.10.21 20:15:31 : You recovered 1,500 HP by using Greater Life Potion.");
+            }
+            finally
+            {
+                Accueil.HealExcludeItem = false;
+            }
+            Assert.Null(cache.GetJoueur(Joueur.YOU));
         }
 
         [Fact]
