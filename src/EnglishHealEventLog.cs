@@ -128,9 +128,9 @@ namespace UltraAlraniaMeter
                         m_sDonateur = m_sBénéficiaire;
                         if (Accueil.HealExcludeItem)
                         {
-                            if (m_sCompétence.IndexOf("Traitement de mana") >= 0 || m_sCompétence.IndexOf("Strong Instant Recovery") >= 0 || m_sCompétence.IndexOf("Special Recovery") >= 0
+                            if (m_sCompétence.IndexOf("Mana Treatment") >= 0 || m_sCompétence.IndexOf("Strong Instant Recovery") >= 0 || m_sCompétence.IndexOf("Special Recovery") >= 0
                                 || m_sCompétence.IndexOf("Recovery ") == 0 || m_sCompétence.IndexOf("Healing") == 0 || m_sCompétence.IndexOf(" Potion") >= 0
-                                 || m_sCompétence.IndexOf("Restauration de ") == 0)
+                                 || m_sCompétence.IndexOf("Premium Restoration") >= 0)
                                 return false;
                         }
                     }

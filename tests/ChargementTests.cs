@@ -179,7 +179,8 @@ namespace UltraAlraniaMeter.Tests
             Accueil.HealExcludeItem = true;
             try
             {
-                cache = ChargerEnAnglais("2015.10.21 20:15:31 : You recovered 1,500 HP by using Greater Life Potion.");
+                cache = ChargerEnAnglais("2015.10.21 20:15:31 : You recovered 1,500 HP by using Greater Life Potion.",
+                    "2015.10.21 20:15:32 : You recovered 800 HP by using Premium Restoration Serum.");
             }
             finally
             {
