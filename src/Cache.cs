@@ -225,7 +225,7 @@ namespace UltraAlraniaMeter
                 }
                 else if (
                     (string.Compare(_log.Compétence, invoc.Compétence) == 0) 
-                    || (string.Compare(_log.Compétence.Replace(Language.GetTrad(5, true), ""), invoc.Compétence) == 0) 
+                    || (string.Compare(_log.Compétence.Replace(Language.GetTrad(Language.IDS_Piège_préfixe, true), ""), invoc.Compétence) == 0) 
                     || (string.Compare(_log.Attaquant, invoc.Invocation) == 0)
                     )
                 {
@@ -313,7 +313,7 @@ namespace UltraAlraniaMeter
                     }
                     else if (
                         string.Compare(joueurEvent.Skill, _skill) == 0 ||
-                        (joueurEvent.Skill.IndexOf(Language.GetTrad(6, true)) >= 0 && _skill.IndexOf(Language.GetTrad(6, true)) >= 0) ||
+                        (joueurEvent.Skill.IndexOf(Language.GetTrad(Language.IDS_RenvoiAttaqueSkill, true)) >= 0 && _skill.IndexOf(Language.GetTrad(Language.IDS_RenvoiAttaqueSkill, true)) >= 0) ||
                         (joueurEvent.Skill.IndexOf(_skill) == 0))
                     {
                         return joueurEvent.Attaquant.Pseudo;
@@ -512,7 +512,7 @@ namespace UltraAlraniaMeter
                 // DPS_MODE 0 picks GetDPSMoyen, any other value GetDPSPur.
                 if (iOption == 1)
                 {
-                    sTempResult += Language.GetTrad(263);
+                    sTempResult += Language.GetTrad(Language.IDS_Dégâts);
                     if (_filtre.PvPFilter)
                     {
                         sTempResult += " (PvP)";
@@ -520,11 +520,11 @@ namespace UltraAlraniaMeter
                 }
                 else if (iOption == 2)
                 {
-                    sTempResult += bIsDPS ? Language.GetTrad(43) : Language.GetTrad(44);
+                    sTempResult += bIsDPS ? Language.GetTrad(Language.IDS_DPSMean) : Language.GetTrad(Language.IDS_DPSReal);
                 }
                 else
                 {
-                    sTempResult += bIsDPS ? Language.GetTrad(264) : Language.GetTrad(265);
+                    sTempResult += bIsDPS ? Language.GetTrad(Language.IDS_DégâtsDPSMoyen) : Language.GetTrad(Language.IDS_DégâtsDPSRéel);
                 }
                 string sFiltreSauve = Accueil.mainApp.GetFilter(VueType.DPS);
                 // An explicit target pseudo takes priority over the filter saved for the view.
@@ -606,7 +606,7 @@ namespace UltraAlraniaMeter
                 }
                 if (bHasSomething == false)
                 {
-                    sTempResult += Language.GetTrad(198);
+                    sTempResult += Language.GetTrad(Language.IDS_Personne);
                 }
                 return sTempResult;
             #endregion
@@ -622,15 +622,15 @@ namespace UltraAlraniaMeter
                 int iOption = Tools.GetPrivateProfileInt("FORMAT_RESULT", "TANK_OPTION", 0);
                 if (iOption == 1)
                 {
-                    sTempResult += Language.GetTrad(134);
+                    sTempResult += Language.GetTrad(Language.IDS_TabDégâtsSubis);
                 }
                 else if (iOption == 2)
                 {
-                    sTempResult += Language.GetTrad(266);
+                    sTempResult += Language.GetTrad(Language.IDS_PercentDamageTaken);
                 }
                 else
                 {
-                    sTempResult += Language.GetTrad(267);
+                    sTempResult += Language.GetTrad(Language.IDS_DégâtsSubisPercentTotal);
                 }
 
                 if (Accueil.PvPFilter == true)
@@ -722,7 +722,7 @@ namespace UltraAlraniaMeter
                 }
                 if (bHasSomething == false)
                 {
-                    sTempResult += Language.GetTrad(198);
+                    sTempResult += Language.GetTrad(Language.IDS_Personne);
                 }
                 return sTempResult;
             #endregion
@@ -839,7 +839,7 @@ namespace UltraAlraniaMeter
                 }
                 if (bHasSomething == false)
                 {
-                    sTempResult += Language.GetTrad(198);
+                    sTempResult += Language.GetTrad(Language.IDS_Personne);
                 }
                 return sTempResult;
             #endregion
@@ -852,7 +852,7 @@ namespace UltraAlraniaMeter
                 {
                     sTempResult += "Ukm_v1.27 ";
                 }
-                sTempResult += Language.GetTrad(242) + ": ";
+                sTempResult += Language.GetTrad(Language.IDS_GainsAP) + ": ";
 
                 //on trie
                 ArrayList arSorted = Accueil.mainApp.Cache.GetJoueursSorted(VueType.Reliques, CacheFilter.NoFilter);
@@ -895,7 +895,7 @@ namespace UltraAlraniaMeter
                 if (bHasSomething == false)
                 {
                     // This view uses message 197 when nothing is listed; the other views use 198.
-                    sTempResult += Language.GetTrad(197);
+                    sTempResult += Language.GetTrad(Language.IDS_FiltreAucun);
                 }
                 return sTempResult;
             #endregion
@@ -915,12 +915,12 @@ namespace UltraAlraniaMeter
             {
                 sTempResult += "Ukm_v1.27 ";
             }
-            sTempResult += Language.GetTrad(268);
+            sTempResult += Language.GetTrad(Language.IDS_PvPRapport);
             Common.PvPResult res = Common.PvP_RvR.GetPvPResult();
 
             if (res.NombreAsmos == 0 || res.NombreElyos == 0)
             {
-                sTempResult += Language.GetTrad(269);
+                sTempResult += Language.GetTrad(Language.IDS_PvPNoActivity);
                 return sTempResult;
             }
             string sLabelElyos = "Elyos";
@@ -928,12 +928,12 @@ namespace UltraAlraniaMeter
             // When the race is not known, neutral translated labels replace the race names.
             if (res.RaceConnue == false)
             {
-                sLabelElyos = Language.GetTrad(270);
-                sLabelAsmos = Language.GetTrad(271);
+                sLabelElyos = Language.GetTrad(Language.IDS_PvPDeMaFaction);
+                sLabelAsmos = Language.GetTrad(Language.IDS_PvPDeLAutreFaction);
             }
-            sTempResult = sTempResult + Language.GetTrad(272)
+            sTempResult = sTempResult + Language.GetTrad(Language.IDS_PvPPrésencede)
                 + res.NombreElyos.ToString() + " " + sLabelElyos 
-                + Language.GetTrad(273) 
+                + Language.GetTrad(Language.IDS_PvPContre) 
                 + res.NombreAsmos.ToString() + " " + sLabelAsmos  + " ; ";
 
             if (Accueil.RapportRvROnlyNumber)
@@ -945,44 +945,44 @@ namespace UltraAlraniaMeter
             // scored, a count of exactly 1 gets its own wording.
             if (res.NombreKillAsmos == 0 && res.NombreKillElyos > 0)
             {
-                sTempResult += Language.GetTrad(274);
-                sTempResult = sTempResult + res.NombreKillElyos.ToString() + Language.GetTrad(275) + sLabelAsmos + Language.GetTrad(276) + sLabelElyos + ") ;";
+                sTempResult += Language.GetTrad(Language.IDS_PvPNombreTotalMorts);
+                sTempResult = sTempResult + res.NombreKillElyos.ToString() + Language.GetTrad(Language.IDS_PvPDuCoté) + sLabelAsmos + Language.GetTrad(Language.IDS_PvPAucuneMort) + sLabelElyos + ") ;";
             }
             else if (res.NombreKillElyos == 0 && res.NombreKillAsmos > 0)
             {
-                sTempResult += Language.GetTrad(274);
-                sTempResult = sTempResult + res.NombreKillAsmos.ToString() + Language.GetTrad(275) + sLabelElyos + Language.GetTrad(276) + sLabelAsmos + ") ;";
+                sTempResult += Language.GetTrad(Language.IDS_PvPNombreTotalMorts);
+                sTempResult = sTempResult + res.NombreKillAsmos.ToString() + Language.GetTrad(Language.IDS_PvPDuCoté) + sLabelElyos + Language.GetTrad(Language.IDS_PvPAucuneMort) + sLabelAsmos + ") ;";
             }
             else if (res.NombreKillAsmos == 0 && res.NombreKillElyos == 0)
             {
-                sTempResult += Language.GetTrad(277);
+                sTempResult += Language.GetTrad(Language.IDS_PvPPersonneMort);
             }
             else
             {
-                sTempResult += Language.GetTrad(274);
+                sTempResult += Language.GetTrad(Language.IDS_PvPNombreTotalMorts);
                 if (res.NombreKillAsmos > 1 && res.NombreKillElyos > 1)
                 {
-                    sTempResult = sTempResult + res.NombreKillAsmos.ToString() + Language.GetTrad(275) + sLabelElyos + Language.GetTrad(273) + res.NombreKillElyos.ToString() + Language.GetTrad(275) + sLabelAsmos + " ;";
+                    sTempResult = sTempResult + res.NombreKillAsmos.ToString() + Language.GetTrad(Language.IDS_PvPDuCoté) + sLabelElyos + Language.GetTrad(Language.IDS_PvPContre) + res.NombreKillElyos.ToString() + Language.GetTrad(Language.IDS_PvPDuCoté) + sLabelAsmos + " ;";
                 }
                 else if (res.NombreKillAsmos == 1)
                 {
-                    sTempResult = sTempResult + Language.GetTrad(278)
-                        + sLabelElyos + Language.GetTrad(273) + res.NombreKillElyos.ToString()
-                        + Language.GetTrad(275) + sLabelAsmos + " ;";
+                    sTempResult = sTempResult + Language.GetTrad(Language.IDS_PvPUneSeuleMort)
+                        + sLabelElyos + Language.GetTrad(Language.IDS_PvPContre) + res.NombreKillElyos.ToString()
+                        + Language.GetTrad(Language.IDS_PvPDuCoté) + sLabelAsmos + " ;";
                 }
                 else if (res.NombreKillElyos == 1)
                 {
-                    sTempResult = sTempResult + res.NombreKillAsmos.ToString() + Language.GetTrad(275) + sLabelElyos + Language.GetTrad(279) + sLabelAsmos + " ;";
+                    sTempResult = sTempResult + res.NombreKillAsmos.ToString() + Language.GetTrad(Language.IDS_PvPDuCoté) + sLabelElyos + Language.GetTrad(Language.IDS_PvPContreUneSeuleMort) + sLabelAsmos + " ;";
                 }
             }
 
             if (res.RaceConnue)
             {
-                sTempResult = sTempResult + Language.GetTrad(280) + FormatResultat.GetFormattedNumber(res.TotalDégâtsElyos.ToString()) + ") - Asmos (" + FormatResultat.GetFormattedNumber(res.TotalDégâtsAsmos.ToString()) + ")";
+                sTempResult = sTempResult + Language.GetTrad(Language.IDS_PvPTotalDamageElyos) + FormatResultat.GetFormattedNumber(res.TotalDégâtsElyos.ToString()) + ") - Asmos (" + FormatResultat.GetFormattedNumber(res.TotalDégâtsAsmos.ToString()) + ")";
             }
             else
             {
-                sTempResult = sTempResult + Language.GetTrad(281) + FormatResultat.GetFormattedNumber(res.TotalDégâtsElyos.ToString()) + Language.GetTrad(282) + FormatResultat.GetFormattedNumber(res.TotalDégâtsAsmos.ToString()) + ")";
+                sTempResult = sTempResult + Language.GetTrad(Language.IDS_PvPTotalDamageMyFaction) + FormatResultat.GetFormattedNumber(res.TotalDégâtsElyos.ToString()) + Language.GetTrad(Language.IDS_PvPTotalDamageOther) + FormatResultat.GetFormattedNumber(res.TotalDégâtsAsmos.ToString()) + ")";
             }
             return sTempResult;
         }
@@ -1024,7 +1024,7 @@ namespace UltraAlraniaMeter
                     iAsmoKills = rvr.Asmo.VictimeRanked.EtatAbyssal.ListeMorts.Count;
                 }
             }
-            sTempResult += String.Format("[{4}]: <Ely: {0} (x{1}) - Asmo: {2} (x{3})> ", sElyo, iElyoKills, sAsmo, iAsmoKills, Language.GetTrad(387));
+            sTempResult += String.Format("[{4}]: <Ely: {0} (x{1}) - Asmo: {2} (x{3})> ", sElyo, iElyoKills, sAsmo, iAsmoKills, Language.GetTrad(Language.IDS_Off5MortLePlusSouventRapport));
             sElyo = "-";
             sAsmo = "-";
             sDuréeElyo = "-";
@@ -1039,7 +1039,7 @@ namespace UltraAlraniaMeter
                 sAsmo = rvr.Asmo.TransfoLaPlusCourte.Pseudo;
                 sDuréeAsmo = Common.AnalyseRvR.ConvertSecondeToLabel(rvr.Asmo.TransfoLaPlusCourteDuréeSec);
             }
-            sTempResult += String.Format("[{4}]: <Ely: {0} ({1}) - Asmo: {2} ({3})> ", sElyo, sDuréeElyo, sAsmo, sDuréeAsmo, Language.GetTrad(388));
+            sTempResult += String.Format("[{4}]: <Ely: {0} ({1}) - Asmo: {2} ({3})> ", sElyo, sDuréeElyo, sAsmo, sDuréeAsmo, Language.GetTrad(Language.IDS_TransfoCourtRapport));
             sDuréeElyo = "-";
             sDuréeAsmo = "-";
             if (rvr.Elyos.MoyenneTransfo > 0)
@@ -1050,7 +1050,7 @@ namespace UltraAlraniaMeter
             {
                 sDuréeAsmo = Common.AnalyseRvR.ConvertSecondeToLabel(rvr.Asmo.MoyenneTransfo);
             }
-            string sTempResultMoyTransfo = String.Format("[{2}]: <Ely: {0} - Asmo {1}>", sDuréeElyo, sDuréeAsmo, Language.GetTrad(389));
+            string sTempResultMoyTransfo = String.Format("[{2}]: <Ely: {0} - Asmo {1}>", sDuréeElyo, sDuréeAsmo, Language.GetTrad(Language.IDS_MoyenneTransfoRapport));
             // Only the last segment is size-checked. It is added whole when the result stays under
             // 256 characters, and dropped whole otherwise. The earlier segments are not capped.
             if ((sTempResult.Length + sTempResultMoyTransfo.Length) < 256)
@@ -1080,7 +1080,7 @@ namespace UltraAlraniaMeter
             {
                 iTotalAP += j.GetCurrentAP(taux);
             }
-            sTempResult = sTempResult + Language.GetTrad(196) + " (" + iTotalAP + "): ";
+            sTempResult = sTempResult + Language.GetTrad(Language.IDS_ShareAP) + " (" + iTotalAP + "): ";
             Joueur[] aJoueurs = Accueil.mainApp.GetPartageRelique(_iNbPart, taux);
             string sCommuniqué = "";
             foreach (Joueur j in aJoueurs)
@@ -1256,7 +1256,7 @@ namespace UltraAlraniaMeter
                         // The event is ignored when it has no skill, when either name is not known
                         // in the log, when the skill name contains the translated text 7, or when
                         // the two players are a duel pair.
-                        if (log.Skill != null && log.AttaquantDéfenseurKnownInLog && log.Skill.SkillName.IndexOf(Language.GetTrad(7, true)) < 0 && !JoueurOntDudu(ref arDudu, app.Pseudo, log.Défenseur))
+                        if (log.Skill != null && log.AttaquantDéfenseurKnownInLog && log.Skill.SkillName.IndexOf(Language.GetTrad(Language.IDS_Invocation, true)) < 0 && !JoueurOntDudu(ref arDudu, app.Pseudo, log.Défenseur))
                         {
                             Joueur jDef = this.GetJoueur(log.Défenseur);
                             if (jDef != null)
@@ -1280,7 +1280,7 @@ namespace UltraAlraniaMeter
                     // pairs are not checked here, because a heal is taken as evidence on its own.
                     foreach (Common.HealEventLog log in app.AllHealEvents)
                     {
-                        if (log.Skill != null && log.DonateurBénéficiaireKnownInLog && log.Skill.SkillName.IndexOf(Language.GetTrad(7, true)) < 0)
+                        if (log.Skill != null && log.DonateurBénéficiaireKnownInLog && log.Skill.SkillName.IndexOf(Language.GetTrad(Language.IDS_Invocation, true)) < 0)
                         {
                             Joueur jDest = this.GetJoueur(log.Bénéficiaire);
                             if (jDest != null)
@@ -1303,7 +1303,7 @@ namespace UltraAlraniaMeter
                     // same exclusions as outgoing damage.
                     foreach (Common.DegatEventLog log in app.AllDégâtsSubisEvents)
                     {
-                        if (log.Skill != null && log.AttaquantDéfenseurKnownInLog && log.Skill.SkillName.IndexOf(Language.GetTrad(7, true)) < 0 && !JoueurOntDudu(ref arDudu, app.Pseudo, log.Attaquant))
+                        if (log.Skill != null && log.AttaquantDéfenseurKnownInLog && log.Skill.SkillName.IndexOf(Language.GetTrad(Language.IDS_Invocation, true)) < 0 && !JoueurOntDudu(ref arDudu, app.Pseudo, log.Attaquant))
                         {
                             Joueur jAtk = this.GetJoueur(log.Attaquant);
                             if (jAtk != null)
@@ -1429,7 +1429,7 @@ namespace UltraAlraniaMeter
                                 {
                                     continue;
                                 }
-                                else if (log.Skill != null && log.AttaquantDéfenseurKnownInLog && log.Skill.SkillName.IndexOf(Language.GetTrad(7, true)) < 0)
+                                else if (log.Skill != null && log.AttaquantDéfenseurKnownInLog && log.Skill.SkillName.IndexOf(Language.GetTrad(Language.IDS_Invocation, true)) < 0)
                                 {
                                     Joueur jDef = this.GetJoueur(log.Défenseur);
                                     if (jDef != null)
@@ -1471,7 +1471,7 @@ namespace UltraAlraniaMeter
                         {
                             foreach (Common.HealEventLog log in j.AllHealEvents)
                             {
-                                if (log.Skill != null && log.DonateurBénéficiaireKnownInLog && log.Skill.SkillName.IndexOf(Language.GetTrad(7, true)) < 0)
+                                if (log.Skill != null && log.DonateurBénéficiaireKnownInLog && log.Skill.SkillName.IndexOf(Language.GetTrad(Language.IDS_Invocation, true)) < 0)
                                 {
                                     Joueur jHeal = this.GetJoueur(log.Bénéficiaire);
                                     if (jHeal != null && jHeal.GetGuessClasse() != Common.Classe.PNJ)
@@ -1513,7 +1513,7 @@ namespace UltraAlraniaMeter
                             //on test les events
                             foreach (Common.DegatEventLog log in j.AllDégâtsSubisEvents)
                             {
-                                if (log.Skill != null && log.AttaquantDéfenseurKnownInLog && log.Skill.SkillName.IndexOf(Language.GetTrad(7, true)) < 0 && !JoueurOntDudu(ref arDudu, j.Pseudo, log.Attaquant))
+                                if (log.Skill != null && log.AttaquantDéfenseurKnownInLog && log.Skill.SkillName.IndexOf(Language.GetTrad(Language.IDS_Invocation, true)) < 0 && !JoueurOntDudu(ref arDudu, j.Pseudo, log.Attaquant))
                                 {
                                     Joueur jAtk = this.GetJoueur(log.Attaquant);
                                     if (jAtk != null)

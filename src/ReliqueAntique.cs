@@ -131,50 +131,50 @@ namespace UltraAlraniaMeter
                 case ReliqueType.Icone:
                     switch( Level )
                     {
-                        case 1: return Language.GetTrad( 205 ) + " (" + Language.GetTrad( 210 ) + ")";
-                        case 2: return Language.GetTrad( 205 );
-                        case 3: return Language.GetTrad( 205 ) + " (" + Language.GetTrad( 211 ) + ")";
-                        case 4: return Language.GetTrad( 205 ) + " (" + Language.GetTrad( 212 ) + ")";
+                        case 1: return Language.GetTrad( Language.IDS_IconeAntique ) + " (" + Language.GetTrad( Language.IDS_Inférieur ) + ")";
+                        case 2: return Language.GetTrad( Language.IDS_IconeAntique );
+                        case 3: return Language.GetTrad( Language.IDS_IconeAntique ) + " (" + Language.GetTrad( Language.IDS_Supérieur ) + ")";
+                        case 4: return Language.GetTrad( Language.IDS_IconeAntique ) + " (" + Language.GetTrad( Language.IDS_Majeur ) + ")";
                     }
                     break;
 
                 case ReliqueType.Sceau:
                     switch( Level )
                     {
-                        case 1: return Language.GetTrad( 206 ) + " (" + Language.GetTrad( 210 ) + ")";
-                        case 2: return Language.GetTrad( 206 );
-                        case 3: return Language.GetTrad( 206 ) + " (" + Language.GetTrad( 211 ) + ")";
-                        case 4: return Language.GetTrad( 206 ) + " (" + Language.GetTrad( 212 ) + ")";
+                        case 1: return Language.GetTrad( Language.IDS_SceauAntique ) + " (" + Language.GetTrad( Language.IDS_Inférieur ) + ")";
+                        case 2: return Language.GetTrad( Language.IDS_SceauAntique );
+                        case 3: return Language.GetTrad( Language.IDS_SceauAntique ) + " (" + Language.GetTrad( Language.IDS_Supérieur ) + ")";
+                        case 4: return Language.GetTrad( Language.IDS_SceauAntique ) + " (" + Language.GetTrad( Language.IDS_Majeur ) + ")";
                     }
                     break;
 
                 case ReliqueType.Timbale:
                     switch( Level )
                     {
-                        case 1: return Language.GetTrad( 207 ) + " (" + Language.GetTrad( 210 ) + ")";
-                        case 2: return Language.GetTrad( 207 );
-                        case 3: return Language.GetTrad( 207 ) + " (" + Language.GetTrad( 211 ) + ")";
-                        case 4: return Language.GetTrad( 207 ) + " (" + Language.GetTrad( 212 ) + ")";
+                        case 1: return Language.GetTrad( Language.IDS_TimbaleAntique ) + " (" + Language.GetTrad( Language.IDS_Inférieur ) + ")";
+                        case 2: return Language.GetTrad( Language.IDS_TimbaleAntique );
+                        case 3: return Language.GetTrad( Language.IDS_TimbaleAntique ) + " (" + Language.GetTrad( Language.IDS_Supérieur ) + ")";
+                        case 4: return Language.GetTrad( Language.IDS_TimbaleAntique ) + " (" + Language.GetTrad( Language.IDS_Majeur ) + ")";
                     }
                     break;
 
                 case ReliqueType.Couronne:
                     switch( Level )
                     {
-                        case 1: return Language.GetTrad( 208 ) + " (" + Language.GetTrad( 210 ) + ")";
-                        case 2: return Language.GetTrad( 208 );
-                        case 3: return Language.GetTrad( 208 ) + " (" + Language.GetTrad( 211 ) + ")";
-                        case 4: return Language.GetTrad( 208 ) + " (" + Language.GetTrad( 212 ) + ")";
+                        case 1: return Language.GetTrad( Language.IDS_CouronneAntique ) + " (" + Language.GetTrad( Language.IDS_Inférieur ) + ")";
+                        case 2: return Language.GetTrad( Language.IDS_CouronneAntique );
+                        case 3: return Language.GetTrad( Language.IDS_CouronneAntique ) + " (" + Language.GetTrad( Language.IDS_Supérieur ) + ")";
+                        case 4: return Language.GetTrad( Language.IDS_CouronneAntique ) + " (" + Language.GetTrad( Language.IDS_Majeur ) + ")";
                     }
                     break;
 
                 case ReliqueType.Ruhn:
                     switch( Level )
                     {
-                        case 1: return Language.GetTrad( 209 ) + " (" + Language.GetTrad( 210 ) + ")";
-                        case 2: return Language.GetTrad( 209 );
-                        case 3: return Language.GetTrad( 209 ) + " (" + Language.GetTrad( 211 ) + ")";
-                        case 4: return Language.GetTrad( 209 ) + " (" + Language.GetTrad( 212 ) + ")";
+                        case 1: return Language.GetTrad( Language.IDS_ReliqueRuhnAntique ) + " (" + Language.GetTrad( Language.IDS_Inférieur ) + ")";
+                        case 2: return Language.GetTrad( Language.IDS_ReliqueRuhnAntique );
+                        case 3: return Language.GetTrad( Language.IDS_ReliqueRuhnAntique ) + " (" + Language.GetTrad( Language.IDS_Supérieur ) + ")";
+                        case 4: return Language.GetTrad( Language.IDS_ReliqueRuhnAntique ) + " (" + Language.GetTrad( Language.IDS_Majeur ) + ")";
                     }
                     break;
             }
