@@ -36,17 +36,17 @@ namespace UltraAlraniaMeter
 				m_sCompétence = result.GetElement(Element.Compétence);
 				m_skill = Skill.GetSkill(m_sCompétence);
 
-				// Strips Language.GetTrad(9) followed by either " !" or "!" from the name. Both
+				// Strips Language.GetTrad(Language.IDS_CriticalHit) followed by either " !" or "!" from the name. Both
 				// spellings are removed.
-				if (m_sAttaquant.IndexOf(Language.GetTrad(9,true)) >=0)
+				if (m_sAttaquant.IndexOf(Language.GetTrad(Language.IDS_CriticalHit,true)) >=0)
 				{
-					m_sAttaquant = m_sAttaquant.Replace(Language.GetTrad(9,true) + " !", "");
-					m_sAttaquant = m_sAttaquant.Replace(Language.GetTrad(9,true) + "!", "");
+					m_sAttaquant = m_sAttaquant.Replace(Language.GetTrad(Language.IDS_CriticalHit,true) + " !", "");
+					m_sAttaquant = m_sAttaquant.Replace(Language.GetTrad(Language.IDS_CriticalHit,true) + "!", "");
 				}
-				if (m_sDéfenseur.IndexOf(Language.GetTrad(9,true)) >=0)
+				if (m_sDéfenseur.IndexOf(Language.GetTrad(Language.IDS_CriticalHit,true)) >=0)
 				{
-					m_sDéfenseur = m_sDéfenseur.Replace(Language.GetTrad(9,true) + " !", "");
-					m_sDéfenseur = m_sDéfenseur.Replace(Language.GetTrad(9,true) + "!", "");
+					m_sDéfenseur = m_sDéfenseur.Replace(Language.GetTrad(Language.IDS_CriticalHit,true) + " !", "");
+					m_sDéfenseur = m_sDéfenseur.Replace(Language.GetTrad(Language.IDS_CriticalHit,true) + "!", "");
 				}
 
 				// String.Compare with false is case-sensitive, so only lowercase "he" and "she"
@@ -62,9 +62,9 @@ namespace UltraAlraniaMeter
 					m_sDéfenseur = m_sAttaquant;
 				}
 
-				if (m_sCompétence.IndexOf(Language.GetTrad(10,true))>=0)
+				if (m_sCompétence.IndexOf(Language.GetTrad(Language.IDS_MantraClémenceDOT,true))>=0)
 				{
-					m_sCompétence = Language.GetTrad(11,true);
+					m_sCompétence = Language.GetTrad(Language.IDS_MantraClémenceDam,true);
 					// The skill is only looked up again under the new name when the lookup on the
 					// original name found nothing.
 					if (m_skill == null)

@@ -28,14 +28,14 @@ namespace UltraAlraniaMeter
 			sLine = "You received the {1} damage inflicted on {2} by {3}, because of the protection effect you cast on it.";
 			// Example: "You received the 100 damage inflicted on Ally by Enemy, because of..."
 			// gives Dégâts 100, CompétenceComplément Ally, Attaquant Enemy, Défenseur YOU, and
-			// Compétence Language.GetTrad(8).
-			this.Add(sLine, new Element[]{Element.Dégâts,Element.CompétenceComplément,Element.Attaquant},new EventLogParsedElement(Element.Défenseur, Joueur.YOU),new EventLogParsedElement(Element.Compétence, Language.GetTrad(8)));
+			// Compétence Language.GetTrad(Language.IDS_Protection).
+			this.Add(sLine, new Element[]{Element.Dégâts,Element.CompétenceComplément,Element.Attaquant},new EventLogParsedElement(Element.Défenseur, Joueur.YOU),new EventLogParsedElement(Element.Compétence, Language.GetTrad(Language.IDS_Protection)));
 
 			// You received the 100 damage inflicted on Ally by Enemy's Claw, because of the protection effect you cast on it.
 			sLine = "You received the {1} damage inflicted on {2} by {3}'s {4}, because of the protection effect you cast on it.";
 			// The {4} slot is null, so "Claw" in "Enemy's Claw" is dropped. The skill is always
-			// Language.GetTrad(8), as in the entry above.
-			this.Add(sLine, new Element[]{Element.Dégâts,Element.CompétenceComplément,Element.Attaquant,default(Element)},new EventLogParsedElement(Element.Compétence, Language.GetTrad(8)),new EventLogParsedElement(Element.Défenseur, Joueur.YOU));
+			// Language.GetTrad(Language.IDS_Protection), as in the entry above.
+			this.Add(sLine, new Element[]{Element.Dégâts,Element.CompétenceComplément,Element.Attaquant,default(Element)},new EventLogParsedElement(Element.Compétence, Language.GetTrad(Language.IDS_Protection)),new EventLogParsedElement(Element.Défenseur, Joueur.YOU));
 
 			// You received 20 damage as the Flame Blade you used on Enemy was reflected back at you.
 			sLine = "You received {1} damage as the {2} you used on {3} was reflected back at you.";
@@ -113,27 +113,27 @@ namespace UltraAlraniaMeter
 			sLine = "{1} received {2} damage inflicted on {3} by {4}, because of the protection effect cast on it.";
 			// Example: "Ally received 200 damage inflicted on Target by Enemy, ..." gives
 			// Défenseur Ally, Dégâts 200, CompétenceComplément Target, Attaquant Enemy.
-			this.Add(sLine, new Element[]{Element.Défenseur,Element.Dégâts,Element.CompétenceComplément,Element.Attaquant},new EventLogParsedElement(Element.Compétence, Language.GetTrad(8)));
+			this.Add(sLine, new Element[]{Element.Défenseur,Element.Dégâts,Element.CompétenceComplément,Element.Attaquant},new EventLogParsedElement(Element.Compétence, Language.GetTrad(Language.IDS_Protection)));
 
 			// Ally received 200 damage inflicted on you by Enemy, because of the protection effect.
 			sLine = "{1} received {2} damage inflicted on you by {3}, because of the protection effect.";
 			// The protected character is the literal "you", so CompétenceComplément is fixed to
 			// YOU instead of being read.
-			this.Add(sLine, new Element[]{Element.Défenseur,Element.Dégâts,Element.Attaquant},new EventLogParsedElement(Element.Compétence, Language.GetTrad(8)),new EventLogParsedElement(Element.CompétenceComplément, Joueur.YOU));
+			this.Add(sLine, new Element[]{Element.Défenseur,Element.Dégâts,Element.Attaquant},new EventLogParsedElement(Element.Compétence, Language.GetTrad(Language.IDS_Protection)),new EventLogParsedElement(Element.CompétenceComplément, Joueur.YOU));
 
 			// Ally received 200 damage inflicted on Target, because of the protection effect cast on it.
 			sLine = "{1} received {2} damage inflicted on {3}, because of the protection effect cast on it.";
 			// This sentence names no attacker, so it is set to INCONNU.
-			this.Add(sLine, new Element[]{Element.Défenseur,Element.Dégâts,Element.CompétenceComplément},new EventLogParsedElement(Element.Compétence, Language.GetTrad(8)),new EventLogParsedElement(Element.Attaquant, Constantes.INCONNU));
+			this.Add(sLine, new Element[]{Element.Défenseur,Element.Dégâts,Element.CompétenceComplément},new EventLogParsedElement(Element.Compétence, Language.GetTrad(Language.IDS_Protection)),new EventLogParsedElement(Element.Attaquant, Constantes.INCONNU));
 
 			// Ally received the 20 damage inflicted on Target by Enemy's Flame Fall, because of the protection effect cast on it.
 			sLine = "{1} received the {2} damage inflicted on {3} by {4}'s {5}, because of the protection effect cast on it.";
-			this.Add(sLine, new Element[]{Element.Défenseur,Element.Dégâts,Element.CompétenceComplément,Element.Attaquant,default(Element)},new EventLogParsedElement(Element.Compétence, Language.GetTrad(8)));
+			this.Add(sLine, new Element[]{Element.Défenseur,Element.Dégâts,Element.CompétenceComplément,Element.Attaquant,default(Element)},new EventLogParsedElement(Element.Compétence, Language.GetTrad(Language.IDS_Protection)));
 			// Ally received the 20 damage inflicted on Target by a Flame Fall, because of the protection effect cast on it.
 			sLine = "{1} received the {2} damage inflicted on {3} by a {4}, because of the protection effect cast on it.";
 			// "by a {4}" names a skill but no owner, so the skill text is dropped and the attacker
 			// is INCONNU.
-			this.Add(sLine, new Element[]{Element.Défenseur,Element.Dégâts,Element.CompétenceComplément,default(Element)},new EventLogParsedElement(Element.Compétence, Language.GetTrad(8)),new EventLogParsedElement(Element.Attaquant, Constantes.INCONNU));
+			this.Add(sLine, new Element[]{Element.Défenseur,Element.Dégâts,Element.CompétenceComplément,default(Element)},new EventLogParsedElement(Element.Compétence, Language.GetTrad(Language.IDS_Protection)),new EventLogParsedElement(Element.Attaquant, Constantes.INCONNU));
 			// Target received 845 damage and was put in the pull state because You used Grasping Vine.
 			sLine = "{1} received {2} damage and was put in the pull state because {3} used {4}.";
 			// {3} is captured as written. In the sample line it is "You", not the YOU constant.

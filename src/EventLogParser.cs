@@ -208,7 +208,7 @@ namespace UltraAlraniaMeter
             sCritique = matchDegat.GetElement(Element.Vous);
             // Translation 9 is the critical marker. Finding it in the Vous group marks the hit as
             // critical.
-            if (sCritique.IndexOf(Language.GetTrad((short)9, true)) >= 0)
+            if (sCritique.IndexOf(Language.GetTrad(Language.IDS_CriticalHit, true)) >= 0)
                 m_bCritique = true;
 
             sDégâts = matchDegat.GetElement(Element.Dégâts);
@@ -240,19 +240,19 @@ namespace UltraAlraniaMeter
                 return false;
 
             // On vérifie si l'attaquant ou le défenseur coup de manière critique
-            if (m_sAttaquant.IndexOf(Language.GetTrad((short)9, true)) >= 0)
+            if (m_sAttaquant.IndexOf(Language.GetTrad(Language.IDS_CriticalHit, true)) >= 0)
             {
                 // Both spacings of the marker are removed, with and without a space before "!".
-                m_sAttaquant = m_sAttaquant.Replace(Language.GetTrad((short)9, true) + " !", "");
-                m_sAttaquant = m_sAttaquant.Replace(Language.GetTrad((short)9, true) + "!", "");
+                m_sAttaquant = m_sAttaquant.Replace(Language.GetTrad(Language.IDS_CriticalHit, true) + " !", "");
+                m_sAttaquant = m_sAttaquant.Replace(Language.GetTrad(Language.IDS_CriticalHit, true) + "!", "");
                 m_bCritique = true;
             }
 
             // The marker is removed from the defender but does not make the hit critical.
-            if (m_sDéfenseur.IndexOf(Language.GetTrad((short)9)) >= 0)
+            if (m_sDéfenseur.IndexOf(Language.GetTrad(Language.IDS_CriticalHit)) >= 0)
             {
-                m_sDéfenseur = m_sDéfenseur.Replace(Language.GetTrad((short)9, true) + " !", "");
-                m_sDéfenseur = m_sDéfenseur.Replace(Language.GetTrad((short)9, true) + "!", "");
+                m_sDéfenseur = m_sDéfenseur.Replace(Language.GetTrad(Language.IDS_CriticalHit, true) + " !", "");
+                m_sDéfenseur = m_sDéfenseur.Replace(Language.GetTrad(Language.IDS_CriticalHit, true) + "!", "");
             }
 
             // On déduit l'inconnu du log
@@ -262,8 +262,8 @@ namespace UltraAlraniaMeter
                 m_sDéfenseur = m_sAttaquant;
 
             // The translation 7 prefix is stripped only when the name starts with it.
-            if (m_sAttaquant.IndexOf(Language.GetTrad((short)7, true) + " ") == 0)
-                m_sAttaquant = m_sAttaquant.Replace(Language.GetTrad((short)7, true) + " ", "");
+            if (m_sAttaquant.IndexOf(Language.GetTrad(Language.IDS_Invocation, true) + " ") == 0)
+                m_sAttaquant = m_sAttaquant.Replace(Language.GetTrad(Language.IDS_Invocation, true) + " ", "");
             // IndexOf also matches longer names such as "Heatwave II".
             if (m_sAttaquant.IndexOf("Heatwave I") >= 0)
                 m_sAttaquant = Constantes.INCONNU;

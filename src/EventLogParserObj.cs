@@ -122,7 +122,7 @@ namespace UltraAlraniaMeter
 				}
 				catch // si ça plante !!!
 				{
-					System.Windows.Forms.MessageBox.Show(Language.GetTrad(201)+" ("+_sLine+")");
+					System.Windows.Forms.MessageBox.Show(Language.GetTrad(Language.IDS_ParseError)+" ("+_sLine+")");
 					return null;
 				}
 
