@@ -38,8 +38,8 @@ namespace UltraAlraniaMeter
 
         public void UpdateLanguageGUI()
         {
-            btn_valider.Text = Language.GetTrad(126);
-            btn_annuler.Text = Language.GetTrad(122);
+            btn_valider.Text = Language.GetTrad(Language.IDS_Valider);
+            btn_annuler.Text = Language.GetTrad(Language.IDS_Annuler);
         }
 
         private void btn_valider_Click(object sender, EventArgs e)

@@ -112,37 +112,37 @@ namespace UltraAlraniaMeter
 
         public void UpdateLanguageGUI()
         {
-            Text = Language.GetTrad(34);
-            gpe_commandList.Text = Language.GetTrad(129);
-            gpe_copieClipBoard.Text = Language.GetTrad(143);
-            gpe_otherCommands.Text = Language.GetTrad(139);
-            lab_start.Text = Language.GetTrad(130);
-            lab_stop.Text = Language.GetTrad(131);
-            lab_reset.Text = Language.GetTrad(22);
-            lab_dps.Text = Language.GetTrad(133);
-            lab_tank.Text = Language.GetTrad(134);
-            lab_heal.Text = Language.GetTrad(135);
-            lab_descHeal.Text = Language.GetTrad(137);
-            lab_relic.Text = Language.GetTrad(70);
-            lab_descRelic.Text = Language.GetTrad(138);
+            Text = Language.GetTrad(Language.IDS_CommandSetup);
+            gpe_commandList.Text = Language.GetTrad(Language.IDS_UKMCommandList);
+            gpe_copieClipBoard.Text = Language.GetTrad(Language.IDS_CopyInTheClipboard);
+            gpe_otherCommands.Text = Language.GetTrad(Language.IDS_OtherCommands);
+            lab_start.Text = Language.GetTrad(Language.IDS_Démarrer);
+            lab_stop.Text = Language.GetTrad(Language.IDS_Stopper);
+            lab_reset.Text = Language.GetTrad(Language.IDS_Reset);
+            lab_dps.Text = Language.GetTrad(Language.IDS_TabDégâtsDPS);
+            lab_tank.Text = Language.GetTrad(Language.IDS_TabDégâtsSubis);
+            lab_heal.Text = Language.GetTrad(Language.IDS_HealAndMana);
+            lab_descHeal.Text = Language.GetTrad(Language.IDS_HelpClassCommand);
+            lab_relic.Text = Language.GetTrad(Language.IDS_Reliques);
+            lab_descRelic.Text = Language.GetTrad(Language.IDS_HelpReliqueCommand);
             
-            lab_excludePNJ.Text = Language.GetTrad(140);
-            lab_foreground.Text = Language.GetTrad(141);
-            lab_pvp.Text = Language.GetTrad(245);
-            btn_fermer.Text = Language.GetTrad(142);
-            lab_time_start.Text = Language.GetTrad(130);
-            lab_time_stop.Text = Language.GetTrad(131);
-            lab_time_stopsignal.Text = Language.GetTrad(296);
-            lab_time_firstwarn.Text = Language.GetTrad(297);
-            lab_time_critwarn.Text = Language.GetTrad(298);
-            lab_time_desc_1.Text = Language.GetTrad(292);
-            lab_time_desc_2.Text = Language.GetTrad(293);
-            lab_time_desc_3.Text = Language.GetTrad(294);
-            gpe_comptearebours.Text = Language.GetTrad(295);
-            lab_info_command.Text = Language.GetTrad(299);
-            lab_dureeLog.Text = Language.GetTrad(300);
-            lab_tempsrestant.Text = Language.GetTrad(304);
-            lab_filtrepvp.Text = Language.GetTrad(318);
+            lab_excludePNJ.Text = Language.GetTrad(Language.IDS_ExcludePNJFromResult);
+            lab_foreground.Text = Language.GetTrad(Language.IDS_SetUKMForeground);
+            lab_pvp.Text = Language.GetTrad(Language.IDS_EvaluationPvP);
+            btn_fermer.Text = Language.GetTrad(Language.IDS_Close);
+            lab_time_start.Text = Language.GetTrad(Language.IDS_Démarrer);
+            lab_time_stop.Text = Language.GetTrad(Language.IDS_Stopper);
+            lab_time_stopsignal.Text = Language.GetTrad(Language.IDS_SignaldeFin);
+            lab_time_firstwarn.Text = Language.GetTrad(Language.IDS_FirstWarning);
+            lab_time_critwarn.Text = Language.GetTrad(Language.IDS_CriticalWarning);
+            lab_time_desc_1.Text = Language.GetTrad(Language.IDS_InfoTimer_1);
+            lab_time_desc_2.Text = Language.GetTrad(Language.IDS_InfoTimer_2);
+            lab_time_desc_3.Text = Language.GetTrad(Language.IDS_InfoTimer_3);
+            gpe_comptearebours.Text = Language.GetTrad(Language.IDS_CompteRebours);
+            lab_info_command.Text = Language.GetTrad(Language.IDS_Command_Note);
+            lab_dureeLog.Text = Language.GetTrad(Language.IDS_DuréeLog);
+            lab_tempsrestant.Text = Language.GetTrad(Language.IDS_TempsRestant);
+            lab_filtrepvp.Text = Language.GetTrad(Language.IDS_ActiverFiltrePvP);
         }
 
         public void RefreshKeyWord()
@@ -325,7 +325,7 @@ namespace UltraAlraniaMeter
             // translated error message.
             if (_cmd != ChatCommand.Unknown)
                 if (!PlaySound(_cmd))
-                    MessageBox.Show(Language.GetTrad(200), "Ultra AlraniaMeter", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(Language.GetTrad(Language.IDS_SoundNotValid), "Ultra AlraniaMeter", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
 

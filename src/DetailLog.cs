@@ -49,8 +49,8 @@ namespace UltraAlraniaMeter
 
         public void UpdateLanguageGUI()
         {
-            this.Text           = Language.GetTrad(114);
-            btn_save_as.Text    = Language.GetTrad( 14);
+            this.Text           = Language.GetTrad(Language.IDS_DétailsCalcul);
+            btn_save_as.Text    = Language.GetTrad( Language.IDS_SaveAs);
         }
 
         private void btn_save_as_Click(object sender, EventArgs e)
@@ -59,7 +59,7 @@ namespace UltraAlraniaMeter
             if (m_arListe.Count == 0)
             {
                 // An empty list writes no file.
-                MessageBox.Show(Language.GetTrad(59), "Ultra AlraniaMeter", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(Language.GetTrad(Language.IDS_NothingToSave), "Ultra AlraniaMeter", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
 
@@ -84,11 +84,11 @@ namespace UltraAlraniaMeter
                     // Closing the writer flushes its buffered lines to the file.
                     monTexte.Close();
                     monStream.Close();
-                    MessageBox.Show(Language.GetTrad(180), "Ultra AlraniaMeter", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(Language.GetTrad(Language.IDS_FileSaved), "Ultra AlraniaMeter", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 catch
                 {
-                    MessageBox.Show(Language.GetTrad(181), "Ultra AlraniaMeter", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(Language.GetTrad(Language.IDS_ErrorSaving), "Ultra AlraniaMeter", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }      
         }

@@ -93,30 +93,30 @@ namespace UltraAlraniaMeter
     	
     	public void UpdateLanguageGUI()
     	{
-    		Text = Language.GetTrad(167);
-    		lab_preview.Text		= Language.GetTrad(154);
-    		gpe_general.Text		= Language.GetTrad(155);
-    		chk_nomVersion.Text		= Language.GetTrad(156);
-    		chk_Position.Text		= Language.GetTrad(157);
-    		gpe_separateur_millier.Text = Language.GetTrad(158);
-    		opt_mill_aucun.Text		= Language.GetTrad(159);
-    		opt_mill_espace.Text	= Language.GetTrad(160);
-    		opt_mill_point.Text		= Language.GetTrad(161);
-    		opt_mill_virgule.Text	= Language.GetTrad(162);
-    		gpe_separateur_joueur.Text = Language.GetTrad(163);
-    		opt_sepjou_espace.Text	= Language.GetTrad(160);
+    		Text = Language.GetTrad(Language.IDS_FormatResult);
+    		lab_preview.Text		= Language.GetTrad(Language.IDS_Aperçu);
+    		gpe_general.Text		= Language.GetTrad(Language.IDS_Général);
+    		chk_nomVersion.Text		= Language.GetTrad(Language.IDS_AffichierNomVersion);
+    		chk_Position.Text		= Language.GetTrad(Language.IDS_AfficherPosition);
+    		gpe_separateur_millier.Text = Language.GetTrad(Language.IDS_SéparateurMillier);
+    		opt_mill_aucun.Text		= Language.GetTrad(Language.IDS_Aucun);
+    		opt_mill_espace.Text	= Language.GetTrad(Language.IDS_Espace);
+    		opt_mill_point.Text		= Language.GetTrad(Language.IDS_Point);
+    		opt_mill_virgule.Text	= Language.GetTrad(Language.IDS_Virgule);
+    		gpe_separateur_joueur.Text = Language.GetTrad(Language.IDS_SéparateurJoueur);
+    		opt_sepjou_espace.Text	= Language.GetTrad(Language.IDS_Espace);
     		opt_sepjou_slash.Text	= "/";
-    		opt_sepjou_virgul.Text	= Language.GetTrad(162);
-    		opt_sepjou_custom.Text	= Language.GetTrad(164);
-    		gpe_DPS.Text			= Language.GetTrad(165);
-    		opt_DPS_both.Text		= Language.GetTrad(133);
-    		opt_DPS_degats.Text		= Language.GetTrad(65);
+    		opt_sepjou_virgul.Text	= Language.GetTrad(Language.IDS_Virgule);
+    		opt_sepjou_custom.Text	= Language.GetTrad(Language.IDS_Autre);
+    		gpe_DPS.Text			= Language.GetTrad(Language.IDS_DPSMeter);
+    		opt_DPS_both.Text		= Language.GetTrad(Language.IDS_TabDégâtsDPS);
+    		opt_DPS_degats.Text		= Language.GetTrad(Language.IDS_DamageInflicted);
     		opt_DPS_DPS.Text		= "DPS";
-    		gpe_Tank.Text			= Language.GetTrad(166);
-    		opt_tank_both.Text		= Language.GetTrad(247);
-    		opt_tank_degats.Text	= Language.GetTrad(134);
-    		opt_tank_pourcent.Text	= Language.GetTrad(84);
-    		btn_fermer.Text			= Language.GetTrad(142);
+    		gpe_Tank.Text			= Language.GetTrad(Language.IDS_TankMeter);
+    		opt_tank_both.Text		= Language.GetTrad(Language.IDS_DégâtsPercentTaken);
+    		opt_tank_degats.Text	= Language.GetTrad(Language.IDS_TabDégâtsSubis);
+    		opt_tank_pourcent.Text	= Language.GetTrad(Language.IDS_PrcentDamage);
+    		btn_fermer.Text			= Language.GetTrad(Language.IDS_Close);
     	}
     	#endregion
     	#region Méthodes
@@ -131,11 +131,11 @@ namespace UltraAlraniaMeter
     		
     		// Type de degats
     		if (opt_DPS_degats.Checked)
-    			sLigne += Language.GetTrad(263);
+    			sLigne += Language.GetTrad(Language.IDS_Dégâts);
     		else if (opt_DPS_DPS.Checked)
     			sLigne += "DPS";
     		else /* both */
-    			sLigne += Language.GetTrad(264);
+    			sLigne += Language.GetTrad(Language.IDS_DégâtsDPSMoyen);
     			
 			sLigne += ": ";
     		

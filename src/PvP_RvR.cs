@@ -48,9 +48,9 @@ namespace UltraAlraniaMeter
             // headings are swapped for alternative texts to reflect that guess.
             if (!myResult.RaceConnue)
             {
-                MessageBox.Show(Language.GetTrad(283), "Ultra AlraniaMeter", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                lab_elyos.Text = Language.GetTrad(224);
-                lab_asmos.Text = Language.GetTrad(225);
+                MessageBox.Show(Language.GetTrad(Language.IDS_RaceCannotBeDetected), "Ultra AlraniaMeter", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                lab_elyos.Text = Language.GetTrad(Language.IDS_FactionMine);
+                lab_asmos.Text = Language.GetTrad(Language.IDS_FactionTheir);
             }
 
             lab_nb_elyos.Text = myResult.NombreElyos.ToString();
@@ -62,23 +62,23 @@ namespace UltraAlraniaMeter
 
             // Shown when either side has zero players, since there is then no matchup to compare.
             if (myResult.NombreElyos == 0 || myResult.NombreAsmos == 0)
-                MessageBox.Show(Language.GetTrad(284), "Ultra AlraniaMeter", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(Language.GetTrad(Language.IDS_PvPNotDetected), "Ultra AlraniaMeter", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         public void UpdateLanguageGUI()
         {
-            lab_pvpDesc.Text = Language.GetTrad(248);
-            lab_elyos.Text = Language.GetTrad(221);
-            lab_asmos.Text = Language.GetTrad(222);
-            lab_NbPersonne.Text = Language.GetTrad(249);
-            lab_nbEnemiTués.Text = Language.GetTrad(250);
-            lab_totalDamage.Text = Language.GetTrad(251);
+            lab_pvpDesc.Text = Language.GetTrad(Language.IDS_EstimationPvP);
+            lab_elyos.Text = Language.GetTrad(Language.IDS_Elyos);
+            lab_asmos.Text = Language.GetTrad(Language.IDS_Asmodian);
+            lab_NbPersonne.Text = Language.GetTrad(Language.IDS_NbPersonnePrésentes);
+            lab_nbEnemiTués.Text = Language.GetTrad(Language.IDS_NbEnnemisTués);
+            lab_totalDamage.Text = Language.GetTrad(Language.IDS_TotalDégâtsEnnemis);
             // The second column reuses the same three captions as the first.
-            lab_NbPersonne2.Text = Language.GetTrad(249);
-            lab_nbEnemiTués2.Text = Language.GetTrad(250);
-            lab_totalDamage2.Text = Language.GetTrad(251);
-            btn_copier.Text = Language.GetTrad(23);
-            btn_fermer.Text = Language.GetTrad(142);
+            lab_NbPersonne2.Text = Language.GetTrad(Language.IDS_NbPersonnePrésentes);
+            lab_nbEnemiTués2.Text = Language.GetTrad(Language.IDS_NbEnnemisTués);
+            lab_totalDamage2.Text = Language.GetTrad(Language.IDS_TotalDégâtsEnnemis);
+            btn_copier.Text = Language.GetTrad(Language.IDS_CopyInClipboard);
+            btn_fermer.Text = Language.GetTrad(Language.IDS_Close);
         }
 
         /// <summary>

@@ -56,8 +56,8 @@ namespace UltraAlraniaMeter
 
         public void UpdateLanguageGUI()
         {
-            btn_valider.Text = Language.GetTrad(126);
-            btn_annuler.Text = Language.GetTrad(122);
+            btn_valider.Text = Language.GetTrad(Language.IDS_Valider);
+            btn_annuler.Text = Language.GetTrad(Language.IDS_Annuler);
         }
 
         public string Title

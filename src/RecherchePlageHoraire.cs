@@ -78,17 +78,17 @@ namespace UltraAlraniaMeter
 
         public void UpdateLanguageGUI()
         {
-            this.Text = Language.GetTrad(115);
-            gpe_effectuerecherche.Text = Language.GetTrad(115);
-            opt_lasthour.Text = Language.GetTrad(117);
-            opt_lastminutes.Text = Language.GetTrad(252);
-            lab_minutes.Text = Language.GetTrad(118);
-            lab_hours.Text = Language.GetTrad(119);
-            opt_lasthours.Text = Language.GetTrad(252);
-            opt_plagehoraire.Text = Language.GetTrad(120);
-            lab_to.Text = Language.GetTrad(121);
-            btn_annuler.Text = Language.GetTrad(122);
-            btn_chercher.Text = Language.GetTrad(123);
+            this.Text = Language.GetTrad(Language.IDS_DateRangeSearch);
+            gpe_effectuerecherche.Text = Language.GetTrad(Language.IDS_DateRangeSearch);
+            opt_lasthour.Text = Language.GetTrad(Language.IDS_LastHour);
+            opt_lastminutes.Text = Language.GetTrad(Language.IDS_Les);
+            lab_minutes.Text = Language.GetTrad(Language.IDS_LastXMinutes);
+            lab_hours.Text = Language.GetTrad(Language.IDS_LastXHours);
+            opt_lasthours.Text = Language.GetTrad(Language.IDS_Les);
+            opt_plagehoraire.Text = Language.GetTrad(Language.IDS_ParPlageHoraire);
+            lab_to.Text = Language.GetTrad(Language.IDS_Au);
+            btn_annuler.Text = Language.GetTrad(Language.IDS_Annuler);
+            btn_chercher.Text = Language.GetTrad(Language.IDS_Chercher);
             
         }
 
@@ -137,7 +137,7 @@ namespace UltraAlraniaMeter
                 }
                 catch
                 {
-                    System.Windows.Forms.MessageBox.Show(Language.GetTrad(285), "Ultra AlraniaMeter",
+                    System.Windows.Forms.MessageBox.Show(Language.GetTrad(Language.IDS_ValeurNonValide), "Ultra AlraniaMeter",
                               System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                     return;
                 }
@@ -151,7 +151,7 @@ namespace UltraAlraniaMeter
                 // gives 25 and is refused.
                 if ((NMinutes / 60) > 24)
                 {
-                    System.Windows.Forms.MessageBox.Show(Language.GetTrad(203), "Ultra AlraniaMeter",
+                    System.Windows.Forms.MessageBox.Show(Language.GetTrad(Language.IDS_SelectDateRange), "Ultra AlraniaMeter",
                               System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                     return;
                 }
@@ -166,7 +166,7 @@ namespace UltraAlraniaMeter
                 }
                 catch
                 {
-                    System.Windows.Forms.MessageBox.Show(Language.GetTrad(285), "Ultra AlraniaMeter",
+                    System.Windows.Forms.MessageBox.Show(Language.GetTrad(Language.IDS_ValeurNonValide), "Ultra AlraniaMeter",
                               System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                     return;
                 }
@@ -177,7 +177,7 @@ namespace UltraAlraniaMeter
                 // 24 hours is accepted; 25 is refused.
                 if (NHours > 24)
                 {
-                    System.Windows.Forms.MessageBox.Show(Language.GetTrad(203), "Ultra AlraniaMeter",
+                    System.Windows.Forms.MessageBox.Show(Language.GetTrad(Language.IDS_SelectDateRange), "Ultra AlraniaMeter",
                               System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                     return;
                 }
@@ -188,7 +188,7 @@ namespace UltraAlraniaMeter
                 // untouched. Equal start and end pass.
                 if (GetMinDateTime() > GetMaxDateTime())
                 {
-                    System.Windows.Forms.MessageBox.Show(Language.GetTrad(204), "Ultra AlraniaMeter",
+                    System.Windows.Forms.MessageBox.Show(Language.GetTrad(Language.IDS_DatesNonValides), "Ultra AlraniaMeter",
                                 System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                     return;
                 }
@@ -199,7 +199,7 @@ namespace UltraAlraniaMeter
                 // Exactly 24 hours is accepted; 24 hours and 1 second is refused.
                 if ((m_dtEnd - m_dtStart).TotalHours > 24)
                 {
-                    System.Windows.Forms.MessageBox.Show(Language.GetTrad(203), "Ultra AlraniaMeter",
+                    System.Windows.Forms.MessageBox.Show(Language.GetTrad(Language.IDS_SelectDateRange), "Ultra AlraniaMeter",
                               System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                     return;
                 }

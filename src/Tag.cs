@@ -77,7 +77,7 @@ namespace UltraAlraniaMeter
             m_currentTag = null;
             m_arTempLink = new List<object>();
             RefreshList(null);
-            btn_selection.Text = m_bMarque ? Language.GetTrad(321) : Language.GetTrad(322);
+            btn_selection.Text = m_bMarque ? Language.GetTrad(Language.IDS_ListeJoueursMarque) : Language.GetTrad(Language.IDS_ListeMarquesJoueur);
             UpdateLanguageGUI();
             // Must run after InitializeComponent. It puts the form into new-entry mode and sets
             // the sound paths to empty strings, which the browse handlers read through Length.
@@ -90,16 +90,16 @@ namespace UltraAlraniaMeter
 
         public void UpdateLanguageGUI()
         {
-            lab_listemarques.Text = Language.GetTrad(333);
-            lab_nommarque.Text = m_bMarque ? Language.GetTrad(334) : Language.GetTrad(341);
-            chk_customColor.Text = Language.GetTrad(335);
-            lab_colorfond.Text = Language.GetTrad(336);
-            lab_colortexte.Text = Language.GetTrad(337);
-            chk_alert_firstsee.Text = Language.GetTrad(338);
-            chk_alert_die.Text = Language.GetTrad(339);
-            chk_alert_kill.Text = Language.GetTrad(340);
-            btn_nouveau.Text = Language.GetTrad(150);
-            btn_supprimer.Text = Language.GetTrad(152);
+            lab_listemarques.Text = Language.GetTrad(Language.IDS_ListeMarques);
+            lab_nommarque.Text = m_bMarque ? Language.GetTrad(Language.IDS_NomMarque) : Language.GetTrad(Language.IDS_NomJoueur);
+            chk_customColor.Text = Language.GetTrad(Language.IDS_Personnaliser);
+            lab_colorfond.Text = Language.GetTrad(Language.IDS_CouleurFond);
+            lab_colortexte.Text = Language.GetTrad(Language.IDS_CouleurTexte);
+            chk_alert_firstsee.Text = Language.GetTrad(Language.IDS_AlertDétection);
+            chk_alert_die.Text = Language.GetTrad(Language.IDS_AlertMort);
+            chk_alert_kill.Text = Language.GetTrad(Language.IDS_AlertKill);
+            btn_nouveau.Text = Language.GetTrad(Language.IDS_New);
+            btn_supprimer.Text = Language.GetTrad(Language.IDS_Supprimer);
         }
 
         public void RefreshList(object _o)
@@ -244,19 +244,19 @@ namespace UltraAlraniaMeter
             m_sSoundFirstSee = "";
             m_sSoundDie = "";
             m_sSoundKill = "";
-            btn_modifier.Text = Language.GetTrad(151); // Ajouter
+            btn_modifier.Text = Language.GetTrad(Language.IDS_Ajouter); // Ajouter
         }
 
         private void btn_modifier_Click(object sender, EventArgs e)
         {
             if (txt_nom.Text.Length == 0)
             {
-                MessageBox.Show(Language.GetTrad(323), "Ultra AlraniaMeter", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(Language.GetTrad(Language.IDS_VeuillezSaisirNom), "Ultra AlraniaMeter", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             if (txt_nom.Text.IndexOfAny(new char[] {';', '|', '=', '[', ']'}) >= 0)
             {
-                MessageBox.Show(Language.GetTrad(324), "Ultra AlraniaMeter", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(Language.GetTrad(Language.IDS_NomCaractèreInterdit), "Ultra AlraniaMeter", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
@@ -276,7 +276,7 @@ namespace UltraAlraniaMeter
                 }
                 if (m_currentTag == null)
                 {
-                    MessageBox.Show(Language.GetTrad(325), "Ultra AlraniaMeter", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(Language.GetTrad(Language.IDS_ImpossibleDoublons), "Ultra AlraniaMeter", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
                 lst_tag.Items.Add(m_currentTag);
@@ -287,7 +287,7 @@ namespace UltraAlraniaMeter
                 bool bAlreadyExist = (m_bMarque ? (Accueil.mainApp.TagCache.GetTag(txt_nom.Text) != null) : (Accueil.mainApp.TagJoueurCache.GetTagJoueur(txt_nom.Text) != null));
                 if (bAlreadyExist)
                 {
-                    MessageBox.Show(Language.GetTrad(325), "Ultra AlraniaMeter", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(Language.GetTrad(Language.IDS_ImpossibleDoublons), "Ultra AlraniaMeter", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
             }
@@ -346,7 +346,7 @@ namespace UltraAlraniaMeter
                 // Default tags are refused with an information message.
                 if (((TagObj)m_currentTag).DefaultTag)
                 {
-                    MessageBox.Show(Language.GetTrad(326), "Ultra AlraniaMeter", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(Language.GetTrad(Language.IDS_ImpossibleMarqueDéfaut), "Ultra AlraniaMeter", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
                 List<object> ar = new List<object>();
@@ -355,12 +355,12 @@ namespace UltraAlraniaMeter
                 var bUsedByPlayer = Accueil.mainApp.TagJoueurCache.IsTaggedUsedByPlayer((TagObj)m_currentTag, ref ar);
                 if (bUsedByPlayer == true)
                 {
-                    string sMessage = Language.GetTrad(327);
+                    string sMessage = Language.GetTrad(Language.IDS_MarqueUtilisée);
                     foreach (TagConfigJoueur tag in ar)
                     {
                         sMessage = sMessage + tag.Name + "\n";
                     }
-                    sMessage += Language.GetTrad(328);
+                    sMessage += Language.GetTrad(Language.IDS_ConfirmSupprimerMarque);
                     if (MessageBox.Show(sMessage, "Ultra AlraniaMeter", MessageBoxButtons.YesNo, MessageBoxIcon.Question) ==
                         DialogResult.No)
                         return;
@@ -433,7 +433,7 @@ namespace UltraAlraniaMeter
             m_sSoundFirstSee = m_currentTag.SoundFirstSee;
             m_sSoundDie = m_currentTag.SoundDie;
             m_sSoundKill = m_currentTag.SoundKill;
-            btn_modifier.Text = Language.GetTrad(246); // modifier
+            btn_modifier.Text = Language.GetTrad(Language.IDS_Modifier); // modifier
         }
 
         private void chk_customColor_CheckedChanged(object sender, EventArgs e)
@@ -451,7 +451,7 @@ namespace UltraAlraniaMeter
             // Links need an existing entry; a new unsaved entry cannot open the list.
             if (m_currentTag == null)
                 return;
-            var _sTitle = Language.GetTrad(329);
+            var _sTitle = Language.GetTrad(Language.IDS_ListeAssocier);
             // In tag mode the choices are player profiles; in profile mode they are tags.
             var arIn = m_bMarque ? (List<object>)Accueil.mainApp.TagJoueurCache : Accueil.mainApp.TagCache;
             // The list is passed by ref, so checked choices land directly in m_arTempLink.

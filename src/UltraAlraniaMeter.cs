@@ -215,7 +215,7 @@ namespace UltraAlraniaMeter
             // An empty control shows a message and opens no dialog.
             if (iNbElmts == 0)
             {
-                System.Windows.Forms.MessageBox.Show(Language.GetTrad(286), "Ultra AlraniaMeter",
+                System.Windows.Forms.MessageBox.Show(Language.GetTrad(Language.IDS_IlnYaRinSauvegarde), "Ultra AlraniaMeter",
                                                         MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
@@ -224,7 +224,7 @@ namespace UltraAlraniaMeter
 
             saveFileDialog1.Filter = "CSV file (*.csv)|*.csv|All files (*.*)|*.*";
             saveFileDialog1.FileName = "ExportList";
-            saveFileDialog1.Title = Language.GetTrad(287);
+            saveFileDialog1.Title = Language.GetTrad(Language.IDS_SelectEmplacement);
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 System.IO.FileStream fs = null;
@@ -318,7 +318,7 @@ namespace UltraAlraniaMeter
                     sw.Close();
                     fs.Close();
 
-                    if (DialogResult.Yes == System.Windows.Forms.MessageBox.Show(Language.GetTrad(288), "Ultra AlraniaMeter",
+                    if (DialogResult.Yes == System.Windows.Forms.MessageBox.Show(Language.GetTrad(Language.IDS_ListExported), "Ultra AlraniaMeter",
                                                                                     MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                                                                                     MessageBoxDefaultButton.Button1))
                     {
@@ -330,7 +330,7 @@ namespace UltraAlraniaMeter
                         }
                         catch ( Exception ex )
                         {
-                            System.Windows.Forms.MessageBox.Show( Language.GetTrad(289) + " ("+ex.Message+")", "Ultra AlraniaMeter",
+                            System.Windows.Forms.MessageBox.Show( Language.GetTrad(Language.IDS_ImpossibleOuvrirFile) + " ("+ex.Message+")", "Ultra AlraniaMeter",
                                                     MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
@@ -338,7 +338,7 @@ namespace UltraAlraniaMeter
                 }
                 catch ( Exception e)
                 {
-                    System.Windows.Forms.MessageBox.Show( Language.GetTrad(290) + " ("+e.Message+")", "Ultra AlraniaMeter",
+                    System.Windows.Forms.MessageBox.Show( Language.GetTrad(Language.IDS_ImpossibleSave) + " ("+e.Message+")", "Ultra AlraniaMeter",
 						                                    MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                     // Closed here so an error doesn't leave the file handle open. Whatever was

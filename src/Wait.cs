@@ -42,15 +42,15 @@ namespace UltraAlraniaMeter
             switch (_waitType)
             {
                 case WaitType.Parsing:
-                    this.lab_title.Text = Language.GetTrad(213);
+                    this.lab_title.Text = Language.GetTrad(Language.IDS_Parsing);
                     Tools.SendMessage(this.mainProgressBar.Handle, 1040, 3, 0);
                     break;
                 case WaitType.Sorting:
-                    this.lab_title.Text = Language.GetTrad(214);
+                    this.lab_title.Text = Language.GetTrad(Language.IDS_Analyzeing);
                     Tools.SendMessage(this.mainProgressBar.Handle, 1040, 1, 0);
                     break;
                 default:
-                    this.lab_title.Text = Language.GetTrad(215);
+                    this.lab_title.Text = Language.GetTrad(Language.IDS_PleaseWait);
                     break;
             }
             this.UpdateLanguageGUI();
@@ -61,8 +61,8 @@ namespace UltraAlraniaMeter
         /// </summary>
         public void UpdateLanguageGUI()
         {
-            this.Text = Language.GetTrad(291);
-            this.btn_annuler.Text = Language.GetTrad(122);
+            this.Text = Language.GetTrad(Language.IDS_LoadingData);
+            this.btn_annuler.Text = Language.GetTrad(Language.IDS_Annuler);
         }
 
         /// <summary>
