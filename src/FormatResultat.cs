@@ -172,7 +172,7 @@ namespace UltraAlraniaMeter
     			
     			
     			// Taille max (limité à 254 caractères)
-    			if ((sLigne.Length+sTmp.Length) >= 255)
+    			if ((sLigne.Length+sTmp.Length) >= Constantes.MAX_COPYPASTE_SIZE)
     				break;
     			
     			sLigne += sTmp;

@@ -68,7 +68,7 @@ namespace UltraAlraniaMeter
             if (tbString.Length == 0)
                 return false;
 
-            Name = tbString[0];
+            Name = tbString[FIELD_NAME];
 
             try
             {
@@ -77,12 +77,12 @@ namespace UltraAlraniaMeter
                     int iCoul;
                     // A non-numeric colour throws and the method returns false, keeping the fields
                     // already read.
-                    iCoul = Convert.ToInt32(tbString[1]);
+                    iCoul = Convert.ToInt32(tbString[FIELD_COLOR_FOND]);
                     // 0 is the marker for "no colour", so the property stays null.
                     if (iCoul != 0)
                         CouleurFond = System.Drawing.Color.FromArgb(iCoul);
 
-                    iCoul = Convert.ToInt32(tbString[2]);
+                    iCoul = Convert.ToInt32(tbString[FIELD_COLOR_TEXTE]);
                     if (iCoul != 0)
                         CouleurTexte = System.Drawing.Color.FromArgb(iCoul);
 
@@ -90,9 +90,9 @@ namespace UltraAlraniaMeter
                     {
                         // Each alert field needs a '|'. Without one, the [1] index below throws
                         // and the result is false.
-                        string[] tbElmtFirstSee = tbString[3].Split(spliteur2);
-                        string[] tbElmtDie = tbString[4].Split(spliteur2);
-                        string[] tbElmtKill = tbString[5].Split(spliteur2);
+                        string[] tbElmtFirstSee = tbString[FIELD_ALERT_FIRSTSEE].Split(spliteur2);
+                        string[] tbElmtDie = tbString[FIELD_ALERT_DIE].Split(spliteur2);
+                        string[] tbElmtKill = tbString[FIELD_ALERT_KILL].Split(spliteur2);
 
                         // 1er element = activation de l'alerte
                         ActivateFirstSee = tbElmtFirstSee[0] == "1";
@@ -121,7 +121,7 @@ namespace UltraAlraniaMeter
         /// </summary>
         virtual public String IntoString()
         {
-            string sRes = String.Format("{0};{1};{2};{3}|{4};{5}|{6};{7}|{8};{9}",
+            return String.Format("{0};{1};{2};{3}|{4};{5}|{6};{7}|{8};{9}",
                                         Name,
                                         CouleurFond == null ? "0" : CouleurFond.Value.ToArgb().ToString(),
                                         CouleurTexte == null ? "0" : CouleurTexte.Value.ToArgb().ToString(),
@@ -132,7 +132,6 @@ namespace UltraAlraniaMeter
                                         ActivateKill ? "1" : "0",
                                         SoundKill,
                                         "" );
-            return sRes;
         }
 
         /// <summary>

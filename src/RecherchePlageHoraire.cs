@@ -98,14 +98,12 @@ namespace UltraAlraniaMeter
         /// </summary>
         private System.DateTime GetMinDateTime()
         {
-            DateTime dt = dt_datebegin.Value;
-            return new DateTime(dt.Year, dt_datebegin.Value.Month, dt_datebegin.Value.Day, dt_timebegin.Value.Hour, dt_timebegin.Value.Minute, dt_timebegin.Value.Second);
+            return new DateTime(dt_datebegin.Value.Year, dt_datebegin.Value.Month, dt_datebegin.Value.Day, dt_timebegin.Value.Hour, dt_timebegin.Value.Minute, dt_timebegin.Value.Second);
         }
 
         private System.DateTime GetMaxDateTime()
         {
-            DateTime dt = dt_dateend.Value;
-            return new DateTime(dt.Year, dt_dateend.Value.Month, dt_dateend.Value.Day, dt_timeend.Value.Hour, dt_timeend.Value.Minute, dt_timeend.Value.Second);
+            return new DateTime(dt_dateend.Value.Year, dt_dateend.Value.Month, dt_dateend.Value.Day, dt_timeend.Value.Hour, dt_timeend.Value.Minute, dt_timeend.Value.Second);
         }
 
         public System.DateTime GetStart()
@@ -149,7 +147,7 @@ namespace UltraAlraniaMeter
 
                 // Integer division truncates, so 1499 minutes gives 24 and passes, while 1500
                 // gives 25 and is refused.
-                if ((NMinutes / 60) > 24)
+                if ((NMinutes / 60) > Constantes.MAX_SEARCH_HOUR)
                 {
                     System.Windows.Forms.MessageBox.Show(Language.GetTrad(Language.IDS_SelectDateRange), "Ultra AlraniaMeter",
                               System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
@@ -175,7 +173,7 @@ namespace UltraAlraniaMeter
                 m_dtStart = System.DateTime.Now.AddHours(-NHours);
 
                 // 24 hours is accepted; 25 is refused.
-                if (NHours > 24)
+                if (NHours > Constantes.MAX_SEARCH_HOUR)
                 {
                     System.Windows.Forms.MessageBox.Show(Language.GetTrad(Language.IDS_SelectDateRange), "Ultra AlraniaMeter",
                               System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
@@ -197,7 +195,7 @@ namespace UltraAlraniaMeter
                 m_dtStart = GetMinDateTime();
 
                 // Exactly 24 hours is accepted; 24 hours and 1 second is refused.
-                if ((m_dtEnd - m_dtStart).TotalHours > 24)
+                if ((m_dtEnd - m_dtStart).TotalHours > Constantes.MAX_SEARCH_HOUR)
                 {
                     System.Windows.Forms.MessageBox.Show(Language.GetTrad(Language.IDS_SelectDateRange), "Ultra AlraniaMeter",
                               System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);

@@ -102,7 +102,7 @@ namespace UltraAlraniaMeter
             btn_supprimer.Text = Language.GetTrad(Language.IDS_Supprimer);
         }
 
-        public void RefreshList(object _o)
+        public void RefreshList(object _itemToSelect)
         {
             lst_tag.Items.Clear();
             if (m_bMarque)
@@ -120,9 +120,9 @@ namespace UltraAlraniaMeter
                 }
             }
 
-            if (_o != null && lst_tag.Items.IndexOf(_o) >= 0)
+            if (_itemToSelect != null && lst_tag.Items.IndexOf(_itemToSelect) >= 0)
             {
-                lst_tag.SelectedItem = _o;
+                lst_tag.SelectedItem = _itemToSelect;
                 // Reloads the fields and m_arTempLink from the stored entry, so the form shows
                 // exactly what was saved.
                 lst_tag_SelectedIndexChanged(null, null);
@@ -352,8 +352,7 @@ namespace UltraAlraniaMeter
                 List<object> ar = new List<object>();
                 // Fills ar with the profiles using this tag so they can be listed for
                 // confirmation. Answering No cancels the deletion.
-                var bUsedByPlayer = Accueil.mainApp.TagJoueurCache.IsTaggedUsedByPlayer((TagObj)m_currentTag, ref ar);
-                if (bUsedByPlayer == true)
+                if (Accueil.mainApp.TagJoueurCache.IsTaggedUsedByPlayer((TagObj)m_currentTag, ref ar) == true)
                 {
                     string sMessage = Language.GetTrad(Language.IDS_MarqueUtilisée);
                     foreach (TagConfigJoueur tag in ar)
@@ -451,11 +450,11 @@ namespace UltraAlraniaMeter
             // Links need an existing entry; a new unsaved entry cannot open the list.
             if (m_currentTag == null)
                 return;
-            var _sTitle = Language.GetTrad(Language.IDS_ListeAssocier);
+            var sTitle = Language.GetTrad(Language.IDS_ListeAssocier);
             // In tag mode the choices are player profiles; in profile mode they are tags.
             var arIn = m_bMarque ? (List<object>)Accueil.mainApp.TagJoueurCache : Accueil.mainApp.TagCache;
             // The list is passed by ref, so checked choices land directly in m_arTempLink.
-            CheckList frm = new CheckList(_sTitle, ref arIn, ref m_arTempLink);
+            CheckList frm = new CheckList(sTitle, ref arIn, ref m_arTempLink);
             // Keeps the dialog from opening behind a topmost settings window.
             if (TopMost == true)
                 frm.TopMost = true;

@@ -48,15 +48,15 @@ namespace UltraAlraniaMeter
                 string sTaglist = tbString[ItemTagged.FIELD_TAGLIST];
                 string[] tb2Tag = sTaglist.Split( spliteur2 );
                 
-                foreach( string sTest in tb2Tag )
+                foreach( string sTagName in tb2Tag )
 		        {
                     // Empty entries are skipped, which absorbs the trailing '|' written by
                     // IntoString.
-                    if (sTest.Trim().Length > 0)
+                    if (sTagName.Trim().Length > 0)
                     {
                         // A name missing from the cache gives null, which AddTag ignores, so
                         // unknown tags are dropped on load.
-                        TagObj tag = m_tagCache.GetTag(sTest.Trim());
+                        TagObj tag = m_tagCache.GetTag(sTagName.Trim());
 
                         AddTag(tag);
                     }
@@ -83,7 +83,7 @@ namespace UltraAlraniaMeter
                 sTaglist += "|";
             }            
 
-            string sRes = String.Format("{0};{1};{2};{3}|{4};{5}|{6};{7}|{8};{9}",
+            return String.Format("{0};{1};{2};{3}|{4};{5}|{6};{7}|{8};{9}",
                                         Name,
                                         CouleurFond == null ? "0" : CouleurFond.Value.ToArgb().ToString(),
                                         CouleurTexte == null ? "0" : CouleurTexte.Value.ToArgb().ToString(),
@@ -94,7 +94,6 @@ namespace UltraAlraniaMeter
                                         ActivateKill ? "1" : "0",
                                         SoundKill,
                                         sTaglist);
-            return sRes;
         }
 
         /// <summary>
@@ -253,9 +252,9 @@ namespace UltraAlraniaMeter
         {
             if (obj == null || !(obj is TagConfigJoueur))
                 return 0;
-            TagConfigJoueur obj2 = (TagConfigJoueur)obj;
+            TagConfigJoueur autre = (TagConfigJoueur)obj;
 
-            return String.Compare(this.Name, obj2.Name);
+            return String.Compare(this.Name, autre.Name);
         }
 
 

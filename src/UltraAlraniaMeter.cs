@@ -138,18 +138,18 @@ namespace UltraAlraniaMeter
             // The API answers size - 1 when the value did not fit in the buffer: the buffer then
             // doubles until the whole value is read. When the key is missing, the default is
             // returned.
-            StringBuilder _sValue = new StringBuilder(256);
+            StringBuilder sbValue = new StringBuilder(256);
 
             while (GetPrivateProfileString(
                 _sSection,
                 _sEntry,
                 _sDefaultValue,
-                _sValue,
-                (uint)_sValue.Capacity,
-                _sIniFile) >= _sValue.Capacity - 1)
-                _sValue.Capacity *= 2;
+                sbValue,
+                (uint)sbValue.Capacity,
+                _sIniFile) >= sbValue.Capacity - 1)
+                sbValue.Capacity *= 2;
 
-            return _sValue.ToString();
+            return sbValue.ToString();
         }
 
         /// <summary>
@@ -267,14 +267,14 @@ namespace UltraAlraniaMeter
                     }
                     else if (_control is DataGridView)
                     {
-                        DataGridView listView = (DataGridView)_control;
+                        DataGridView gridView = (DataGridView)_control;
 
                         // The leading ';' is the empty header of the row-header column, which
                         // keeps names aligned with row values. Columns Nom and DPS give
                         // ";Nom;DPS;".
                         string sLine = ";";
-                        Int32 iNbCol = listView.Columns.Count;
-                        foreach (DataGridViewColumn col in listView.Columns)
+                        Int32 iNbCol = gridView.Columns.Count;
+                        foreach (DataGridViewColumn col in gridView.Columns)
                         {
                             sLine += col.HeaderText;
                             sLine += ";";
@@ -283,7 +283,7 @@ namespace UltraAlraniaMeter
 
                         // When the grid allows adding rows, its empty new row is included here and
                         // in the count above.
-                        foreach (DataGridViewRow row in listView.Rows)
+                        foreach (DataGridViewRow row in gridView.Rows)
                         {
                             sLine = "";
                             if (row.HeaderCell.Value != null)
