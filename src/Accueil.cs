@@ -89,7 +89,7 @@ namespace UltraAlraniaMeter
             m_tagJoueurCache = new TagJoueurCache();
             m_tagFilter = new TagFilter();
             m_commandOptions = new CacheCommandOptions();
-            m_cache.LoadSelfJoueurLIst();
+            m_cache.LoadSelfJoueurList();
             m_cache.LoadRecentFiles();
             m_tagCache.Load();
             m_tagJoueurCache.Load(m_tagCache);
@@ -211,7 +211,7 @@ namespace UltraAlraniaMeter
             lock (m_verrou)
             {
                 m_cache = new Cache();
-                m_cache.LoadSelfJoueurLIst();
+                m_cache.LoadSelfJoueurList();
                 m_cache.LoadRecentFiles();
             }
             if (_bRafraîchir)
@@ -856,7 +856,7 @@ namespace UltraAlraniaMeter
         private CacheFilter GetFiltreVue()
         {
             m_filtre.PvPFilter = PvPFilter;
-            m_filtre.GetTagFilter(m_tagFilter);
+            m_filtre.SetTagFilter(m_tagFilter);
             return new CacheFilter(m_filtre);
         }
 

@@ -345,8 +345,7 @@ namespace UltraAlraniaMeter
                     }
                 }
             }
-            Common.Skill skill = Common.Skill.GetSkill(_skill);
-            Joueur jUnique = this.GetJoueurUniqueBySkill(skill);
+            Joueur jUnique = this.GetJoueurUniqueBySkill(Common.Skill.GetSkill(_skill));
             if (jUnique != null)
             {
                 return jUnique.Pseudo;
@@ -460,7 +459,7 @@ namespace UltraAlraniaMeter
         /// </summary>
         public string GetCurrentResult(VueType _vue, CacheFilter _filtre, Dictionary<string, string> _filterOptions)
         {
-            bool bIsDPS = (Tools.GetPrivateProfileInt("CONFIG", "DPS_MODE", 0) == 0);
+            bool bDPSMoyen = (Tools.GetPrivateProfileInt("CONFIG", "DPS_MODE", 0) == 0);
             bool bShowVersion = (Tools.GetPrivateProfileInt("FORMAT_RESULT", "NOMVERSION", 1) != 0);
             bool bShowPos = (Tools.GetPrivateProfileInt("FORMAT_RESULT", "POSITION", 1) != 0);
             string sSeparateur = FormatResultat.GetFormatSeparateurJoueur();
@@ -477,7 +476,7 @@ namespace UltraAlraniaMeter
                 {
                     tags = "";
                 }
-                char[] splitter = { '|' };
+                char[] splitter = { Constantes.cTagSeparator };
                 // Tags are separated by '|'. Empty pieces are dropped and unknown tag names are
                 // ignored. Found tags are appended to the caller's filter and stay there after the
                 // call.
@@ -520,11 +519,11 @@ namespace UltraAlraniaMeter
                 }
                 else if (iOption == 2)
                 {
-                    sTempResult += bIsDPS ? Language.GetTrad(Language.IDS_DPSMean) : Language.GetTrad(Language.IDS_DPSReal);
+                    sTempResult += bDPSMoyen ? Language.GetTrad(Language.IDS_DPSMean) : Language.GetTrad(Language.IDS_DPSReal);
                 }
                 else
                 {
-                    sTempResult += bIsDPS ? Language.GetTrad(Language.IDS_DégâtsDPSMoyen) : Language.GetTrad(Language.IDS_DégâtsDPSRéel);
+                    sTempResult += bDPSMoyen ? Language.GetTrad(Language.IDS_DégâtsDPSMoyen) : Language.GetTrad(Language.IDS_DégâtsDPSRéel);
                 }
                 string sFiltreSauve = Accueil.mainApp.GetFilter(VueType.DPS);
                 // An explicit target pseudo takes priority over the filter saved for the view.
@@ -579,12 +578,12 @@ namespace UltraAlraniaMeter
                             sCommuniqué += FormatResultat.GetFormattedNumber(j.GetTotalDamageInfligés(_filtre).ToString());
                             if (iOption == 0)
                             {
-                                sCommuniqué += "/" + FormatResultat.GetFormattedNumber((!bIsDPS ? j.GetDPSPur(_filtre) : j.GetDPSMoyen(_filtre)).ToString());
+                                sCommuniqué += "/" + FormatResultat.GetFormattedNumber((!bDPSMoyen ? j.GetDPSPur(_filtre) : j.GetDPSMoyen(_filtre)).ToString());
                             }
                         }
                         else
                         {
-                            sCommuniqué += FormatResultat.GetFormattedNumber((!bIsDPS ? j.GetDPSPur(_filtre) : j.GetDPSMoyen(_filtre)).ToString());
+                            sCommuniqué += FormatResultat.GetFormattedNumber((!bDPSMoyen ? j.GetDPSPur(_filtre) : j.GetDPSMoyen(_filtre)).ToString());
                         }
 
                         sCommuniqué += ")";
@@ -594,7 +593,7 @@ namespace UltraAlraniaMeter
                         // more ends the list, even if later entries are shorter. With a
                         // 40-character header and 30-character entries, seven entries make 250 and
                         // the eighth would make 280, so it stops there.
-                        if (sTempResult.Length + sCommuniqué.Length >= 255)
+                        if (sTempResult.Length + sCommuniqué.Length >= Constantes.MAX_COPYPASTE_SIZE)
                         {
                             break;
                         }
@@ -690,16 +689,16 @@ namespace UltraAlraniaMeter
                             // line.
                             if (iOption == 0 && iTotal > 0)
                             {
-                                double iRatio = System.Math.Round((j.GetTotalDamageSubis(_filtre) * 100.0 / iTotal), 2);
-                                sCommuniqué += "/" + iRatio.ToString() + "%";
+                                double dRatio = System.Math.Round((j.GetTotalDamageSubis(_filtre) * 100.0 / iTotal), 2);
+                                sCommuniqué += "/" + dRatio.ToString() + "%";
                             }
                         }
                         else
                         {
                             if (iTotal > 0)
                             {
-                                double iRatio = System.Math.Round((j.GetTotalDamageSubis(_filtre) * 100.0 / iTotal), 2);
-                                sCommuniqué += iRatio.ToString() + "%";
+                                double dRatio = System.Math.Round((j.GetTotalDamageSubis(_filtre) * 100.0 / iTotal), 2);
+                                sCommuniqué += dRatio.ToString() + "%";
                             }
                             else
                             {
@@ -710,7 +709,7 @@ namespace UltraAlraniaMeter
                         sCommuniqué += ")";
                         sCommuniqué += sSeparateur;
 
-                        if (sTempResult.Length + sCommuniqué.Length >= 255)
+                        if (sTempResult.Length + sCommuniqué.Length >= Constantes.MAX_COPYPASTE_SIZE)
                         {
                             break;
                         }
@@ -826,7 +825,7 @@ namespace UltraAlraniaMeter
                             }
                             sCommuniqué += sSeparateur;
 
-                            if (sTempResult.Length + sCommuniqué.Length >= 255)
+                            if (sTempResult.Length + sCommuniqué.Length >= Constantes.MAX_COPYPASTE_SIZE)
                             {
                                 break;
                             }
@@ -883,7 +882,7 @@ namespace UltraAlraniaMeter
                     sCommuniqué += sSeparateur;
 
                     //taille max
-                    if (sTempResult.Length + sCommuniqué.Length >= 255)
+                    if (sTempResult.Length + sCommuniqué.Length >= Constantes.MAX_COPYPASTE_SIZE)
                     {
                         break;
                     }
@@ -1098,7 +1097,7 @@ namespace UltraAlraniaMeter
                 sCommuniqué += sSeparateur;
 
                 //taille max
-                if (sTempResult.Length + sCommuniqué.Length >= 255)
+                if (sTempResult.Length + sCommuniqué.Length >= Constantes.MAX_COPYPASTE_SIZE)
                 {
                     break;
                 }
@@ -1115,7 +1114,7 @@ namespace UltraAlraniaMeter
         /// SaveSelfJoueur is harmless. Names are added to the list as it stands; nothing is cleared
         /// first.
         /// </summary>
-        public void LoadSelfJoueurLIst()
+        public void LoadSelfJoueurList()
         {
             char[] splitter = { ';' };
             string sSelfJoueurList = Tools.GetPrivateProfileString("SELF_CHAR", "LIST", "");
@@ -1188,7 +1187,7 @@ namespace UltraAlraniaMeter
                 string sTemp = "";
                 if (this.RecentFiles.Count >= i)
                 {
-                    sTemp = (string)this.RecentFiles[i - 1];
+                    sTemp = this.RecentFiles[i - 1];
                 }
                 Tools.WritePrivateProfileString("RECENT_FILE", "RECENT_FILE_" + i.ToString(), sTemp);
             }
@@ -1201,7 +1200,7 @@ namespace UltraAlraniaMeter
             string sPath = _sPath.Replace('/', '\\');
             for (int i = this.RecentFiles.Count - 1; i >= 0; --i)
             {
-                string sCurPath = (string)this.RecentFiles[i];
+                string sCurPath = this.RecentFiles[i];
                 // Case-insensitive, and only one earlier copy is removed.
                 if (string.Compare(sCurPath, sPath, true) == 0)
                 {

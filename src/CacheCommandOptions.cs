@@ -28,7 +28,7 @@ namespace UltraAlraniaMeter
 
         public Dictionary<string, string> GetOptions(int _iID)
         {
-            Dictionary<string, string> _ot = null;
+            Dictionary<string, string> _dicoOptions = null;
 
             m_protect.WaitOne();
 
@@ -37,14 +37,14 @@ namespace UltraAlraniaMeter
             {
                 if (_pair.Key == _iID)
                 {
-                    _ot = _pair.Value;
+                    _dicoOptions = _pair.Value;
                     break;
                 }
             }
 
             m_protect.ReleaseMutex();
 
-            return _ot;
+            return _dicoOptions;
         }
 
         /// <summary>

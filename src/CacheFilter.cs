@@ -45,7 +45,7 @@ namespace UltraAlraniaMeter
             }
         }
 
-        public void GetTagFilter(TagFilter _tagFilter)
+        public void SetTagFilter(TagFilter _tagFilter)
         {
             // Clearing first makes this a replace rather than an append.
             TagList.ListToDisplay.Clear();

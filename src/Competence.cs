@@ -109,25 +109,25 @@ namespace UltraAlraniaMeter
 			if (iNbOccurence == 0) 
 				return 0;
 			// For example, 3 criticals out of 8 hits gives 37.5.
-			return System.Math.Round((double) ((double)iNbCritique * 100) / iNbOccurence, 2);
+			return System.Math.Round(((double)iNbCritique * 100) / iNbOccurence, 2);
 		}
 		public string PourcentCritique(bool _bPvP)
 		{
-			double iPourcentCritique = GetPourcentCritique(_bPvP);
+			double dPourcentCritique = GetPourcentCritique(_bPvP);
 			// Zero is forced to "0.00". Other values use the default ToString format.
-			return  (iPourcentCritique == 0) ? "0.00" : iPourcentCritique.ToString();
+			return  (dPourcentCritique == 0) ? "0.00" : dPourcentCritique.ToString();
 		}
 		public int GetMinDégâts(bool _bPvP)
 		{
 			// Sentinel value: the result is 0 when no eligible hit is below 100000.
-			int iRet = 100000;
+			int iRet = Constantes.MAX_DAMAGE;
 			foreach (DegatEventLog degat in m_arEvent)
 			{
 				if (_bPvP)
 				{
 					Joueur joueur = Accueil.mainApp.Cache.GetJoueur(degat.Défenseur);
 					// In PvP mode, only defenders found in the cache and guessed to be a class
-					// other than PNJ or AUCUNE are kept.
+					// other than PNJ or Inconnue are kept.
 					if (joueur == null || joueur.GetGuessClasse() == Classe.PNJ || joueur.GetGuessClasse() == Classe.Inconnue)
 						continue;
 				}
@@ -139,7 +139,7 @@ namespace UltraAlraniaMeter
 						iRet = degat.Degats;
 				}
 			}
-			return (iRet == 100000) ? 0 : iRet;
+			return (iRet == Constantes.MAX_DAMAGE) ? 0 : iRet;
 		}
 		public int GetMaxDégâts(bool _bPvP)
 		{

@@ -314,7 +314,7 @@ namespace UltraAlraniaMeter
             else
             {
                 TimeSpan ts = _dtLog.Value - m_lastDamage.Value;
-                if (ts.TotalSeconds < 6)
+                if (ts.TotalSeconds < Constantes.DELAYDPS)
                 {
                     m_dCurrentSecondDPSMoyen += ts.TotalSeconds;
                 }
@@ -929,7 +929,7 @@ namespace UltraAlraniaMeter
             {
                 return "0.00";
             }
-            double fRatio = (double)iComp / (double)(m_iCurrentHeal + m_iCurrentMana);
+            double fRatio = (double)iComp / (m_iCurrentHeal + m_iCurrentMana);
             fRatio *= 100;
             return Math.Round(fRatio, 2).ToString();
         }
@@ -940,7 +940,7 @@ namespace UltraAlraniaMeter
             {
                 return "0.00";
             }
-            double fRatio = (double)iComp / (double)(m_iCurrentHeal);
+            double fRatio = (double)iComp / m_iCurrentHeal;
             fRatio *= 100;
             return Math.Round(fRatio, 2).ToString();
         }
@@ -951,7 +951,7 @@ namespace UltraAlraniaMeter
             {
                 return "0.00";
             }
-            double fRatio = (double)iComp / (double)(m_iCurrentMana);
+            double fRatio = (double)iComp / m_iCurrentMana;
             fRatio *= 100;
             return Math.Round(fRatio, 2).ToString();
         }
@@ -965,7 +965,7 @@ namespace UltraAlraniaMeter
             {
                 return "0.00";
             }
-            double fRatio = (double)iComp / (double)(m_iCurrentDamage);
+            double fRatio = (double)iComp / m_iCurrentDamage;
             fRatio *= 100;
             return Math.Round(fRatio, 2).ToString();
         }
@@ -980,14 +980,13 @@ namespace UltraAlraniaMeter
             {
                 return "0.00";
             }
-            double fRatio = (double)iCurrentDamageSubis / (double)(iCurrentDamage);
+            double fRatio = (double)iCurrentDamageSubis / iCurrentDamage;
             fRatio *= 100;
             return Math.Round(fRatio, 2).ToString();
         }
         public string GetPourcentResistance(TypeRésistance _type, bool _bSubis)
         {
-            double fPourcent = GetDoublePourcentResistance(_type, _bSubis);
-            return Math.Round(fPourcent, 2).ToString();
+            return Math.Round(GetDoublePourcentResistance(_type, _bSubis), 2).ToString();
         }
         /// <summary>
         /// Counts every resist of the given type in the list. _bSubis only picks the denominator.
@@ -1001,20 +1000,20 @@ namespace UltraAlraniaMeter
                     iNbResistance++;
             }
 
-            double iNbOccurence = _bSubis ? m_iNbOccurenceDamageSubis : m_iNbOccurenceDamage;
+            double dNbOccurence = _bSubis ? m_iNbOccurenceDamageSubis : m_iNbOccurenceDamage;
             // For dodges and magic resists, the resists are added to the hits. Example: 3 dodges
             // against 7 hits gives 30%. Other types divide by hits alone.
             if (_type == TypeRésistance.Esquive ||
                 _type == TypeRésistance.RésistanceMagique)
             {
-                iNbOccurence += iNbResistance;
+                dNbOccurence += iNbResistance;
             }
-            if (iNbOccurence == 0)
+            if (dNbOccurence == 0)
             {
                 return 0;
             }
 
-            return iNbResistance / iNbOccurence * 100;
+            return iNbResistance / dNbOccurence * 100;
         }
 
         /// <summary>
@@ -1138,8 +1137,7 @@ namespace UltraAlraniaMeter
         /// </summary>
         public int GetCurrentAP()
         {
-            ReliqueTaux taux = Accueil.mainApp.GetCurrentTaux();
-            return GetCurrentAP(taux);
+            return GetCurrentAP(Accueil.mainApp.GetCurrentTaux());
         }
         public int GetCurrentAP(ReliqueTaux _taux)
         {

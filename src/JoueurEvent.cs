@@ -28,8 +28,7 @@ namespace UltraAlraniaMeter
         /// </summary>
         public int GetDiff(DateTime _dtRef)
         {
-            TimeSpan ts = (TimeSpan)(_dtRef - m_dtEvent);
-            return (int)ts.TotalSeconds;
+            return (int)(_dtRef - m_dtEvent).TotalSeconds;
         }
     }
 }

@@ -88,34 +88,34 @@ namespace UltraAlraniaMeter
             switch( _itemID )
             {
                 // Timbales
-                case 186000055: return new ReliqueAntique( ReliqueType.Timbale, 4 );
-                case 186000056: return new ReliqueAntique( ReliqueType.Timbale, 3 );
-                case 186000057: return new ReliqueAntique( ReliqueType.Timbale, 2 );
-                case 186000058: return new ReliqueAntique( ReliqueType.Timbale, 1 );
+                case 186000055: return new ReliqueAntique( ReliqueType.Timbale, Constantes.RELIQUE_MAJEURE );
+                case 186000056: return new ReliqueAntique( ReliqueType.Timbale, Constantes.RELIQUE_SUPERIEURE );
+                case 186000057: return new ReliqueAntique( ReliqueType.Timbale, Constantes.RELIQUE_NORMALE );
+                case 186000058: return new ReliqueAntique( ReliqueType.Timbale, Constantes.RELIQUE_INFERIEURE );
 
                 // Sceaux
-                case 186000059: return new ReliqueAntique( ReliqueType.Sceau, 4 );
-                case 186000060: return new ReliqueAntique( ReliqueType.Sceau, 3 );
-                case 186000061: return new ReliqueAntique( ReliqueType.Sceau, 2 );
-                case 186000062: return new ReliqueAntique( ReliqueType.Sceau, 1 );
+                case 186000059: return new ReliqueAntique( ReliqueType.Sceau, Constantes.RELIQUE_MAJEURE );
+                case 186000060: return new ReliqueAntique( ReliqueType.Sceau, Constantes.RELIQUE_SUPERIEURE );
+                case 186000061: return new ReliqueAntique( ReliqueType.Sceau, Constantes.RELIQUE_NORMALE );
+                case 186000062: return new ReliqueAntique( ReliqueType.Sceau, Constantes.RELIQUE_INFERIEURE );
 
                 // Icones
-                case 186000063: return new ReliqueAntique( ReliqueType.Icone, 4 );
-                case 186000064: return new ReliqueAntique( ReliqueType.Icone, 3 );
-                case 186000065: return new ReliqueAntique( ReliqueType.Icone, 2 );
-                case 186000066: return new ReliqueAntique( ReliqueType.Icone, 1 );
+                case 186000063: return new ReliqueAntique( ReliqueType.Icone, Constantes.RELIQUE_MAJEURE );
+                case 186000064: return new ReliqueAntique( ReliqueType.Icone, Constantes.RELIQUE_SUPERIEURE );
+                case 186000065: return new ReliqueAntique( ReliqueType.Icone, Constantes.RELIQUE_NORMALE );
+                case 186000066: return new ReliqueAntique( ReliqueType.Icone, Constantes.RELIQUE_INFERIEURE );
 
                 // Couronnes
-                case 186000051: return new ReliqueAntique( ReliqueType.Couronne, 4 );
-                case 186000052: return new ReliqueAntique( ReliqueType.Couronne, 3 );
-                case 186000053: return new ReliqueAntique( ReliqueType.Couronne, 2 );
-                case 186000054: return new ReliqueAntique( ReliqueType.Couronne, 1 );
+                case 186000051: return new ReliqueAntique( ReliqueType.Couronne, Constantes.RELIQUE_MAJEURE );
+                case 186000052: return new ReliqueAntique( ReliqueType.Couronne, Constantes.RELIQUE_SUPERIEURE );
+                case 186000053: return new ReliqueAntique( ReliqueType.Couronne, Constantes.RELIQUE_NORMALE );
+                case 186000054: return new ReliqueAntique( ReliqueType.Couronne, Constantes.RELIQUE_INFERIEURE );
 
                 // Ruhn
-                case 186000247: return new ReliqueAntique( ReliqueType.Ruhn, 4 );
-                case 186000248: return new ReliqueAntique( ReliqueType.Ruhn, 3 );
-                case 186000249: return new ReliqueAntique( ReliqueType.Ruhn, 2 );
-                case 186000250: return new ReliqueAntique( ReliqueType.Ruhn, 1 );
+                case 186000247: return new ReliqueAntique( ReliqueType.Ruhn, Constantes.RELIQUE_MAJEURE );
+                case 186000248: return new ReliqueAntique( ReliqueType.Ruhn, Constantes.RELIQUE_SUPERIEURE );
+                case 186000249: return new ReliqueAntique( ReliqueType.Ruhn, Constantes.RELIQUE_NORMALE );
+                case 186000250: return new ReliqueAntique( ReliqueType.Ruhn, Constantes.RELIQUE_INFERIEURE );
             }
 
             return null;
@@ -131,50 +131,50 @@ namespace UltraAlraniaMeter
                 case ReliqueType.Icone:
                     switch( Level )
                     {
-                        case 1: return Language.GetTrad( Language.IDS_IconeAntique ) + " (" + Language.GetTrad( Language.IDS_Inférieur ) + ")";
-                        case 2: return Language.GetTrad( Language.IDS_IconeAntique );
-                        case 3: return Language.GetTrad( Language.IDS_IconeAntique ) + " (" + Language.GetTrad( Language.IDS_Supérieur ) + ")";
-                        case 4: return Language.GetTrad( Language.IDS_IconeAntique ) + " (" + Language.GetTrad( Language.IDS_Majeur ) + ")";
+                        case Constantes.RELIQUE_INFERIEURE: return Language.GetTrad( Language.IDS_IconeAntique ) + " (" + Language.GetTrad( Language.IDS_Inférieur ) + ")";
+                        case Constantes.RELIQUE_NORMALE: return Language.GetTrad( Language.IDS_IconeAntique );
+                        case Constantes.RELIQUE_SUPERIEURE: return Language.GetTrad( Language.IDS_IconeAntique ) + " (" + Language.GetTrad( Language.IDS_Supérieur ) + ")";
+                        case Constantes.RELIQUE_MAJEURE: return Language.GetTrad( Language.IDS_IconeAntique ) + " (" + Language.GetTrad( Language.IDS_Majeur ) + ")";
                     }
                     break;
 
                 case ReliqueType.Sceau:
                     switch( Level )
                     {
-                        case 1: return Language.GetTrad( Language.IDS_SceauAntique ) + " (" + Language.GetTrad( Language.IDS_Inférieur ) + ")";
-                        case 2: return Language.GetTrad( Language.IDS_SceauAntique );
-                        case 3: return Language.GetTrad( Language.IDS_SceauAntique ) + " (" + Language.GetTrad( Language.IDS_Supérieur ) + ")";
-                        case 4: return Language.GetTrad( Language.IDS_SceauAntique ) + " (" + Language.GetTrad( Language.IDS_Majeur ) + ")";
+                        case Constantes.RELIQUE_INFERIEURE: return Language.GetTrad( Language.IDS_SceauAntique ) + " (" + Language.GetTrad( Language.IDS_Inférieur ) + ")";
+                        case Constantes.RELIQUE_NORMALE: return Language.GetTrad( Language.IDS_SceauAntique );
+                        case Constantes.RELIQUE_SUPERIEURE: return Language.GetTrad( Language.IDS_SceauAntique ) + " (" + Language.GetTrad( Language.IDS_Supérieur ) + ")";
+                        case Constantes.RELIQUE_MAJEURE: return Language.GetTrad( Language.IDS_SceauAntique ) + " (" + Language.GetTrad( Language.IDS_Majeur ) + ")";
                     }
                     break;
 
                 case ReliqueType.Timbale:
                     switch( Level )
                     {
-                        case 1: return Language.GetTrad( Language.IDS_TimbaleAntique ) + " (" + Language.GetTrad( Language.IDS_Inférieur ) + ")";
-                        case 2: return Language.GetTrad( Language.IDS_TimbaleAntique );
-                        case 3: return Language.GetTrad( Language.IDS_TimbaleAntique ) + " (" + Language.GetTrad( Language.IDS_Supérieur ) + ")";
-                        case 4: return Language.GetTrad( Language.IDS_TimbaleAntique ) + " (" + Language.GetTrad( Language.IDS_Majeur ) + ")";
+                        case Constantes.RELIQUE_INFERIEURE: return Language.GetTrad( Language.IDS_TimbaleAntique ) + " (" + Language.GetTrad( Language.IDS_Inférieur ) + ")";
+                        case Constantes.RELIQUE_NORMALE: return Language.GetTrad( Language.IDS_TimbaleAntique );
+                        case Constantes.RELIQUE_SUPERIEURE: return Language.GetTrad( Language.IDS_TimbaleAntique ) + " (" + Language.GetTrad( Language.IDS_Supérieur ) + ")";
+                        case Constantes.RELIQUE_MAJEURE: return Language.GetTrad( Language.IDS_TimbaleAntique ) + " (" + Language.GetTrad( Language.IDS_Majeur ) + ")";
                     }
                     break;
 
                 case ReliqueType.Couronne:
                     switch( Level )
                     {
-                        case 1: return Language.GetTrad( Language.IDS_CouronneAntique ) + " (" + Language.GetTrad( Language.IDS_Inférieur ) + ")";
-                        case 2: return Language.GetTrad( Language.IDS_CouronneAntique );
-                        case 3: return Language.GetTrad( Language.IDS_CouronneAntique ) + " (" + Language.GetTrad( Language.IDS_Supérieur ) + ")";
-                        case 4: return Language.GetTrad( Language.IDS_CouronneAntique ) + " (" + Language.GetTrad( Language.IDS_Majeur ) + ")";
+                        case Constantes.RELIQUE_INFERIEURE: return Language.GetTrad( Language.IDS_CouronneAntique ) + " (" + Language.GetTrad( Language.IDS_Inférieur ) + ")";
+                        case Constantes.RELIQUE_NORMALE: return Language.GetTrad( Language.IDS_CouronneAntique );
+                        case Constantes.RELIQUE_SUPERIEURE: return Language.GetTrad( Language.IDS_CouronneAntique ) + " (" + Language.GetTrad( Language.IDS_Supérieur ) + ")";
+                        case Constantes.RELIQUE_MAJEURE: return Language.GetTrad( Language.IDS_CouronneAntique ) + " (" + Language.GetTrad( Language.IDS_Majeur ) + ")";
                     }
                     break;
 
                 case ReliqueType.Ruhn:
                     switch( Level )
                     {
-                        case 1: return Language.GetTrad( Language.IDS_ReliqueRuhnAntique ) + " (" + Language.GetTrad( Language.IDS_Inférieur ) + ")";
-                        case 2: return Language.GetTrad( Language.IDS_ReliqueRuhnAntique );
-                        case 3: return Language.GetTrad( Language.IDS_ReliqueRuhnAntique ) + " (" + Language.GetTrad( Language.IDS_Supérieur ) + ")";
-                        case 4: return Language.GetTrad( Language.IDS_ReliqueRuhnAntique ) + " (" + Language.GetTrad( Language.IDS_Majeur ) + ")";
+                        case Constantes.RELIQUE_INFERIEURE: return Language.GetTrad( Language.IDS_ReliqueRuhnAntique ) + " (" + Language.GetTrad( Language.IDS_Inférieur ) + ")";
+                        case Constantes.RELIQUE_NORMALE: return Language.GetTrad( Language.IDS_ReliqueRuhnAntique );
+                        case Constantes.RELIQUE_SUPERIEURE: return Language.GetTrad( Language.IDS_ReliqueRuhnAntique ) + " (" + Language.GetTrad( Language.IDS_Supérieur ) + ")";
+                        case Constantes.RELIQUE_MAJEURE: return Language.GetTrad( Language.IDS_ReliqueRuhnAntique ) + " (" + Language.GetTrad( Language.IDS_Majeur ) + ")";
                     }
                     break;
             }

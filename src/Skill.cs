@@ -99,10 +99,10 @@ namespace UltraAlraniaMeter
         /// </summary>
         public static Skill GetSkill(string _sSkillName)
         {
-            string[][] _ar =SkillStatic.GetSkills();
+            string[][] _arSkills =SkillStatic.GetSkills();
 
             int _first = 0;
-            int _last = _ar.Length - 1;
+            int _last = _arSkills.Length - 1;
             int _iMid=0;
 
             // A table with fewer than two rows is never searched, so it always yields null.
@@ -112,24 +112,24 @@ namespace UltraAlraniaMeter
                 {
                     _iMid = (_first + _last) / 2;
 
-                    string[] _ar1 = _ar[_iMid];
+                    string[] _arRow = _arSkills[_iMid];
 
                     // Rows must be sorted on column 1 in the same order string.CompareTo uses, or
                     // matches can be missed.
-                    int _i = _ar1[1].CompareTo(_sSkillName);
+                    int _iCompare = _arRow[1].CompareTo(_sSkillName);
 
-                    if (_i > 0)
+                    if (_iCompare > 0)
                     {
                         _last = _iMid - 1;
                     }
-                    else if (_i < 0)
+                    else if (_iCompare < 0)
                     {
                         _first = _iMid + 1;
                     }
                     else
                     {
                         // Every hit builds a new Skill, so callers never share an instance.
-                        return new Skill(_ar1[0], _ar1[1], _ar1[2]);
+                        return new Skill(_arRow[0], _arRow[1], _arRow[2]);
                     }
                 }
             }
@@ -273,29 +273,29 @@ namespace UltraAlraniaMeter
         }
 
         /// <summary>
-        /// The argument order matters. The result is true when class1 is baseClass or one of the
+        /// The argument order matters. The result is true when classe is baseClass or one of the
         /// classes grouped under it. For example IsCompatible(Barde, Artiste) is true, but
         /// IsCompatible(Artiste, Barde) is false.
         /// </summary>
-        public static bool IsCompatible(Classe class1, Classe baseClass)
+        public static bool IsCompatible(Classe classe, Classe baseClass)
         {
-            if (class1 == baseClass)
+            if (classe == baseClass)
                 return true;
 
             switch (baseClass)
             {
                 case Classe.Prêtre:
-                    return class1 == Classe.Clerc || class1 == Classe.Aède;
+                    return classe == Classe.Clerc || classe == Classe.Aède;
                 case Classe.Guerrier:
-                    return class1 == Classe.Gladiateur || class1 == Classe.Templier;
+                    return classe == Classe.Gladiateur || classe == Classe.Templier;
                 case Classe.Mage:
-                    return class1 == Classe.Sorcier || class1 == Classe.Spiritualiste;
+                    return classe == Classe.Sorcier || classe == Classe.Spiritualiste;
                 case Classe.Ingénieur:
-                    return class1 == Classe.Pistolero || class1 == Classe.Ethertech;
+                    return classe == Classe.Pistolero || classe == Classe.Ethertech;
                 case Classe.Artiste:
-                    return class1 == Classe.Barde;
+                    return classe == Classe.Barde;
                 case Classe.Eclaireur:
-                    return class1 == Classe.Assassin || class1 == Classe.Rôdeur;
+                    return classe == Classe.Assassin || classe == Classe.Rôdeur;
             }
 
             return false;

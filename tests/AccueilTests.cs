@@ -22,7 +22,7 @@ namespace UltraAlraniaMeter.Tests
                 Assert.True(app.Cache.UpdateSelfJoueur("Kaelis"));
                 Assert.False(app.Cache.UpdateSelfJoueur("KAELIS"));
                 Cache relu = new Cache();
-                relu.LoadSelfJoueurLIst();
+                relu.LoadSelfJoueurList();
                 Assert.Contains("Kaelis", relu.SelfJoueurList);
                 app.Cache.SelfJoueurList.Remove("Kaelis");
                 app.Cache.SaveSelfJoueur();

@@ -127,13 +127,13 @@ namespace UltraAlraniaMeter
 		{
 			// Array index 0 is Monday but DayOfWeek counts from Sunday, so shift by one; index 6
 			// gives 7 and wraps to 0, Sunday.
-			int aDay = _iDay+1; // sunday must be 0
-			if((aDay >= 7) || (_iDay < 0))
+			int iDay = _iDay+1; // sunday must be 0
+			if((iDay >= 7) || (_iDay < 0))
 			{
-				aDay = 0;
+				iDay = 0;
 			}
 			Name         = "NotDefined";
-			Jour         = (DayOfWeek)aDay;
+			Jour         = (DayOfWeek)iDay;
 			HeureDébut = (DateTime.Now);
 			HeureFin   = (DateTime.Now);
 		}
@@ -179,8 +179,7 @@ namespace UltraAlraniaMeter
 		{
 			// Only the time of day is kept, in the current culture's format, which
 			// Convert.ToDateTime reads back.
-			string sData = String.Format("{0}|{1}|{2}", Name, HeureDébut.ToLongTimeString(), HeureFin.ToLongTimeString());
-			return sData;
+			return String.Format("{0}|{1}|{2}", Name, HeureDébut.ToLongTimeString(), HeureFin.ToLongTimeString());
 		}
 	}
 }
