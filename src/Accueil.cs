@@ -877,8 +877,8 @@ namespace UltraAlraniaMeter
         private static void SetColonnes(ListView _liste, params short[] _arIDs)
         {
             _liste.Columns.Clear();
-            foreach (short sID in _arIDs)
-                _liste.Columns.Add(Language.GetTrad(sID), sID == Language.IDS_Joueur || sID == Language.IDS_Compétence ? 140 : 90);
+            foreach (short iID in _arIDs)
+                _liste.Columns.Add(Language.GetTrad(iID), iID == Language.IDS_Joueur || iID == Language.IDS_Compétence ? 140 : 90);
         }
 
         /// <summary>

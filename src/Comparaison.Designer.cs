@@ -26,14 +26,14 @@ namespace UltraAlraniaMeter
         {
             this.components = new System.ComponentModel.Container();
             this.lst_comparaison = new System.Windows.Forms.DataGridView();
-            this.Column5 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Joueur1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Différence = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Column4 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Column2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Column3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Joueur2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Column1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.col_pseudo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.col_moyenne = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.col_nombre = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.col_critique = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.col_moyenne_noncrit = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.col_moyenne_crit = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.col_min = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.col_max = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.lab_joueur_classe = new System.Windows.Forms.Label();
             this.pic_joueur_classe = new System.Windows.Forms.PictureBox();
             this.lab_pseudos = new System.Windows.Forms.Label();
@@ -54,14 +54,14 @@ namespace UltraAlraniaMeter
             this.lst_comparaison.BackgroundColor = System.Drawing.Color.Lavender;
             this.lst_comparaison.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.lst_comparaison.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.Column5,
-            this.Joueur1,
-            this.Différence,
-            this.Column4,
-            this.Column2,
-            this.Column3,
-            this.Joueur2,
-            this.Column1});
+            this.col_pseudo,
+            this.col_moyenne,
+            this.col_nombre,
+            this.col_critique,
+            this.col_moyenne_noncrit,
+            this.col_moyenne_crit,
+            this.col_min,
+            this.col_max});
             this.lst_comparaison.ContextMenuStrip = this.context_dataview;
             this.lst_comparaison.Location = new System.Drawing.Point(12, 55);
             this.lst_comparaison.Name = "lst_comparaison";
@@ -69,63 +69,63 @@ namespace UltraAlraniaMeter
             this.lst_comparaison.Size = new System.Drawing.Size(1062, 454);
             this.lst_comparaison.TabIndex = 0;
             // 
-            // Column5
+            // col_pseudo
             // 
-            this.Column5.HeaderText = "Joueur";
-            this.Column5.Name = "Column5";
-            this.Column5.ReadOnly = true;
-            this.Column5.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.col_pseudo.HeaderText = "Joueur";
+            this.col_pseudo.Name = "col_pseudo";
+            this.col_pseudo.ReadOnly = true;
+            this.col_pseudo.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
-            // Joueur1
+            // col_moyenne
             // 
-            this.Joueur1.HeaderText = "Moyenne";
-            this.Joueur1.Name = "Joueur1";
-            this.Joueur1.ReadOnly = true;
-            this.Joueur1.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.col_moyenne.HeaderText = "Moyenne";
+            this.col_moyenne.Name = "col_moyenne";
+            this.col_moyenne.ReadOnly = true;
+            this.col_moyenne.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
-            // Différence
+            // col_nombre
             // 
-            this.Différence.HeaderText = "Nombre";
-            this.Différence.Name = "Différence";
-            this.Différence.ReadOnly = true;
-            this.Différence.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.Différence.Width = 60;
+            this.col_nombre.HeaderText = "Nombre";
+            this.col_nombre.Name = "col_nombre";
+            this.col_nombre.ReadOnly = true;
+            this.col_nombre.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.col_nombre.Width = 60;
             // 
-            // Column4
+            // col_critique
             // 
-            this.Column4.HeaderText = "% Cr.";
-            this.Column4.Name = "Column4";
-            this.Column4.ReadOnly = true;
-            this.Column4.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.Column4.Width = 60;
+            this.col_critique.HeaderText = "% Cr.";
+            this.col_critique.Name = "col_critique";
+            this.col_critique.ReadOnly = true;
+            this.col_critique.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.col_critique.Width = 60;
             // 
-            // Column2
+            // col_moyenne_noncrit
             // 
-            this.Column2.HeaderText = "Moyenne non crit.";
-            this.Column2.Name = "Column2";
-            this.Column2.ReadOnly = true;
-            this.Column2.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.col_moyenne_noncrit.HeaderText = "Moyenne non crit.";
+            this.col_moyenne_noncrit.Name = "col_moyenne_noncrit";
+            this.col_moyenne_noncrit.ReadOnly = true;
+            this.col_moyenne_noncrit.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
-            // Column3
+            // col_moyenne_crit
             // 
-            this.Column3.HeaderText = "Moyenne Crit.";
-            this.Column3.Name = "Column3";
-            this.Column3.ReadOnly = true;
-            this.Column3.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.col_moyenne_crit.HeaderText = "Moyenne Crit.";
+            this.col_moyenne_crit.Name = "col_moyenne_crit";
+            this.col_moyenne_crit.ReadOnly = true;
+            this.col_moyenne_crit.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
-            // Joueur2
+            // col_min
             // 
-            this.Joueur2.HeaderText = "Min.";
-            this.Joueur2.Name = "Joueur2";
-            this.Joueur2.ReadOnly = true;
-            this.Joueur2.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.col_min.HeaderText = "Min.";
+            this.col_min.Name = "col_min";
+            this.col_min.ReadOnly = true;
+            this.col_min.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
-            // Column1
+            // col_max
             // 
-            this.Column1.HeaderText = "Max.";
-            this.Column1.Name = "Column1";
-            this.Column1.ReadOnly = true;
-            this.Column1.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.col_max.HeaderText = "Max.";
+            this.col_max.Name = "col_max";
+            this.col_max.ReadOnly = true;
+            this.col_max.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
             // lab_joueur_classe
             // 
@@ -197,14 +197,14 @@ namespace UltraAlraniaMeter
         private System.Windows.Forms.Label lab_joueur_classe;
         private System.Windows.Forms.PictureBox pic_joueur_classe;
         private System.Windows.Forms.Label lab_pseudos;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Column5;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Joueur1;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Différence;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Column4;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Column2;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Column3;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Joueur2;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Column1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn col_pseudo;
+        private System.Windows.Forms.DataGridViewTextBoxColumn col_moyenne;
+        private System.Windows.Forms.DataGridViewTextBoxColumn col_nombre;
+        private System.Windows.Forms.DataGridViewTextBoxColumn col_critique;
+        private System.Windows.Forms.DataGridViewTextBoxColumn col_moyenne_noncrit;
+        private System.Windows.Forms.DataGridViewTextBoxColumn col_moyenne_crit;
+        private System.Windows.Forms.DataGridViewTextBoxColumn col_min;
+        private System.Windows.Forms.DataGridViewTextBoxColumn col_max;
         private System.Windows.Forms.ContextMenuStrip context_dataview;
         private System.Windows.Forms.ToolStripMenuItem menu_context_dataview;
     }

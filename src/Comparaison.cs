@@ -57,11 +57,11 @@ namespace UltraAlraniaMeter
             {
                 bool bFound = false;
 
-                int TotaldegatJ1 = 0, TotalcoupJ1 = 0, TotalcoupsCritiqueJ1 = 0;
-                compJ1.GetTotalDégâts(Accueil.PvPFilter, ref TotaldegatJ1, ref TotalcoupJ1, ref TotalcoupsCritiqueJ1);
+                int totalDegats = 0, totalCoups = 0, totalCoupsCrit = 0;
+                compJ1.GetTotalDégâts(Accueil.PvPFilter, ref totalDegats, ref totalCoups, ref totalCoupsCrit);
 
                 // Skills with no hits under the current PvP filter are skipped.
-                if (TotalcoupJ1 != 0)
+                if (totalCoups != 0)
                 {
                     foreach (Competence compJ2 in m_j2.CompétencesDPS)
                     {
@@ -70,9 +70,9 @@ namespace UltraAlraniaMeter
                         // duplicated name adds the skill twice.
                         if (String.Compare(compJ1.Name, compJ2.Name) == 0)
                         {
-                            compJ2.GetTotalDégâts(Accueil.PvPFilter, ref TotaldegatJ1, ref TotalcoupJ1, ref TotalcoupsCritiqueJ1);
+                            compJ2.GetTotalDégâts(Accueil.PvPFilter, ref totalDegats, ref totalCoups, ref totalCoupsCrit);
 
-                            if (TotalcoupJ1 != 0)
+                            if (totalCoups != 0)
                             {
                                 bFound = true;
                                 AddCompareSkill(compJ1, compJ2);
@@ -147,18 +147,18 @@ namespace UltraAlraniaMeter
             lst_comparaison.Rows[indexJ2].Cells[COL_NOMBRE].Value = totalCoupsJ2.ToString();
 
             // % coups critique.
-            double pourcentPourcent1, pourcentPourcent2;
+            double pourcentCritJ1, pourcentCritJ2;
             if (!isAutoAttack)
             {
-                pourcentPourcent1 = _compJ1.GetPourcentCritique(Accueil.PvPFilter);
-                pourcentPourcent2 = _compJ2.GetPourcentCritique(Accueil.PvPFilter);
+                pourcentCritJ1 = _compJ1.GetPourcentCritique(Accueil.PvPFilter);
+                pourcentCritJ2 = _compJ2.GetPourcentCritique(Accueil.PvPFilter);
                 // The value is written unrounded and formatted with the current culture, so the
                 // decimal separator follows the user's locale.
-                lst_comparaison.Rows[indexJ1].Cells[COL_CRITIQUE].Value = pourcentPourcent1.ToString();
-                lst_comparaison.Rows[indexJ2].Cells[COL_CRITIQUE].Value = pourcentPourcent2.ToString();
-                if (pourcentPourcent1 > pourcentPourcent2)
+                lst_comparaison.Rows[indexJ1].Cells[COL_CRITIQUE].Value = pourcentCritJ1.ToString();
+                lst_comparaison.Rows[indexJ2].Cells[COL_CRITIQUE].Value = pourcentCritJ2.ToString();
+                if (pourcentCritJ1 > pourcentCritJ2)
                     lst_comparaison.Rows[indexJ1].Cells[COL_CRITIQUE].Style.BackColor = Constantes.ColorBestResultJ1;
-                else if (pourcentPourcent2 > pourcentPourcent1)
+                else if (pourcentCritJ2 > pourcentCritJ1)
                     lst_comparaison.Rows[indexJ2].Cells[COL_CRITIQUE].Style.BackColor = Constantes.ColorBestResultJ2;
             }
             else

@@ -451,8 +451,7 @@ namespace UltraAlraniaMeter
                     // SoundPlayer throws when the file is missing or is not a playable wave file.
                     // The catch then plays the system hand sound and returns false, and the
                     // preview button reports that as an error.
-                    var _player = new SoundPlayer(_filename);
-                    _player.Play();
+                    new SoundPlayer(_filename).Play();
                     return true;
                 }
                 catch { SystemSounds.Hand.Play(); return false; }
@@ -537,7 +536,7 @@ namespace UltraAlraniaMeter
                     string options = _sLine.Substring(iStart + 1, iEnd - iStart - 1);
                     if (options.Length > 0)
                     {
-                        char[] _seps = {';'};
+                        char[] _seps = {Constantes.cOptionSeparator};
                         char[] _sep2 = {'='};
                         // Entries are split on ';', then each entry on '='.
                         string[] _arrayOpts = options.Split(_seps, StringSplitOptions.RemoveEmptyEntries);
@@ -554,14 +553,12 @@ namespace UltraAlraniaMeter
                            }
                         }
                     }
-                    var p1 = _sLine.Substring(0, iStart);
-                    var p2 = _sLine.Substring(iEnd + 1);
-                    _sLine = p1 + p2;
+                    _sLine = _sLine.Substring(0, iStart) + _sLine.Substring(iEnd + 1);
                 }
                 // Tries the enum values 1 to 19 in turn by casting the counter, so this depends on
                 // those commands having those numbers. Value 0 is never tried, and the first
                 // keyword found wins.
-                while (_commandsTested < 20)
+                while (_commandsTested < (int)ChatCommand.Last)
                 {
                     ChatCommand _testedCommand = (ChatCommand)_commandsTested;
                     string _configKeyWord = Tools.GetPrivateProfileString("COMMAND_IG", "KEYWORD_" + GetConfigEntryByCommand(_testedCommand),
@@ -626,24 +623,24 @@ namespace UltraAlraniaMeter
                                 if (_sParam.Length > 0 && _sParam[0] == ' ')
                                 {
                                     _sParam = _sParam.Substring(1);
-                                    var sep2 = _sParam.Trim().IndexOf(" ");
-                                    if (sep2 > 0)
+                                    var iEspace1 = _sParam.Trim().IndexOf(" ");
+                                    if (iEspace1 > 0)
                                     {
-                                        var p1 = _sParam.Substring(0, sep2);
-                                        var p2 = _sParam.Substring(sep2).Trim();
-                                        var sep3 = p2.IndexOf(" ");
-                                        if (sep3 > 0)
+                                        var sDurée = _sParam.Substring(0, iEspace1);
+                                        var sAvertissements = _sParam.Substring(iEspace1).Trim();
+                                        var iEspace2 = sAvertissements.IndexOf(" ");
+                                        if (iEspace2 > 0)
                                         {
-                                            var p21 = p2.Substring(0, sep3);
-                                            var p22 = p2.Substring(sep3).Trim();
+                                            var sPremierAvert = sAvertissements.Substring(0, iEspace2);
+                                            var sDernierAvert = sAvertissements.Substring(iEspace2).Trim();
                                             try
                                             {
-                                                int i1 = Convert.ToInt32(p1); int i21 = Convert.ToInt32(p21); int i22 = Convert.ToInt32(p22);
+                                                int iDurée = Convert.ToInt32(sDurée); int iPremierAvert = Convert.ToInt32(sPremierAvert); int iDernierAvert = Convert.ToInt32(sDernierAvert);
                                                 // Each value must be below 1000 to fit its field,
                                                 // and the values must not increase: duration >=
                                                 // first warning >= last warning. Any breach gives
                                                 // Unknown and resets _iParam to 0.
-                                                if (i1 < 1000 && i21 < 1000 && i22 < 1000 && i1 >= i21 && i21 >= i22 && i1 >= i22)
+                                                if (iDurée < 1000 && iPremierAvert < 1000 && iDernierAvert < 1000 && iDurée >= iPremierAvert && iPremierAvert >= iDernierAvert && iDurée >= iDernierAvert)
                                                 {
                                                     // Packs the three values into one int as
                                                     // lastWarning*1000000 + firstWarning*1000 +
@@ -651,9 +648,9 @@ namespace UltraAlraniaMeter
                                                     // ".start_timer 20 15 10" gives 10*1000000 + 15*1000
                                                     // + 20 = 10015020. The largest possible value,
                                                     // 999999999, still fits in an int.
-                                                    _iParam = i22 * 1000000;
-                                                    _iParam += i21 * 1000;
-                                                    _iParam += i1;
+                                                    _iParam = iDernierAvert * 1000000;
+                                                    _iParam += iPremierAvert * 1000;
+                                                    _iParam += iDurée;
                                                 }
                                                 else { _iParam = 0; return ChatCommand.Unknown; }
                                             }
@@ -663,15 +660,15 @@ namespace UltraAlraniaMeter
                                         {
                                             try
                                             {
-                                                int i1 = Convert.ToInt32(p1);
-                                                int i2 = Convert.ToInt32(p2);
-                                                if (i1 < 1000 && i2 < 1000 && i1 >= i2)
+                                                int iDurée = Convert.ToInt32(sDurée);
+                                                int iPremierAvert = Convert.ToInt32(sAvertissements);
+                                                if (iDurée < 1000 && iPremierAvert < 1000 && iDurée >= iPremierAvert)
                                                 {
                                                     // Two values pack as firstWarning*1000 + duration,
                                                     // so "20 15" gives 15020. As with three values, the
                                                     // duration must not be below the warning.
-                                                    _iParam = i2 * 1000;
-                                                    _iParam += i1;
+                                                    _iParam = iPremierAvert * 1000;
+                                                    _iParam += iDurée;
                                                 }
                                                 else { _iParam = 0; return ChatCommand.Unknown; }
                                             }
@@ -714,8 +711,7 @@ namespace UltraAlraniaMeter
             string _key = GetConfigEntryByCommand(_command);
             if (_key.Length > 0)
             {
-                string _value = Tools.GetPrivateProfileString("COMMAND_IG", "KEYWORD_" + _key, GetDefaultValue(_command));
-                return _value;
+                return Tools.GetPrivateProfileString("COMMAND_IG", "KEYWORD_" + _key, GetDefaultValue(_command));
             }
             return "";
         }

@@ -40,9 +40,9 @@ namespace UltraAlraniaMeter
         {
             // Items are read as strings, so anything else in EventList throws here. This runs once
             // per showing, so entries added later are not listed.
-            foreach (string var in m_arListe)
+            foreach (string sLigne in m_arListe)
             {
-                lst_events.Items.Add(var);
+                lst_events.Items.Add(sLigne);
             }
         }
 
@@ -72,14 +72,13 @@ namespace UltraAlraniaMeter
                 // Any failure below only shows the error box.
                 try
                 {
-                    FileInfo fichier = new FileInfo(fd.FileName);
                     // Create overwrites an existing file from the start.
-                    FileStream monStream = fichier.Open(FileMode.Create);
+                    FileStream monStream = new FileInfo(fd.FileName).Open(FileMode.Create);
                     // Default is the system's ANSI code page.
                     StreamWriter monTexte = new StreamWriter(monStream, System.Text.Encoding.Default);
-                    foreach (string var in m_arListe)
+                    foreach (string sLigne in m_arListe)
                     {
-                        monTexte.WriteLine(var);
+                        monTexte.WriteLine(sLigne);
                     }
                     // Closing the writer flushes its buffered lines to the file.
                     monTexte.Close();

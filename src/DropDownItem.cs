@@ -22,9 +22,7 @@ namespace UltraAlraniaMeter
             {
                 // Scales to 16 pixels wide while keeping proportions: 32×48 becomes 16×24. A
                 // zero-width image throws on the division.
-                Image img = _image.GetThumbnailImage(16, 16 * _image.Height / _image.Width, null, IntPtr.Zero);
-                
-                Image = img;
+                Image = _image.GetThumbnailImage(16, 16 * _image.Height / _image.Width, null, IntPtr.Zero);
             }
         }
 

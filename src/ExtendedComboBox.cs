@@ -25,17 +25,17 @@ namespace UltraAlraniaMeter
                 DropDownItem item = (DropDownItem)Items[e.Index];
                 // Without a picture the text still starts 16 pixels in, lining up with the
                 // 16-pixel thumbnails.
-                int l = 16; //largeur
+                int iLargeur = 16; //largeur
               
                 if (item.Image != null)
                 {
                     e.Graphics.DrawImage(item.Image, e.Bounds.Left, e.Bounds.Top);
-                    l = item.Image.Width;
+                    iLargeur = item.Image.Width;
                 }
                 
                 //Dessine un texte à côté(soit à la droite de l'image), avec police de taille voulue
                 using (System.Drawing.SolidBrush brush = new System.Drawing.SolidBrush(e.ForeColor))
-                    e.Graphics.DrawString(item.Value, e.Font, brush, e.Bounds.Left + l, e.Bounds.Top + 2);
+                    e.Graphics.DrawString(item.Value, e.Font, brush, e.Bounds.Left + iLargeur, e.Bounds.Top + 2);
             
             }
 
