@@ -83,7 +83,7 @@ namespace UltraAlraniaMeter
 							{
 								// In this branch victims are damage logs. A summon with no victims
 								// accepts any target.
-								sDefenseurStr = ((DegatEventLog)invocationLog.m_arVictimeCount[0]).Défenseur;
+								sDefenseurStr = ((DegatEventLog)invocationLog.m_arVictimes[0]).Défenseur;
 							}
 
 							// on check la cible
@@ -112,7 +112,7 @@ namespace UltraAlraniaMeter
 					// on verifie par moyenne
 					if (arCandidates.Count > 1)
 					{
-						bool bFirst = true;
+						bool bMoyenneOk = true;
 						// -1 means no candidate has been scored yet.
 						int iBestMoyenneDiff = -1;
 						foreach (InvocationEventLog candidat in arCandidates)
@@ -133,7 +133,7 @@ namespace UltraAlraniaMeter
 							}
 							else
 							{
-								bFirst = false;
+								bMoyenneOk = false;
 								bestInvocation = null;
 								break;
 							}
@@ -145,13 +145,13 @@ namespace UltraAlraniaMeter
 							// This is reached when damage is 0 or the best average is more than
 							// 10% away. With 1,000 damage, an average of 1,150 gives 15 and falls
 							// back, while 1,105 gives 10 and is kept.
-							bFirst = false;
+							bMoyenneOk = false;
 							bestInvocation = null;
 						}
 
 						// Sinon on prend le Mod 5
 						iBestMoyenneDiff = -1;
-						if (!bFirst)
+						if (!bMoyenneOk)
 						{
 							foreach (InvocationEventLog candidat in arCandidates)
 							{
@@ -197,8 +197,8 @@ namespace UltraAlraniaMeter
 				else if (degatLog.Compétence.IndexOf("Trap") >= 0)
 				{
 					// on garde une trace de tous les proprios actuels (ca peut changer a cause des service de sacrifice)
-					bool bFirst = true;
-					// This is the owner of the first summon within 62 s. bFirst stays true while
+					bool bSeulProprio = true;
+					// This is the owner of the first summon within 62 s. bSeulProprio stays true while
 					// every such summon has that same owner.
 					string sFirstProprio = "";
 
@@ -213,9 +213,9 @@ namespace UltraAlraniaMeter
 							{
 								sFirstProprio = invocationLog.Propriétaire;
 							}
-							else if (bFirst && string.Compare(sFirstProprio, invocationLog.Propriétaire) != 0)
+							else if (bSeulProprio && string.Compare(sFirstProprio, invocationLog.Propriétaire) != 0)
 							{
-								bFirst = false;
+								bSeulProprio = false;
 							}
 
 							// si pas de degats, on prend direct, sinon on teste le window.
@@ -247,7 +247,7 @@ namespace UltraAlraniaMeter
 					if (bestInvocation == null)
 					{
 						// This fallback returns the owner without recording the hit on any summon.
-						if (bFirst && sFirstProprio.Length > 0 && _arInvocation.Count > 0)
+						if (bSeulProprio && sFirstProprio.Length > 0 && _arInvocation.Count > 0)
 						{
 							return sFirstProprio;
 						}
@@ -361,9 +361,9 @@ namespace UltraAlraniaMeter
 								int iSecond = (int)(_log.DateEvent.Value - lastVictime.DateEvent.Value).TotalSeconds;
 								// Accepted only when this summon's previous heal on the same
 								// target is at least 2 s old.
-								bool Modulo3 = iSecond >= 2 && ((iSecond % 3 == 0) || (iSecondDiff % 3 == 0) || ((iSecondDiff + 1) % 3 == 0) || ((iSecondDiff - 1) % 3 == 0));
+								bool bModulo3 = iSecond >= 2 && ((iSecond % 3 == 0) || (iSecondDiff % 3 == 0) || ((iSecondDiff + 1) % 3 == 0) || ((iSecondDiff - 1) % 3 == 0));
 
-								if (Modulo3)
+								if (bModulo3)
 								{
 									arCandidates.Add(invocationLog);
 								}

@@ -65,7 +65,7 @@ namespace UltraAlraniaMeter
 					if ( iRang > 0 && iRang < 6 )
 						m_rang = (RangAbyssal)iRang;
 					else
-						System.Windows.Forms.MessageBox.Show("Rang Abyssal inconnu !! : "+sRang.ToString());
+						System.Windows.Forms.MessageBox.Show("Rang Abyssal inconnu !! : "+sRang);
 					m_région = sRégion;
 				}
 				else if ( sCustom[0] == 'T' ) // Off of transfo

@@ -49,10 +49,6 @@ namespace UltraAlraniaMeter
 
         public PvPEventLog Mort { get; set; }
 
-        /// <summary>
-        /// IDS_CopyInClipboard (23) is a different key, so the two places can show different
-        /// wording.
-        /// </summary>
         public PvPEventLog MortTransfo { get; set; }
 
         public List<PvPEventLog> ListeMorts { get; set; }

@@ -92,33 +92,33 @@ namespace UltraAlraniaMeter
 
 			while ( index >= 0 ) // tant qu'il reste des expressions du text type a traiter
 			{
-				string s1 = ""; // le texte qui nous intéresse...
-				string s2 = ""; // le texte qui est lié
+				string sValeur = ""; // le texte qui nous intéresse...
+				string sTexteLieSuivant = ""; // le texte qui est lié
 				// The next '{' marks the next placeholder, so templates cannot contain a literal
 				// brace. Placeholders must be numbered consecutively, because the next one is
 				// looked up by number.
-				int index2 = sMainEventLog.IndexOf( "{", index+1 ); // reste-t-il des expressions du texte type a parser ? = index de la prochaine
-				if ( index2 == -1 ) // si non,
-					s2 = sMainEventLog.Substring( index+sParse.Length ); // il ne nous reste que le texte lie à parser
+				int indexSuivant = sMainEventLog.IndexOf( "{", index+1 ); // reste-t-il des expressions du texte type a parser ? = index de la prochaine
+				if ( indexSuivant == -1 ) // si non,
+					sTexteLieSuivant = sMainEventLog.Substring( index+sParse.Length ); // il ne nous reste que le texte lie à parser
 				else // sinon
-					s2 = sMainEventLog.Substring( index+sParse.Length, index2-index-sParse.Length ); // on recup le texte lié qui se trouve entre l'expression actuelle et la prochaine
+					sTexteLieSuivant = sMainEventLog.Substring( index+sParse.Length, indexSuivant-index-sParse.Length ); // on recup le texte lié qui se trouve entre l'expression actuelle et la prochaine
 
 				// Pas de texte lié = le texte que l'on cherche est jusqu'à la fin
-				if ( sMonEventLog.IndexOf(s2) == -1 ) // on test si le text lié est présent ....
+				if ( sMonEventLog.IndexOf(sTexteLieSuivant) == -1 ) // on test si le text lié est présent ....
 					return null; // on retourne aucun parse
 					
 				// IndexOf("") is 0, so the check above always passes when no literal follows.
-				if ( s2.Length == 0 ) // pas de texte lié, on recup le reste de la ligne source
-					s1 = sMonEventLog.Substring( 0 );
+				if ( sTexteLieSuivant.Length == 0 ) // pas de texte lié, on recup le reste de la ligne source
+					sValeur = sMonEventLog.Substring( 0 );
 				else // on recup le texte intéressant ! entre la position 0 et le texte lié
-					s1 = sMonEventLog.Substring( 0, sMonEventLog.IndexOf( s2 ) );
+					sValeur = sMonEventLog.Substring( 0, sMonEventLog.IndexOf( sTexteLieSuivant ) );
 
 				try
 				{
 					if ( prResult == null ) // on doit conserver le parse pour le renvoyer
 						prResult = new ParseResult( this ); // reprend les éléments pré-définis
 					// on rajoute l'élément à conserver, le texte intéressant, le type d'élément dans ce type de text est l'élément du numéro de l'expression -1 (ex : {1} donne m_element[0].
-					prResult.AddResult( new EventLogParsedElement( m_elements[iIndexParse-2], s1 ) );
+					prResult.AddResult( new EventLogParsedElement( m_elements[iIndexParse-2], sValeur ) );
 				}
 				catch // si ça plante !!!
 				{
@@ -127,7 +127,7 @@ namespace UltraAlraniaMeter
 				}
 
 				// si on doit parser le reste du texte ....
-				sMonEventLog = sMonEventLog.Substring( sMonEventLog.IndexOf( s2 )+s2.Length ); // on enlève le texte traité dans la ligne source
+				sMonEventLog = sMonEventLog.Substring( sMonEventLog.IndexOf( sTexteLieSuivant )+sTexteLieSuivant.Length ); // on enlève le texte traité dans la ligne source
 				sParse = "{"+iIndexParse+++"}"; // l'expression suivante...
 				index = sMainEventLog.IndexOf( sParse ); // l'index de cette expression
 			}

@@ -58,28 +58,28 @@ namespace UltraAlraniaMeter
                     foreach (InvocationEventLog invocLog in _arInvocation)
                     {
                         // Normalement, c'est dans les 25 s
-                        int iRemainingStep = (int)(degatLog.DateEvent.Value - invocLog.DateEvent.Value).TotalSeconds;
+                        int iSecondDiff = (int)(degatLog.DateEvent.Value - invocLog.DateEvent.Value).TotalSeconds;
                         
                         // Only summons cast 1 to 25 seconds before the hit are kept, and the hit's
                         // skill must contain the summon's skill. The hit's skill is then rewritten
                         // to the summon's exact skill.
-                        if (iRemainingStep >= 1 && iRemainingStep <= 25 && degatLog.Compétence.IndexOf(invocLog.Compétence) >= 0)
+                        if (iSecondDiff >= 1 && iSecondDiff <= 25 && degatLog.Compétence.IndexOf(invocLog.Compétence) >= 0)
                         {
                             if (degatLog.Compétence != invocLog.Compétence)
                                 degatLog.Compétence = invocLog.Compétence;
 
                             // On vérifie que la cible du login correspond au défenseur de l'invocation
 
-                            string sDernierDéfenseur = "";
+                            string sPremierDéfenseur = "";
 
-                            // If the summon already has a victim, entry 0 of m_arVictimeCount must
+                            // If the summon already has a victim, entry 0 of m_arVictimes must
                             // be the same defender as this hit.
                             if (invocLog.InvocationCount > 0)
                             {
-                                sDernierDéfenseur = ((DegatEventLog)invocLog.m_arVictimeCount[0]).Défenseur;
+                                sPremierDéfenseur = ((DegatEventLog)invocLog.m_arVictimes[0]).Défenseur;
                             }
 
-                            if (sDernierDéfenseur.Length <= 0 || sDernierDéfenseur == degatLog.Défenseur)
+                            if (sPremierDéfenseur.Length <= 0 || sPremierDéfenseur == degatLog.Défenseur)
                             {
                                 // Attention à TelKann ! Il invoque avec 5 secondes d'intervalle !
                                 if (invocLog.InvocationCount > 0)
@@ -88,7 +88,7 @@ namespace UltraAlraniaMeter
                                     // seconds. With 2 victims, the hit must come at least 11
                                     // seconds after the summon.
                                     int iTimeMinumToActAgain = invocLog.InvocationCount * 5 + 1;
-                                    if (iRemainingStep < iTimeMinumToActAgain)
+                                    if (iSecondDiff < iTimeMinumToActAgain)
                                         continue;
                                 }
 
@@ -240,11 +240,11 @@ namespace UltraAlraniaMeter
 
                     foreach (InvocationEventLog invocLog in _arInvocation)
                     {
-                        int iRemainingStep = (int)(degatLog.DateEvent.Value - invocLog.DateEvent.Value).TotalSeconds;
+                        int iSecondDiff = (int)(degatLog.DateEvent.Value - invocLog.DateEvent.Value).TotalSeconds;
 
                         // Candidates are summons at most 5 seconds old with fewer than 4 victims,
                         // and the last one in the list wins.
-                        if (iRemainingStep <= 5 && invocLog.InvocationCount < 4)
+                        if (iSecondDiff <= 5 && invocLog.InvocationCount < 4)
                         {
                             invoc = invocLog;
                         }
@@ -310,10 +310,10 @@ namespace UltraAlraniaMeter
                     foreach (InvocationEventLog invocLog in _arInvocation)
                     {
                         // Normalement, c'est dans les 80 s
-                        int iRemainingStep = (int)(healLog.DateEvent.Value - invocLog.DateEvent.Value).TotalSeconds;
+                        int iSecondDiff = (int)(healLog.DateEvent.Value - invocLog.DateEvent.Value).TotalSeconds;
 
                         // Heal summons stay candidates for 80 seconds.
-                        if (iRemainingStep <= 80)
+                        if (iSecondDiff <= 80)
                         {
                             HealEventLog healEventLog = (HealEventLog)invocLog.GetLastVictime(((HealEventLog)_log).Bénéficiaire);
                             // With no earlier heal on this beneficiary, summons whose delay modulo
@@ -321,7 +321,7 @@ namespace UltraAlraniaMeter
                             if (healEventLog == null)
                             {
                                 // Pas de victime, on a peut-être oublié de mettre le stuff en écoute. On verra
-                                if ((iRemainingStep % 3) > 1)
+                                if ((iSecondDiff % 3) > 1)
                                     continue;
                             }
                             else
@@ -329,14 +329,14 @@ namespace UltraAlraniaMeter
                                 // With an earlier heal, that heal must be at least 2 seconds old,
                                 // and the modulo tests accept one second of drift around the
                                 // 3-second cycle.
-                                int iTmp = (int)(_log.DateEvent.Value - healEventLog.DateEvent.Value).TotalSeconds;
-                                bool bOk2 = false;
-                                if (iTmp >= 2)
-                                    if (iTmp % 3 == 0 || iRemainingStep % 3 == 0 ||
-                                        (iRemainingStep + 1) % 3 == 0 || (iRemainingStep - 1) % 3 == 0)      // Idem que pour les degats, il peut y avoir 1 seconde de décalage
-                                        bOk2 = true;
+                                int iSecond = (int)(_log.DateEvent.Value - healEventLog.DateEvent.Value).TotalSeconds;
+                                bool bModulo3 = false;
+                                if (iSecond >= 2)
+                                    if (iSecond % 3 == 0 || iSecondDiff % 3 == 0 ||
+                                        (iSecondDiff + 1) % 3 == 0 || (iSecondDiff - 1) % 3 == 0)      // Idem que pour les degats, il peut y avoir 1 seconde de décalage
+                                        bModulo3 = true;
                                 
-                                if (!bOk2)
+                                if (!bModulo3)
                                     continue;
                             }
 

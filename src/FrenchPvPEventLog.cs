@@ -75,7 +75,7 @@ namespace UltraAlraniaMeter
                     if (rang > 0 && rang < 6)
                         m_rang = (RangAbyssal)rang;
                     else
-                        System.Windows.Forms.MessageBox.Show("Rang Abyssal inconnu !! : " + sRangAbyssal.ToString());
+                        System.Windows.Forms.MessageBox.Show("Rang Abyssal inconnu !! : " + sRangAbyssal);
 
                     m_région = sRegion;
                 }

@@ -15,27 +15,27 @@ namespace UltraAlraniaMeter
             Add("{1}, Officier cinq étoiles {2} a trouvé la mort à : {3}.",
                 new UltraAlraniaMeter.Element[3] { Element.Race, Element.Attaquant, Element.Région }, 
                 new EventLogParsedElement(Element.Custom, "A"),
-                new EventLogParsedElement(Element.RangAbyssal, 1.ToString()));
+                new EventLogParsedElement(Element.RangAbyssal, ((int)RangAbyssal.Officier5).ToString()));
 
             Add("{1}, Général {2} a trouvé la mort à : {3}.",
                 new UltraAlraniaMeter.Element[3] { Element.Race, Element.Attaquant, Element.Région },
                 new EventLogParsedElement(Element.Custom, "A"),
-                new EventLogParsedElement(Element.RangAbyssal, 2.ToString()));
+                new EventLogParsedElement(Element.RangAbyssal, ((int)RangAbyssal.General).ToString()));
 
             Add("{1}, Grand général {2} a trouvé la mort à : {3}.",
                 new UltraAlraniaMeter.Element[3] { Element.Race, Element.Attaquant, Element.Région },
                 new EventLogParsedElement(Element.Custom, "A"),
-                new EventLogParsedElement(Element.RangAbyssal, 3.ToString()));
+                new EventLogParsedElement(Element.RangAbyssal, ((int)RangAbyssal.GrandGénéral).ToString()));
 
             Add("{1}, Commandant en chef {2} a trouvé la mort à : {3}.",
                 new UltraAlraniaMeter.Element[3] { Element.Race, Element.Attaquant, Element.Région },
                 new EventLogParsedElement(Element.Custom, "A"),
-                new EventLogParsedElement(Element.RangAbyssal, 4.ToString()));
+                new EventLogParsedElement(Element.RangAbyssal, ((int)RangAbyssal.CommandantEnChef).ToString()));
 
             Add("{1}, Gouverneur {2} a trouvé la mort à : {3}.",
                 new UltraAlraniaMeter.Element[3] { Element.Race, Element.Attaquant, Element.Région },
                 new EventLogParsedElement(Element.Custom, "A"),
-                new EventLogParsedElement(Element.RangAbyssal, 5.ToString()));
+                new EventLogParsedElement(Element.RangAbyssal, ((int)RangAbyssal.Gouverneur).ToString()));
 
             // The race appears as "des {2}" here, and only its first letter is read later.
             Add("{1} des {2} utilise Transformation : {3} à : {4}.",

@@ -5,7 +5,7 @@ namespace UltraAlraniaMeter
 {
 	/// <summary>
 	/// A summon event. It collects the damage and heal events credited to this summon in
-	/// m_arVictimeCount, oldest first.
+	/// m_arVictimes, oldest first.
 	/// </summary>
 	public abstract class InvocationEventLog : EventLog
 	{
@@ -13,7 +13,7 @@ namespace UltraAlraniaMeter
 		protected string m_sInvocationName;
 		protected string m_sCompétence;
 		protected int m_iServiteurFirstDOTMod5;
-		public ArrayList m_arVictimeCount;
+		public ArrayList m_arVictimes;
 
 		public abstract string GetBestInvocation(EventLog _log, ArrayList _arInvocation);
 
@@ -24,7 +24,7 @@ namespace UltraAlraniaMeter
 			m_sInvocationName = "";
 			m_sCompétence = "";
 			m_iServiteurFirstDOTMod5 = 0;
-			m_arVictimeCount = new ArrayList();
+			m_arVictimes = new ArrayList();
 		}
 
 		public override bool Parse()
@@ -75,31 +75,31 @@ namespace UltraAlraniaMeter
 
 		public void AddVictime(EventLog _log)
 		{
-			if (m_arVictimeCount.Count == 0)
+			if (m_arVictimes.Count == 0)
 			{
 				// Set only on the first victim. It holds seconds from summon to first hit, mod 5:
 				// a hit 13 s after the summon gives 3. Both dates must have a value.
 				m_iServiteurFirstDOTMod5 = (int)(_log.DateEvent.Value - DateEvent.Value).TotalSeconds % 5;
 			}
 
-			m_arVictimeCount.Add(_log);
+			m_arVictimes.Add(_log);
 		}
 
 		public int GetMoyenne()
 		{
-			if (m_arVictimeCount.Count == 0)
+			if (m_arVictimes.Count == 0)
 			{
 				return 0;
 			}
 
 			// Integer division: a total of 1,001 over 2 events gives 500.
-			return GetTotal() / m_arVictimeCount.Count;
+			return GetTotal() / m_arVictimes.Count;
 		}
 
 		public int GetTotal()
 		{
 			int iTotal = 0;
-			foreach (EventLog log in m_arVictimeCount)
+			foreach (EventLog log in m_arVictimes)
 			{
 				// Events of other types raise InvocationCount but add nothing to the total.
 				if (log is DegatEventLog)
@@ -117,9 +117,9 @@ namespace UltraAlraniaMeter
 
 		public EventLog GetLastEvent()
 		{
-			if (m_arVictimeCount.Count > 0)
+			if (m_arVictimes.Count > 0)
 			{
-				return (EventLog)m_arVictimeCount[m_arVictimeCount.Count - 1];
+				return (EventLog)m_arVictimes[m_arVictimes.Count - 1];
 			}
 
 			return null;
@@ -128,9 +128,9 @@ namespace UltraAlraniaMeter
 		public EventLog GetLastVictime(string _sPseudo)
 		{
 			// Walks from newest to oldest, so it returns the latest damage or heal on that name.
-			for (int i = m_arVictimeCount.Count - 1; i >= 0; i--)
+			for (int i = m_arVictimes.Count - 1; i >= 0; i--)
 			{
-				EventLog log = (EventLog)m_arVictimeCount[i];
+				EventLog log = (EventLog)m_arVictimes[i];
 				if (log is DegatEventLog && ((DegatEventLog)log).Défenseur == _sPseudo)
 				{
 					return log;
@@ -162,7 +162,7 @@ namespace UltraAlraniaMeter
 
 		public int InvocationCount
 		{
-			get { return m_arVictimeCount.Count; }
+			get { return m_arVictimes.Count; }
 		}
 	}
 }

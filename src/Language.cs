@@ -9,7 +9,8 @@ namespace UltraAlraniaMeter
         /// <summary>
         /// Keys run from 0 to 389 with no gap and no repeat, so a new key takes the next free
         /// number, 390. Changing an existing value changes the text shown wherever that key is
-        /// used.
+        /// used. Being const, these values are copied into calling code when it compiles: a
+        /// renumbered key reaches other assemblies only after they are rebuilt.
         /// </summary>
         public const short IDS_Invocation_Prefix = 0;
         /// <summary>
@@ -37,10 +38,6 @@ namespace UltraAlraniaMeter
         public const short IDS_StartAlrania = 20;
         public const short IDS_StopAlrania = 21;
         public const short IDS_Reset = 22;
-        /// <summary>
-        /// Relic kinds run 205 to 209, and the grades Inférieur, Supérieur and Majeur follow at 210
-        /// to 212.
-        /// </summary>
         public const short IDS_CopyInClipboard = 23;
         public const short IDS_DateSearch = 24;
         public const short IDS_InstanceList = 25;
@@ -55,10 +52,6 @@ namespace UltraAlraniaMeter
         public const short IDS_CommandSetup = 34;
         public const short IDS_ReplaceMe = 35;
         public const short IDS_ListPNJToExclude = 36;
-        /// <summary>
-        /// Being const, these values are copied into calling code when it compiles. A renumbered
-        /// key reaches other assemblies only after they are rebuilt.
-        /// </summary>
         public const short IDS_ListNickForMe = 37;
         public const short IDS_HealDisplay = 38;
         public const short IDS_HealMana = 39;
@@ -154,10 +147,6 @@ namespace UltraAlraniaMeter
         public const short IDS_UKMCommandList = 129;
         public const short IDS_Démarrer = 130;
         public const short IDS_Stopper = 131;
-        /// <summary>
-        /// Two keys are needed here: IDS_FiltrePvP (314) names the filter, while this one labels
-        /// the action of turning it on.
-        /// </summary>
         public const short IDS_ButtonReset = 132;
         public const short IDS_TabDégâtsDPS = 133;
         public const short IDS_TabDégâtsSubis = 134;
@@ -169,6 +158,10 @@ namespace UltraAlraniaMeter
         public const short IDS_ExcludePNJFromResult = 140;
         public const short IDS_SetUKMForeground = 141;
         public const short IDS_Close = 142;
+        /// <summary>
+        /// IDS_CopyInClipboard (23) is a different key, so the two places can show different
+        /// wording.
+        /// </summary>
         public const short IDS_CopyInTheClipboard = 143;
         public const short IDS_SaisiePseudo = 144;
         public const short IDS_LabelSaisiePseudo = 145;
@@ -211,11 +204,6 @@ namespace UltraAlraniaMeter
         public const short IDS_ErrorWaitUntilChangeRef = 182;
         public const short IDS_ErrorWaitUntilModif = 183;
         public const short IDS_NoValidNombre = 184;
-        /// <summary>
-        /// Monday is 371 through Sunday at 377. .NET's DayOfWeek puts Sunday at 0, so IDS_Lundi +
-        /// (int)DayOfWeek does not give the matching day. For example, Sunday would give 371,
-        /// Monday's key.
-        /// </summary>
         public const short IDS_ShareReliques = 185;
         public const short IDS_NombreInvalide = 186;
         public const short IDS_ErrorOuvrirRecherche = 187;
@@ -236,6 +224,10 @@ namespace UltraAlraniaMeter
         public const short IDS_Me = 202;
         public const short IDS_SelectDateRange = 203;
         public const short IDS_DatesNonValides = 204;
+        /// <summary>
+        /// Relic kinds run 205 to 209, and the grades Inférieur, Supérieur and Majeur follow at 210
+        /// to 212.
+        /// </summary>
         public const short IDS_IconeAntique = 205;
         public const short IDS_SceauAntique = 206;
         public const short IDS_TimbaleAntique = 207;
@@ -353,6 +345,10 @@ namespace UltraAlraniaMeter
         public const short IDS_Activé = 315;
         public const short IDS_Désactivé = 316;
         public const short IDS_RapportPvPOnlyPeople = 317;
+        /// <summary>
+        /// Two keys are needed here: IDS_FiltrePvP (314) names the filter, while this one labels
+        /// the action of turning it on.
+        /// </summary>
         public const short IDS_ActiverFiltrePvP = 318;
         public const short IDS_GestiondesMarques = 319;
         public const short IDS_MarquageJoueurs = 320;
@@ -406,6 +402,11 @@ namespace UltraAlraniaMeter
         public const short IDS_NombreTotalMeurtres = 368;
         public const short IDS_ClickSurChiffreDetail = 369;
         public const short IDS_ConfigurationRvR = 370;
+        /// <summary>
+        /// Monday is 371 through Sunday at 377. .NET's DayOfWeek puts Sunday at 0, so IDS_Lundi +
+        /// (int)DayOfWeek does not give the matching day. For example, Sunday would give 371,
+        /// Monday's key.
+        /// </summary>
         public const short IDS_Lundi = 371;
         public const short IDS_Mardi = 372;
         public const short IDS_Mercredi = 373;

@@ -16,13 +16,13 @@ namespace UltraAlraniaMeter
 		{
 			// The rank is fixed as text 1 to 5 and read back with Convert.ToInt32. The officer's
 			// name fills the Attaquant slot, and Custom "A" marks an officer death.
-			Add( "{1} Army 5-Star Officer {2} has died in {3}.", new[]{Element.Race, Element.Attaquant, Element.Région}, new EventLogParsedElement( Element.Custom, "A" ), new EventLogParsedElement( Element.RangAbyssal, "1") );
-			Add( "{1} Great General {2} has died in {3}.", new[]{Element.Race, Element.Attaquant, Element.Région}, new EventLogParsedElement( Element.Custom, "A" ), new EventLogParsedElement( Element.RangAbyssal, "3") );
+			Add( "{1} Army 5-Star Officer {2} has died in {3}.", new[]{Element.Race, Element.Attaquant, Element.Région}, new EventLogParsedElement( Element.Custom, "A" ), new EventLogParsedElement( Element.RangAbyssal, ((int)RangAbyssal.Officier5).ToString()) );
+			Add( "{1} Great General {2} has died in {3}.", new[]{Element.Race, Element.Attaquant, Element.Région}, new EventLogParsedElement( Element.Custom, "A" ), new EventLogParsedElement( Element.RangAbyssal, ((int)RangAbyssal.GrandGénéral).ToString()) );
 			// A "Great General" line also fits this template's text, with "Great" absorbed into
 			// the race slot, so the two patterns overlap.
-			Add( "{1} General {2} has died in {3}.", new[]{Element.Race, Element.Attaquant, Element.Région}, new EventLogParsedElement( Element.Custom, "A" ), new EventLogParsedElement( Element.RangAbyssal, "2") );
-			Add( "{1} Commander {2} has died in {3}.", new[]{Element.Race, Element.Attaquant, Element.Région}, new EventLogParsedElement( Element.Custom, "A" ), new EventLogParsedElement( Element.RangAbyssal, "4") );
-			Add( "{1} Governor {2} has died in {3}.", new[]{Element.Race, Element.Attaquant, Element.Région}, new EventLogParsedElement( Element.Custom, "A" ), new EventLogParsedElement( Element.RangAbyssal, "5") );
+			Add( "{1} General {2} has died in {3}.", new[]{Element.Race, Element.Attaquant, Element.Région}, new EventLogParsedElement( Element.Custom, "A" ), new EventLogParsedElement( Element.RangAbyssal, ((int)RangAbyssal.General).ToString()) );
+			Add( "{1} Commander {2} has died in {3}.", new[]{Element.Race, Element.Attaquant, Element.Région}, new EventLogParsedElement( Element.Custom, "A" ), new EventLogParsedElement( Element.RangAbyssal, ((int)RangAbyssal.CommandantEnChef).ToString()) );
+			Add( "{1} Governor {2} has died in {3}.", new[]{Element.Race, Element.Attaquant, Element.Région}, new EventLogParsedElement( Element.Custom, "A" ), new EventLogParsedElement( Element.RangAbyssal, ((int)RangAbyssal.Gouverneur).ToString()) );
 			
 			// Here the name comes before the race. The transformation skill name carries the
 			// numeral that sets the rank.

@@ -69,11 +69,11 @@ namespace UltraAlraniaMeter
 						int iIndex = sNewParsing.IndexOf( " de ", m_sCompétence.Length + " de ".Length );
 						if ( iIndex >= 0 )
 						{
-							string s1 = sNewParsing.Substring( 0, iIndex ).Trim();
-							string s2 = sNewParsing.Substring( iIndex+" de ".Length ).Trim();
-							m_sCompétence = s1;
-							m_sAttaquant = s2;
-							m_skill = Skill.GetSkill( s1 );
+							string sNewCompétence = sNewParsing.Substring( 0, iIndex ).Trim();
+							string sNewAttaquant = sNewParsing.Substring( iIndex+" de ".Length ).Trim();
+							m_sCompétence = sNewCompétence;
+							m_sAttaquant = sNewAttaquant;
+							m_skill = Skill.GetSkill( sNewCompétence );
 							if ( m_skill != null )
 								break;
 						}
