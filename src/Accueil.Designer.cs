@@ -254,14 +254,14 @@ namespace UltraAlraniaMeter
             // 
             this.menu_dps_moyen.Name = "menu_dps_moyen";
             this.menu_dps_moyen.Text = "DPS Moyen";
-            this.menu_dps_moyen.Tag = 0;
+            this.menu_dps_moyen.Tag = "0";
             this.menu_dps_moyen.Click += new System.EventHandler(this.menu_dps_mode_Click);
             // 
             // menu_dps_reel
             // 
             this.menu_dps_reel.Name = "menu_dps_reel";
             this.menu_dps_reel.Text = "DPS Réel";
-            this.menu_dps_reel.Tag = 1;
+            this.menu_dps_reel.Tag = "1";
             this.menu_dps_reel.Click += new System.EventHandler(this.menu_dps_mode_Click);
             // 
             // menu_heal_item

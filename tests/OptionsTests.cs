@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using Xunit;
 
 namespace UltraAlraniaMeter.Tests
@@ -22,6 +23,23 @@ namespace UltraAlraniaMeter.Tests
             });
             Assert.Equal("Ukm_v1.27 Dégâts/DPS Moyen [Tag: Alliés]: 1.Mirelle(800/400) ", arRésultats[0]);
             Assert.Contains("1.Aldor(2,500/357) 2.Mirelle", arRésultats[1]);
+        }
+
+        [Fact]
+        public void LeMenuDuModeDeDPSChoisitLeDPSRéel()
+        {
+            Programme.Charger(ChargementTests.LogFrançais);
+            string sRésultat = Programme.Exécuter(app =>
+            {
+                MenuStrip menu = (MenuStrip)app.Controls.Find("menu_principal", true)[0];
+                ToolStripItemCollection modes = ((ToolStripMenuItem)((ToolStripMenuItem)menu.Items["menu_options"]).DropDownItems["menu_dps_mode"]).DropDownItems;
+                ToolStripMenuItem réel = (ToolStripMenuItem)modes["menu_dps_reel"];
+                réel.PerformClick();
+                string sLigne = réel.Checked + " " + app.GetCurrentResult();
+                modes["menu_dps_moyen"].PerformClick();
+                return sLigne;
+            });
+            Assert.StartsWith("True Ukm_v1.27 Dégâts/DPS Réel: 1.Aldor(2,500/", sRésultat);
         }
 
         [Fact]
