@@ -893,7 +893,7 @@ namespace UltraAlraniaMeter
                 }
                 if (bHasSomething == false)
                 {
-                    // This view uses message 197 when nothing is listed; the other views use 198.
+                    // This view uses IDS_FiltreAucun when nothing is listed; the other views use IDS_Personne.
                     sTempResult += Language.GetTrad(Language.IDS_FiltreAucun);
                 }
                 return sTempResult;
@@ -1253,7 +1253,7 @@ namespace UltraAlraniaMeter
                     {
                         // Damage dealt by the own character marks the target as the other side.
                         // The event is ignored when it has no skill, when either name is not known
-                        // in the log, when the skill name contains the translated text 7, or when
+                        // in the log, when the skill name contains the text of IDS_Invocation, or when
                         // the two players are a duel pair.
                         if (log.Skill != null && log.AttaquantDéfenseurKnownInLog && log.Skill.SkillName.IndexOf(Language.GetTrad(Language.IDS_Invocation, true)) < 0 && !JoueurOntDudu(ref arDudu, app.Pseudo, log.Défenseur))
                         {
