@@ -206,7 +206,7 @@ namespace UltraAlraniaMeter
             if (matchDegat.GetElement(Element.CompétenceComplément).Length > 0)
                 m_sCompétence = m_sCompétence + " (" + matchDegat.GetElement(Element.CompétenceComplément) + ")";
             sCritique = matchDegat.GetElement(Element.Vous);
-            // Translation 9 is the critical marker. Finding it in the Vous group marks the hit as
+            // IDS_CriticalHit is the critical marker. Finding it in the Vous group marks the hit as
             // critical.
             if (sCritique.IndexOf(Language.GetTrad(Language.IDS_CriticalHit, true)) >= 0)
                 m_bCritique = true;
@@ -261,7 +261,7 @@ namespace UltraAlraniaMeter
             else if (m_sDéfenseur == Constantes.SELF)
                 m_sDéfenseur = m_sAttaquant;
 
-            // The translation 7 prefix is stripped only when the name starts with it.
+            // The IDS_Invocation prefix is stripped only when the name starts with it.
             if (m_sAttaquant.IndexOf(Language.GetTrad(Language.IDS_Invocation, true) + " ") == 0)
                 m_sAttaquant = m_sAttaquant.Replace(Language.GetTrad(Language.IDS_Invocation, true) + " ", "");
             // IndexOf also matches longer names such as "Heatwave II".

@@ -14,8 +14,9 @@ namespace UltraAlraniaMeter
 	{
 		public EnglishPvPEventLogParser()
 		{
-			// The rank is fixed as text 1 to 5 and read back with Convert.ToInt32. The officer's
-			// name fills the Attaquant slot, and Custom "A" marks an officer death.
+			// The rank is fixed as the RangAbyssal number in text and read back with
+			// Convert.ToInt32. The officer's name fills the Attaquant slot, and Custom "A" marks an
+			// officer death.
 			Add( "{1} Army 5-Star Officer {2} has died in {3}.", new[]{Element.Race, Element.Attaquant, Element.Région}, new EventLogParsedElement( Element.Custom, "A" ), new EventLogParsedElement( Element.RangAbyssal, ((int)RangAbyssal.Officier5).ToString()) );
 			Add( "{1} Great General {2} has died in {3}.", new[]{Element.Race, Element.Attaquant, Element.Région}, new EventLogParsedElement( Element.Custom, "A" ), new EventLogParsedElement( Element.RangAbyssal, ((int)RangAbyssal.GrandGénéral).ToString()) );
 			// A "Great General" line also fits this template's text, with "Great" absorbed into
